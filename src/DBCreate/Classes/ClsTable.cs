@@ -97,6 +97,7 @@ namespace CMS.DBCreate.Classes
             // a transaction date range.
             ClsFunctions.CreateTableField(TableName, "TransactionMinDate", "datetime", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "TransactionMaxDate", "datetime", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "User_ID", "INT", false, "NULL");
         }
     }
 
@@ -115,6 +116,11 @@ namespace CMS.DBCreate.Classes
             ClsFunctions.CreateTableField(TableName, "AccountHead", "nvarchar(50)", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "UserID", "INT", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "DateModified", "DATETIME", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "FullName", "nvarchar(150)", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "Address", "nvarchar(150)", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "ContactNumber", "nvarchar(50)", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "EmailID", "nvarchar(50)", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "User_ID", "INT", false, "NULL");
         }
 
     }
@@ -334,6 +340,7 @@ namespace CMS.DBCreate.Classes
             // No column is passed true for the key argument, and every column is "NULL".
             ClsFunctions.CreateTableField(TableName, "admissionID", "INT", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "studentid", "int", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "SubjectID", "int", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "Selected", "bit", false, "NULL");
         }
 
