@@ -214,7 +214,7 @@ namespace CMS.CreateDB
             this.Controls.Add(this.txtPasscode);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.groupBox1);
-            this.Enabled = false;
+            this.groupBox1.Enabled = false;
             this.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -224,7 +224,7 @@ namespace CMS.CreateDB
 	                            [RollNumber] [int] NULL,
 	                            [DivisionID] [int] NULL,
 	                            [Adm03] [int] NULL,
-	                            [IStatus] [nvarchar](50) NULL,
+	                            [GOIStatus] [nvarchar](50) NULL,
 	                            [BankDetails] [nvarchar](150) NULL,
 	                            [SUB1] [int] NULL,
 	                            [SUB2] [int] NULL,
@@ -417,15 +417,15 @@ namespace CMS.CreateDB
 
 
 
-                            CREATE TABLE [tbl_Catery](
-	                            [cateryid] [int] NOT NULL,
-	                            [caterycode] [nvarchar](50) NOT NULL,
+                            CREATE TABLE [tbl_Category](
+	                            [categoryid] [int] NOT NULL,
+	                            [categorycode] [nvarchar](50) NOT NULL,
 	                            [description] [nvarchar](50) NOT NULL,
 	                            [User_ID] [int] NOT NULL,
 	                            [DateModified] [datetime] NOT NULL,
-                             CONSTRAINT [PK_tbl_catery] PRIMARY KEY CLUSTERED 
+                             CONSTRAINT [PK_tbl_category] PRIMARY KEY CLUSTERED 
                             (
-	                            [cateryid] ASC
+	                            [categoryid] ASC
                             )WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
                             ) ON [PRIMARY]
 
@@ -657,10 +657,10 @@ namespace CMS.CreateDB
 
 
 
-                            CREATE TABLE [tbl_IStatus](
+                            CREATE TABLE [tbl_GOIStatus](
 	                            [ID] [int] NOT NULL,
-	                            [IStatus] [nvarchar](50) NULL,
-                             CONSTRAINT [PK_tbl_IStatus] PRIMARY KEY CLUSTERED 
+	                            [GOIStatus] [nvarchar](50) NULL,
+                             CONSTRAINT [PK_tbl_GOIStatus] PRIMARY KEY CLUSTERED 
                             (
 	                            [ID] ASC
                             )WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
@@ -671,9 +671,9 @@ namespace CMS.CreateDB
 
 
 
-                            CREATE TABLE [tbl_Library_Book_Catery](
+                            CREATE TABLE [tbl_Library_Book_Category](
 	                            [ID] [int] NULL,
-	                            [BookCatery] [nvarchar](255) NULL
+	                            [BookCategory] [nvarchar](255) NULL
                             ) ON [PRIMARY]
 
 
@@ -689,7 +689,7 @@ namespace CMS.CreateDB
 	                            [ISBN] [nvarchar](50) NULL,
 	                            [Description] [nvarchar](100) NULL,
 	                            [Language] [nvarchar](50) NULL,
-	                            [BookCateryID] [int] NULL,
+	                            [BookCategoryID] [int] NULL,
 	                            [PublishedYear] [nvarchar](50) NULL,
 	                            [RackLocation] [nvarchar](50) NULL,
 	                            [AvailableQuantity] [int] NULL,
@@ -766,7 +766,7 @@ namespace CMS.CreateDB
 	                            [mnuFeesType] [bit] NULL,
 	                            [mnuFeesTypeHead] [bit] NULL,
 	                            [mnuFeesHeadMaster] [bit] NULL,
-	                            [mnuCatery] [bit] NULL,
+	                            [mnuCategory] [bit] NULL,
 	                            [mnuCourseMaster] [bit] NULL,
 	                            [mnuCourseExamDefinition] [bit] NULL,
 	                            [mnuExamFeesDefinition] [bit] NULL,
@@ -859,7 +859,7 @@ namespace CMS.CreateDB
 	                            [UserID] [int] NULL,
 	                            [DateModified] [datetime] NULL,
 	                            [CasteID] [int] NULL,
-	                            [CateryID] [int] NULL,
+	                            [CategoryID] [int] NULL,
                              CONSTRAINT [PK_tbl_Manual_Bonafied] PRIMARY KEY CLUSTERED 
                             (
 	                            [ID] ASC
@@ -988,7 +988,7 @@ namespace CMS.CreateDB
 	                            [emailid] [nvarchar](50) NULL,
 	                            [mobile] [nvarchar](50) NULL,
 	                            [mobile2] [nvarchar](50) NULL,
-	                            [cateryid] [int] NOT NULL,
+	                            [categoryid] [int] NOT NULL,
 	                            [religion] [nvarchar](50) NULL,
 	                            [aadharcard] [nvarchar](16) NULL,
 	                            [minority] [nvarchar](50) NOT NULL,
@@ -1346,7 +1346,7 @@ namespace CMS.CreateDB
 	                            [ID] [int] NOT NULL,
 	                            [UserId] [int] NOT NULL,
 	                            [LoginTime] [datetime] NULL,
-	                            [LoutTime] [datetime] NULL,
+	                            [LogoutTime] [datetime] NULL,
                              CONSTRAINT [PK_tbl_User_Log] PRIMARY KEY CLUSTERED 
                             (
 	                            [ID] ASC
@@ -1743,7 +1743,7 @@ CREATE PROCEDURE [SPRO_ADMISSION_INSERT]
 @PreviousCollege varchar(150),
 @GRN varchar(50),
 @BankDetails varchar (150),
-@ IStatus varchar(15)
+@GOIStatus varchar(15)
 AS
 BEGIN
 INSERT INTO [DB_CMS01].[tbl_admission]
@@ -1761,7 +1761,7 @@ INSERT INTO [DB_CMS01].[tbl_admission]
            ,[PreviousCollege]
            ,[GRN]
            ,[bankdetails]
-           ,[ IStatus]
+           ,[GOIStatus]
            )
            
      VALUES
@@ -1779,7 +1779,7 @@ INSERT INTO [DB_CMS01].[tbl_admission]
            @PreviousCollege,
            @GRN,
            @BankDetails,
-           @ IStatus
+           @GOIStatus
            )
 END
  
@@ -1799,7 +1799,7 @@ CREATE PROCEDURE [SPRO_ADMISSION_UPDATE]
       @PreviousCollege varchar(150),
       @GRN varchar(50),
       @BankDetails varchar(150),
-      @ IStatus varchar(15)
+      @GOIStatus varchar(15)
       
 	
 AS
@@ -1818,32 +1818,32 @@ UPDATE [DB_CMS01].[tbl_admission]
       ,[PreviousCollege] = @PreviousCollege
 	,[GRN]=@GRN      
 	,[BankDetails] = @BankDetails
-	,[ IStatus] = @ IStatus
+	,[GOIStatus] = @GOIStatus
  WHERE [admissionID] = @admissionID
 
 END
  
-CREATE PROCEDURE [SPRO_BookCate ry_INSERT]
-@Id INT, @BookCate ry nvarchar(50)
+CREATE PROCEDURE [SPRO_BookCategory_INSERT]
+@Id INT, @BookCategory nvarchar(50)
 AS
 BEGIN
 	
-	INSERT INTO [DB_CMS01].[tbl_Library_Book_Cate ry]
+	INSERT INTO [DB_CMS01].[tbl_Library_Book_Category]
            ([Id]
-           ,[BookCate ry])
+           ,[BookCategory])
      VALUES
            (@Id
-           ,@BookCate ry)
+           ,@BookCategory)
     
 END
  
-	CREATE PROCEDURE [SPRO_BookCate ry_UPDATE]
-	@ID INT, @BookCate ry nvarchar(50)
+	CREATE PROCEDURE [SPRO_BookCategory_UPDATE]
+	@ID INT, @BookCategory nvarchar(50)
 	AS
 	BEGIN
 		
-		UPDATE [DB_CMS01].[tbl_Library_Book_Cate ry]
-	   SET [BookCate ry] = @BookCate ry
+		UPDATE [DB_CMS01].[tbl_Library_Book_Category]
+	   SET [BookCategory] = @BookCategory
 	     
 	 WHERE [ID]= @ID
 		    
@@ -1973,37 +1973,37 @@ BEGIN
 	    
 END
  
-CREATE PROCEDURE [SPRO_CATE RY_INSERT]
-@cate ryid INT, @cate rycode VARCHAR(10), @description VARCHAR(50), @User_ID INT, @DateModified DATETIME
+CREATE PROCEDURE [SPRO_CATEGORY_INSERT]
+@categoryid INT, @categorycode VARCHAR(10), @description VARCHAR(50), @User_ID INT, @DateModified DATETIME
 AS
 BEGIN
 	
-	INSERT INTO [DB_CMS01].[tbl_cate ry]
-           ([cate ryid]
-           ,[cate rycode]
+	INSERT INTO [DB_CMS01].[tbl_category]
+           ([categoryid]
+           ,[categorycode]
            ,[description]
            ,[User_ID]
            ,[DateModified])
      VALUES
-           (@cate ryid
-           ,@cate rycode
+           (@categoryid
+           ,@categorycode
            ,@description
            ,@User_ID
            ,@DateModified)
     
 END
  
-CREATE PROCEDURE [SPRO_CATE RY_UPDATE]
-@cate ryid INT, @cate rycode VARCHAR(10), @description VARCHAR(50), @User_ID INT, @DateModified DATETIME
+CREATE PROCEDURE [SPRO_CATEGORY_UPDATE]
+@categoryid INT, @categorycode VARCHAR(10), @description VARCHAR(50), @User_ID INT, @DateModified DATETIME
 AS
 BEGIN
 	
-	UPDATE [DB_CMS01].[tbl_cate ry]
-   SET [cate rycode] = @cate rycode
+	UPDATE [DB_CMS01].[tbl_category]
+   SET [categorycode] = @categorycode
       ,[description] = @description
       ,[User_ID] = @User_ID
       ,[DateModified] = @DateModified
- WHERE [cate ryid] = @cate ryid
+ WHERE [categoryid] = @categoryid
 	    
 END
  
@@ -2349,7 +2349,7 @@ CREATE PROCEDURE [SPRO_STUDENT_INSERT]
            ,@emailid varchar(50)
            ,@mobile varchar(50)
            ,@mobile2 varchar(50)
-           ,@cate ryid int
+           ,@categoryid int
            ,@CasteId int
            ,@religion varchar(50)
            ,@aadharcard varchar(16)
@@ -2386,7 +2386,7 @@ INSERT INTO [DB_CMS01].[tbl_student]
            ,[emailid]
            ,[mobile]
            ,[mobile2]
-           ,[cate ryid]
+           ,[categoryid]
            ,[CasteID]
            ,[religion]
            ,[aadharcard]
@@ -2416,7 +2416,7 @@ INSERT INTO [DB_CMS01].[tbl_student]
            ,@emailid
            ,@mobile
            ,@mobile2
-           ,@cate ryid
+           ,@categoryid
            ,@CasteId
            ,@religion
            ,@aadharcard
@@ -2448,7 +2448,7 @@ CREATE PROCEDURE [SPRO_STUDENT_UPDATE]
            ,@emailid varchar(50)
            ,@mobile varchar(50)
            ,@mobile2 varchar(50)
-           ,@cate ryid int
+           ,@categoryid int
            ,@CasteId int
            ,@religion varchar(50)
            ,@aadharcard varchar(16)
@@ -2481,7 +2481,7 @@ UPDATE [DB_CMS01].[tbl_student]
       ,[emailid] = @emailid
       ,[mobile] = @mobile
       ,[mobile2] = @mobile2
-      ,[cate ryid] = @cate ryid
+      ,[categoryid] = @categoryid
       ,[CasteID] = @CasteId
       ,[religion] = @religion
       ,[aadharcard] = @aadharcard
@@ -2702,7 +2702,7 @@ CREATE PROC [SPRO_USERCREDENTIAL_INSERT]
     @mnuFeesType bit,
     @mnuFeesTypeHead bit,
     @mnuFeesHeadMaster bit,
-    @mnuCate ry bit,
+    @mnuCategory bit,
     @mnuCourseMaster bit,
     @mnuCourseExamDefinition bit,
     @mnuExamFeesDefinition bit,
@@ -2752,7 +2752,7 @@ INSERT INTO [DB_CMS01].[tbl_Login_Credential]
            ,[mnuFeesType]
            ,[mnuFeesTypeHead]
            ,[mnuFeesHeadMaster]
-           ,[mnuCate ry]
+           ,[mnuCategory]
            ,[mnuCourseMaster]
            ,[mnuCourseExamDefinition]
            ,[mnuExamFeesDefinition]
@@ -2799,7 +2799,7 @@ INSERT INTO [DB_CMS01].[tbl_Login_Credential]
            ,@mnuFeesType
            ,@mnuFeesTypeHead
            ,@mnuFeesHeadMaster
-           ,@mnuCate ry
+           ,@mnuCategory
            ,@mnuCourseMaster
            ,@mnuCourseExamDefinition
            ,@mnuExamFeesDefinition
@@ -2846,7 +2846,7 @@ CREATE PROC [SPRO_USERCREDENTIAL_UPDATE]
     @mnuFeesType bit,
     @mnuFeesTypeHead bit,
     @mnuFeesHeadMaster bit,
-    @mnuCate ry bit,
+    @mnuCategory bit,
     @mnuCourseMaster bit,
     @mnuCourseExamDefinition bit,
     @mnuExamFeesDefinition bit,
@@ -2895,7 +2895,7 @@ AS
       ,[mnuFeesType] = @mnuFeesType
       ,[mnuFeesTypeHead] = @mnuFeesTypeHead
       ,[mnuFeesHeadMaster] = @mnuFeesHeadMaster
-      ,[mnuCate ry] = @mnuCate ry
+      ,[mnuCategory] = @mnuCategory
       ,[mnuCourseMaster] = @mnuCourseMaster
       ,[mnuCourseExamDefinition] = @mnuCourseExamDefinition
       ,[mnuExamFeesDefinition] = @mnuExamFeesDefinition
