@@ -436,7 +436,7 @@ namespace CMS
             }
 
             // Creating an FTP Request 
-            System.Net.FtpWebRequest requestFTP = (System.Net.FtpWebRequest)System.Net.FtpWebRequest.Create("ftp://updates.example/CMS_Updater.exe");
+            System.Net.FtpWebRequest requestFTP = (System.Net.FtpWebRequest)System.Net.FtpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["UpdateServer"] + "CMS_Updater.exe");
             // Logon Info 
             requestFTP.Credentials = new System.Net.NetworkCredential("FTP_USERNAME", "FTP_PASSWORD");
             //FTP Method 
