@@ -36,7 +36,7 @@ namespace CMS
             postData.AppendFormat("&unicode={0}", unicodeValue);
             try
             {
-                string Baseurl = "http://bulksms.smsgateway.example/api/sendhttp.php";
+                string Baseurl = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "api/sendhttp.php";
                 System.Net.WebRequest req = (System.Net.HttpWebRequest)WebRequest.Create(Baseurl);
                 UTF8Encoding encoding = new UTF8Encoding();
                 byte[] data = encoding.GetBytes(postData.ToString());
@@ -124,7 +124,7 @@ namespace CMS
             postData.AppendFormat("&unicode={0}", 0);
             try
             {
-                string Baseurl = "http://bulksms.smsgateway.example/api/sendhttp.php";
+                string Baseurl = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "api/sendhttp.php";
                 System.Net.WebRequest req = (System.Net.HttpWebRequest)WebRequest.Create(Baseurl);
                 UTF8Encoding encoding = new UTF8Encoding();
                 byte[] data = encoding.GetBytes(postData.ToString());
@@ -167,7 +167,7 @@ namespace CMS
             {
                 // The trailing question mark is harmless here because the parameters travel in the
                 // POST body.
-                string Baseurl = "http://bulksms.smsgateway.example/api/balance.php?";
+                string Baseurl = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "api/balance.php?";
                 System.Net.WebRequest req = (System.Net.HttpWebRequest)WebRequest.Create(Baseurl);
                 UTF8Encoding encoding = new UTF8Encoding();
                 byte[] data = encoding.GetBytes(postData.ToString());
@@ -202,7 +202,7 @@ namespace CMS
              int count=0;
             try
             {
-                string Baseurl = "http://bulksms.smsgateway.example/api/balance.php?authkey=" + Statics.SMSAuthKey + "&type=4";
+                string Baseurl = System.Configuration.ConfigurationManager.AppSettings["SmsGateway"] + "api/balance.php?authkey=" + Statics.SMSAuthKey + "&type=4";
                 System.Net.WebRequest req = (System.Net.HttpWebRequest)WebRequest.Create(Baseurl);
                 System.Net.WebResponse resp = req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());

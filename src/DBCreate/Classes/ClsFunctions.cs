@@ -187,7 +187,7 @@ namespace CMS.DBCreate.Classes
             AddRow("tbl_PaymentMode", "ID", 1, "PaymentMode", "Cash", "PaymentModeGroupID", 1);
             string[,] settings = {
                 { "LockEntryDate", "NO" }, { "DonationModule", "NO" }, { "SyncServerOn", "" },
-                { "SMSURL", "" }, { "SMSUserID", "" }, { "SMSAuthKey", "" }, { "SenderID", "" }, { "SMStemplateidAttendance", "" },
+                { "SMSURL", ConfigurationManager.AppSettings["SmsGateway"] + "api/sendhttp.php" }, { "SMSUserID", "" }, { "SMSAuthKey", "" }, { "SenderID", "" }, { "SMStemplateidAttendance", "" },
                 { "waURL", "" }, { "waType", "" }, { "waInstanceID", "" }, { "waAccessToken", "" }, { "waSendToAll", "False" } };
             for (int i = 0; i < settings.GetLength(0); i++)
             {
