@@ -44,7 +44,9 @@ namespace CMS.Attendance
             this.reportViewer1 = new ReportViewer();
             this.SuspendLayout();
             this.reportViewer1.Dock = DockStyle.Fill;
+            this.reportViewer1.Location = new System.Drawing.Point(0, 0);
             this.reportViewer1.Name = "reportViewer1";
+            this.reportViewer1.Size = new System.Drawing.Size(900, 600);
             this.ClientSize = new System.Drawing.Size(900, 600);
             this.Controls.Add(this.reportViewer1);
             this.Name = "frm_PrintAttendance";
