@@ -122,6 +122,8 @@ namespace CMS.FEESHEAD
                 // first row gives the ID that Recreate reuses.
                 lblFeesHeadMasterID.Text = dataGridView2.Rows[0].Cells[0].Value.ToString();
             }
+            else
+                cmdRecreate.Enabled = false; // no ID of this type's rows to recreate under
         }
         #endregion
 

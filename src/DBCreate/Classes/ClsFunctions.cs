@@ -179,6 +179,17 @@ namespace CMS.DBCreate.Classes
             AddRow("tbl_Login", "id", 1, "fullname", "Administrator", "userName", "admin", "password", "admin", "emailID", "", "mobileno", "",
                 "status", 0, "userType", "A", "User_ID", 1, "DateModified", now, "CntCode", "", "Active", true);
             AddRow("tbl_TranType", "TranTypeID", 1, "TranType", "Admission", "User_ID", 1, "DateModified", now, "TranIni", "ADM");
+            // The other transaction types (TranTypeID 2 on), each with a fee head type of its own
+            // (FeesHeadTypeID 101 on) that Frm_Prospectus_Fees_Head copies into its fee heads.
+            string[,] tranTypes = { { "Prospectus", "PROS", "Prospectus Fees" }, { "Registration", "REG", "Registration Fees" },
+                { "Exam", "EXAM", "Exam Fees" }, { "Miscellaneous", "MISC", "Miscellaneous Fees" }, { "School Bus", "BUS", "Bus Fees" },
+                { "Donation", "DON", "Donation" } };
+            for (int i = 0; i < tranTypes.GetLength(0); i++)
+            {
+                AddRow("tbl_TranType", "TranTypeID", i + 2, "TranType", tranTypes[i, 0], "User_ID", 1, "DateModified", now, "TranIni", tranTypes[i, 1]);
+                AddRow("tbl_FeesHeadType", "FeesHeadTypeID", i + 101, "FeesHeadName", tranTypes[i, 2], "FType", tranTypes[i, 1],
+                    "User_ID", 1, "DateModified", now, "TranTypeID", i + 2);
+            }
             AddRow("tbl_Counter", "CounterID", 1, "CounterName", "Counter 1", "SystemName", Environment.MachineName);
             int year = now.Month >= 6 ? now.Year : now.Year - 1;
             AddRow("tbl_AcademicYear", "ID", 1, "AcademicYear", year + "-" + (year + 1), "defaultYear", 1, "DateModified", now);
