@@ -34,11 +34,11 @@ namespace CMS
 
             // Users' list, bound to tbl_Login; the code reads cells 0-5, 7 and 10 by index.
             this.idDataGridViewTextBoxColumn = TextColumn("id", "ID", 40);
-            this.fullnameDataGridViewTextBoxColumn = TextColumn("fullname", "Full Name", 150);
+            this.fullnameDataGridViewTextBoxColumn = TextColumn("fullname", "Full Name", 120);
             this.userNameDataGridViewTextBoxColumn = TextColumn("userName", "User Name", 100);
             this.passwordDataGridViewTextBoxColumn = TextColumn("password", "Password", 0);
-            this.emailIDDataGridViewTextBoxColumn = TextColumn("emailID", "Email ID", 120);
-            this.mobilenoDataGridViewTextBoxColumn = TextColumn("mobileno", "Mobile No.", 90);
+            this.emailIDDataGridViewTextBoxColumn = TextColumn("emailID", "Email ID", 90);
+            this.mobilenoDataGridViewTextBoxColumn = TextColumn("mobileno", "Mobile No.", 80);
             this.statusDataGridViewTextBoxColumn = TextColumn("status", "Status", 0);
             this.userTypeDataGridViewTextBoxColumn = TextColumn("userType", "Type", 40);
             this.userIDDataGridViewTextBoxColumn = TextColumn("User_ID", "User_ID", 0);
@@ -158,6 +158,7 @@ namespace CMS
             this.label1 = FieldLabel("label1", "Status");
             this.cmbActiveInactive = new ComboBox { Name = "cmbActiveInactive", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, TabIndex = 7 };
             this.cmbActiveInactive.Items.AddRange(new object[] { "Inactive", "Active" });
+            this.cmbActiveInactive.SelectedIndex = 1;
             this.tableLayoutPanel12 = new TableLayoutPanel { Name = "tableLayoutPanel12", Dock = DockStyle.Top, Height = 112, ColumnCount = 4, RowCount = 4 };
             this.tableLayoutPanel12.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 80F));
             this.tableLayoutPanel12.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
