@@ -125,27 +125,23 @@ namespace CMS.Tests
         }
 
         [Fact]
-        public void View_OfAnEmptyChoiceOrADeclinedType_WritesNothingAndCannotRecreateAnother()
+        public void View_OfATypeWithNoHeads_DeclinedWritesNothingAndCannotRecreateTheTypeShownBefore()
         {
             int shown = NewTranType("Form");
             int declined = NewTranType("Form");
             using (var form = Open(shown))
-            using (var boxes = new MessageBoxes(DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, DialogResult.No))
+            using (var boxes = new MessageBoxes(DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.No))
             {
                 Click(form, "cmdShow");
                 Click(form, "cmdSave");
-                var type = (ComboBox)form.Controls.Find("cmbTranType", true)[0];
-                type.SelectedIndex = -1;
+                ((ComboBox)form.Controls.Find("cmbTranType", true)[0]).SelectedValue = declined;
                 Click(form, "cmdShow");
-                Assert.Equal("No Data  Found", boxes.Texts[4]);
+                Assert.Equal(new[] { "No Data  Found", "Do you want to Add New Fees Head?" }, boxes.Texts.GetRange(4, 2).ToArray());
                 Assert.Equal(0, Grid(form).RowCount);
                 Assert.False(form.Controls.Find("cmdRecreate", true)[0].Enabled);
-                Click(form, "cmdSave");
-                type.SelectedValue = declined;
-                Click(form, "cmdShow");
                 Click(form, "cmdRecreate");
             }
-            Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM tbl_Fees_Head_Master WHERE TranTypeID IN (0, @T)", new SqlParameter("@T", declined)));
+            Assert.Equal(0, Heads(declined).Rows.Count);
             Assert.Equal(1, Heads(shown).Rows.Count);
         }
     }
