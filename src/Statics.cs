@@ -48,6 +48,7 @@ namespace CMS
         public static string waInstanceID = "";
         public static string waAccessToken = "";
         public static string waSendToAll = "";
+        public static string ReceiptFormat = "Format01";
 
         // Permissions kept beside the menus (LoginCredentialManager).
         public static bool mnuReprintReceipt;

@@ -188,7 +188,8 @@ namespace CMS.DBCreate.Classes
             string[,] settings = {
                 { "LockEntryDate", "NO" }, { "DonationModule", "NO" }, { "SyncServerOn", "" },
                 { "SMSURL", "" }, { "SMSUserID", "" }, { "SMSAuthKey", "" }, { "SenderID", "" }, { "SMStemplateidAttendance", "" },
-                { "waURL", "" }, { "waType", "" }, { "waInstanceID", "" }, { "waAccessToken", "" }, { "waSendToAll", "False" } };
+                { "waURL", "" }, { "waType", "" }, { "waInstanceID", "" }, { "waAccessToken", "" }, { "waSendToAll", "False" },
+                { "ReceiptFormat", "Format01" } };
             for (int i = 0; i < settings.GetLength(0); i++)
             {
                 if (Count("SELECT COUNT(*) FROM [tbl_Setting] WHERE [setting]=@Setting", new SqlParameter("@Setting", settings[i, 0])) == 0)

@@ -29,6 +29,7 @@ namespace CMS.RECEIPT_FORAMT.Format02
             this.rpt_DS_Transaction_DetailTableAdapter.Fill(this.DS_Admission.rpt_DS_Transaction_Detail, Statics.Transaction_ID);
             this.tbl_CollegeTableAdapter.Fill(this.DS_Print.tbl_College);
             this.rpt_DS_Admission_RTableAdapter.Fill(this.DS_Admission.rpt_DS_Admission_R, Statics.Transaction_ID);
+            this.tbl_Subject_ByAdmissionIDTableAdapter.Fill(this.dS_Display_All.tbl_Subject_ByAdmissionID, Statics.AdmissionIDToPrint);
 
             // Must follow every Fill so the report renders the loaded rows; each adapter clears
             // its table first, so only this transaction shows.
