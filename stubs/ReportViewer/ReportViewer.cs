@@ -47,7 +47,7 @@ namespace Microsoft.Reporting.WinForms
                     Width = System.Math.Max(200, ClientSize.Width - 30), Height = 90, BackgroundColor = Color.White,
                     AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells, DataSource = source.Value
                 };
-                grid.DataBindingComplete += (s, e) => grid.Height = grid.ColumnHeadersHeight + System.Math.Max(1, grid.Rows.Count) * grid.RowTemplate.Height + 3;
+                grid.DataBindingComplete += (s, e) => grid.Height = grid.ColumnHeadersHeight + System.Math.Max(1, grid.Rows.Count) * grid.RowTemplate.Height + SystemInformation.HorizontalScrollBarHeight + 3;
                 pages.Controls.Add(grid);
             }
         }
