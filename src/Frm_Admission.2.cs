@@ -80,7 +80,7 @@ namespace CMS
                     {
                         lblTransactionID.Text = reader2["transactionID"].ToString();
                         txtTotalFees.Text = reader2["totalDebit"].ToString();
-                        txtFeesPaid.Text = Convert.ToInt32(reader2["TotalCredit"]).ToString();
+                        txtFeesPaid.Text = Convert.ToDecimal(reader2["TotalCredit"]).ToString();
                         cmbPaymentMode.Text = reader2["PaymentMode"].ToString();
                         txtPaymentDetails.Text = reader2["PaymentDetails"].ToString();
                         lblTranTypeNo.Text = reader2["TranTypeNo"].ToString();
@@ -313,7 +313,7 @@ namespace CMS
                 Statics.GetNewIDUserID = Statics.UserID;
                 if (Statics.Flag_Admission_N_E == "New")
                 {
-                    cmbGOIStatus.SelectedIndex = 0;
+                    if (cmbGOIStatus.SelectedIndex < 0) cmbGOIStatus.SelectedIndex = 0;
                     lblAdmissionID.Text = Functions.GetNewIDWithWhere("tbl_Admission", "AdmissionID", "").ToString();
                     lblTranTypeNo.Text = Functions.GetNewID("tbl_transactionMaster", "TranTypeNo", " Where TranTypeID=1", "").ToString();
                     lblTransactionID.Text = Functions.GetNewIDWithWhere("tbl_transactionMaster", "transactionID", "").ToString();
@@ -486,13 +486,13 @@ namespace CMS
                 }
 
 
-                if (Convert.ToInt32(txtFeesPaid.Text) > 0)
+                if (Convert.ToDecimal(txtFeesPaid.Text) > 0)
                 {
                     Strsql1 = Strsql1 + "Insert into tbl_TransactionDetail" +
                         "([TransactionID],[FeesHeadMasterID],[FeesHeadTypeID],[FeesHeadAmount],[User_ID],[DateModified]) values";
                     for (int J = 0; J < gridFeesHead.RowCount; J++)
                     {
-                        if (Convert.ToInt32(gridFeesHead.Rows[J].Cells[8].Value) > 0)
+                        if (Convert.ToDecimal(gridFeesHead.Rows[J].Cells[8].Value) > 0)
                         {
                             Strsql1 = Strsql1 +
                              "(" + Statics.Transaction_ID.ToString() + ", "

@@ -185,6 +185,12 @@ namespace CMS.DBCreate.Classes
             AddRow("tbl_StudentStatus", "statusid", 1, "status", "Admitted", "User_ID", 1, "DateModified", now);
             AddRow("tbl_StudentStatus", "statusid", 2, "status", "Cancelled", "User_ID", 1, "DateModified", now);
             AddRow("tbl_PaymentMode", "ID", 1, "PaymentMode", "Cash", "PaymentModeGroupID", 1);
+            // The admission form's GOI status and mother tongue lists, which no screen maintains.
+            AddRow("tbl_GOIStatus", "ID", 1, "GOIStatus", "NON GOI");
+            AddRow("tbl_GOIStatus", "ID", 2, "GOIStatus", "GOI");
+            AddRow("tbl_MotherTongue", "MotherTongueID", 1, "MotherTongue", "Marathi");
+            AddRow("tbl_MotherTongue", "MotherTongueID", 2, "MotherTongue", "Hindi");
+            AddRow("tbl_MotherTongue", "MotherTongueID", 3, "MotherTongue", "English");
             string[,] settings = {
                 { "LockEntryDate", "NO" }, { "DonationModule", "NO" }, { "SyncServerOn", "" },
                 { "SMSURL", "" }, { "SMSUserID", "" }, { "SMSAuthKey", "" }, { "SenderID", "" }, { "SMStemplateidAttendance", "" },
