@@ -19,14 +19,16 @@ namespace CMS
             public tbl_ReligionDataTable() : base("tbl_Religion", "ID:int", "Religion") { }
         }
 
+        // The form selects a fee type and a course by their ID as text (Convert.ToString of the
+        // admission's column), so these two IDs are kept as text.
         public class tbl_Fees_TypeDataTable : TypedDataTable
         {
-            public tbl_Fees_TypeDataTable() : base("tbl_Fees_Type", "feestypeid:int", "feestype", "description") { }
+            public tbl_Fees_TypeDataTable() : base("tbl_Fees_Type", "feestypeid", "feestype", "description") { }
         }
 
         public class tbl_courseDataTable : TypedDataTable
         {
-            public tbl_courseDataTable() : base("tbl_course", "courseid:int", "coursename") { }
+            public tbl_courseDataTable() : base("tbl_course", "courseid", "coursename") { }
         }
 
         public class tbl_AcademicYearDataTable : TypedDataTable

@@ -21,6 +21,7 @@ namespace CMS.Tests
             TestDb.Ready();
             Statics.UserID = 1;
             Statics.UserType = "A";
+            Statics.Flag_Admission_N_E = Statics.Flag_Student_N_E = Statics.Flag_Transaction_N_E = "";
             Statics.AcademicYear = Convert.ToString(TestDb.Scalar("SELECT TOP(1) [AcademicYear] FROM [tbl_AcademicYear] ORDER BY [ID]"));
             if (setUp)
                 return;
@@ -53,8 +54,8 @@ namespace CMS.Tests
 
         private static void Choose(Form form, int courseId, int feesTypeId)
         {
-            Find<ComboBox>(form, "cmbCourseName").SelectedValue = courseId;
-            Find<ComboBox>(form, "cmbFeesType").SelectedValue = feesTypeId;
+            Find<ComboBox>(form, "cmbCourseName").SelectedValue = courseId.ToString();
+            Find<ComboBox>(form, "cmbFeesType").SelectedValue = feesTypeId.ToString();
         }
 
         // Add New, then a complete student in course 701 / fee type 701 with the amount paid.
@@ -117,7 +118,7 @@ namespace CMS.Tests
                 Assert.Equal(3, Find<DataGridView>(form, "gridFeesHead").RowCount);
                 Assert.Equal(2500m, Convert.ToDecimal(Find<TextBox>(form, "txtTotalFees").Text));
                 Assert.Equal(2500m, Convert.ToDecimal(Find<Label>(form, "lblTotalFees").Text));
-                Find<ComboBox>(form, "cmbFeesType").SelectedValue = 702;
+                Find<ComboBox>(form, "cmbFeesType").SelectedValue = "702";
                 Assert.Equal(1, Find<DataGridView>(form, "gridFeesHead").RowCount);
                 Assert.Equal(900m, Convert.ToDecimal(Find<TextBox>(form, "txtTotalFees").Text));
             }
