@@ -138,9 +138,17 @@ namespace CMS
 
             // Layout. tabPage1: the student on the left (groupBox2), the admission, its fee heads
             // and the payment on the right; tabPage2: the subjects; tabPage3: the student list.
+            this.cmdAddCaste.Size = this.cmdAddSubCaste.Size = new Size(24, 23);
+            Lay(this.tableLayoutPanel10, 2, this.txtSearch, this.button1);
             Lay(this.tableLayoutPanel7, 3, this.cmbCaste, this.cmdAddCaste, this.cmdRefreshCaste);
             Lay(this.tableLayoutPanel9, 3, this.cmbSubCaste, this.cmdAddSubCaste, this.cmdRefreshSubCaste);
             Lay(this.tableLayoutPanel8, 3, this.txtMobile, this.txtMobile2, this.cmdUpdateContactDetails);
+            foreach (TableLayoutPanel row in new[] { this.tableLayoutPanel7, this.tableLayoutPanel8, this.tableLayoutPanel9, this.tableLayoutPanel10 })
+            {
+                row.AutoSize = false;
+                row.Height = 30;
+                row.Margin = Padding.Empty;
+            }
             Lay(this.tableLayoutPanel2, 4,
                 this.lblStudentID, "Student ID", this.txtStudentID, this.checkBox1, this.cmdSelectStudent,
                 this.label2, "Title", this.cmbTitle, this.label31, "GRN", this.txtGRN,
@@ -161,7 +169,6 @@ namespace CMS
                 this.lblBankDetails, "Bank Details", this.txtBankDetails, 3);
             Box(this.groupBox2, "Student Details", this.tableLayoutPanel2);
             this.groupBox2.Dock = DockStyle.Left;
-            this.groupBox2.AutoSize = false;
             this.groupBox2.Width = 640;
             this.tableLayoutPanel2.AutoScroll = true;
             this.tableLayoutPanel2.AutoSize = false;
@@ -178,11 +185,9 @@ namespace CMS
                 this.lblPaymentDetails, "Payment Details", this.txtPaymentDetails, 3);
             Box(this.groupBox1, "Fees", this.tableLayoutPanel4);
             Lay(this.tableLayoutPanel6, 1, this.groupBox3, this.gridFeesHead, this.groupBox1);
-            this.tableLayoutPanel6.AutoSize = false;
-            this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
-            this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            Rows(this.tableLayoutPanel6, 170, 0, 110);
             Lay(this.tableLayoutPanel12, 1, this.cmdHidePanel, this.dataGridView2);
+            Rows(this.tableLayoutPanel12, 32, 0);
             this.PanelStudentFeesBal.Controls.Add(this.tableLayoutPanel12);
             this.PanelStudentFeesBal.Dock = DockStyle.Fill;
             this.PanelStudentFeesBal.Visible = false;
@@ -194,8 +199,8 @@ namespace CMS
             this.DGSubject.Dock = DockStyle.Fill;
             this.tabPage2.Controls.Add(this.DGSubject);
             this.tabPage2.Controls.Add(this.tableLayoutPanel5);
-            Lay(this.tableLayoutPanel10, 2, this.txtSearch, this.button1);
             Lay(this.tableLayoutPanel11, 1, this.tableLayoutPanel10, this.dataGridView1);
+            Rows(this.tableLayoutPanel11, 34, 0);
             Box(this.groupBox5, "Students", this.tableLayoutPanel11);
             this.tabPage3.Controls.Add(this.groupBox5);
             this.tabPage1.Text = "Admission";
@@ -279,34 +284,52 @@ namespace CMS
                 table.ColumnStyles.Add(columnCount == 4 ? (i % 2 == 0 ? new ColumnStyle(SizeType.AutoSize) : new ColumnStyle(SizeType.Percent, 50))
                     : i == 0 && columnCount <= 3 ? new ColumnStyle(SizeType.Percent, 100) : new ColumnStyle(SizeType.AutoSize));
             Control last = null;
+            int cells = 0;
             foreach (object item in items)
             {
                 if (item is string)
                     last.Text = (string)item;
                 else if (item is int)
+                {
                     table.SetColumnSpan(last, (int)item);
+                    cells += (int)item - 1;
+                }
                 else
                 {
                     last = (Control)item;
+                    cells++;
                     if (last is Button)
                         last.Anchor = AnchorStyles.Left;
                     else
                         last.Dock = DockStyle.Fill;
+                    if (last is Label || last is CheckBox || last is Button)
+                        last.AutoSize = true;
                     if (last is Label)
-                    {
-                        ((Label)last).AutoSize = true;
                         ((Label)last).TextAlign = ContentAlignment.MiddleLeft;
-                    }
                     table.Controls.Add(last);
                 }
             }
+            // The rows take their height from their controls; a last, empty row takes the rest.
+            if (columnCount > 1)
+            {
+                table.RowCount = (cells + columnCount - 1) / columnCount + 1;
+                for (int i = 1; i < table.RowCount; i++)
+                    table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                table.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+            }
+        }
+
+        private static void Rows(TableLayoutPanel table, params float[] heights)
+        {
+            table.AutoSize = false;
+            foreach (float height in heights)
+                table.RowStyles.Add(height > 0 ? new RowStyle(SizeType.Absolute, height) : new RowStyle(SizeType.Percent, 100));
         }
 
         private static void Box(GroupBox box, string text, Control content)
         {
             box.Text = text;
             box.Dock = DockStyle.Fill;
-            box.AutoSize = true;
             box.Controls.Add(content);
         }
     }
