@@ -68,9 +68,9 @@ namespace CMS
             this.cmbGender.Items.AddRange(new object[] { "Male", "Female" });
             this.cmbMinority.Items.AddRange(new object[] { "No", "Yes" });
 
-            // Grids: the fee heads (7 and 8 are the amount columns the code fills: 8 is the part
-            // of the fees paid that goes to the head), the subjects to tick, the student list and
-            // the student's fees balance.
+            // Grids: the fee heads (column 8 is the part of the fees paid that goes to the head,
+            // which txtFeesPaid_Leave fills; column 7 nothing uses), the subjects to tick, the
+            // student list and the student's fees balance.
             Columns(this.gridFeesHead, this.dSFeesHeadAllBindingSource,
                 this.feesHeadMasterIDDataGridViewTextBoxColumn, "FeesHeadMasterID", null, this.FeesHeadTypeID, "FeesHeadTypeID", null,
                 this.srnoDataGridViewTextBoxColumn, "srno", "Sr. No.", this.feesHeadNameDataGridViewTextBoxColumn, "FeesHeadName", "Fees Head",
