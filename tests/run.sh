@@ -4,6 +4,7 @@
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build -c Release -v q -nologo stubs/SqlServer
+dotnet build -c Release -v q -nologo stubs/SmsGateway
 dotnet build -v q -nologo tests/CMS.Tests
 data=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 14331 "$data" > "$data/sqlserver.log" 2>&1 &
