@@ -128,7 +128,7 @@ namespace CMS.Tests
         public void NewAdmissionSavesStudentAdmissionTransactionAndSubjects()
         {
             SetUp();
-            DataRow admission = Admit("Asha", "1600.50");
+            DataRow admission = Admit("Ashwini", "1600.50");
             Assert.Equal(701, Convert.ToInt32(admission["courseid"]));
             Assert.Equal(701, Convert.ToInt32(admission["FeesTypeID"]));
             Assert.Equal(2500m, Convert.ToDecimal(admission["TotalFees"]));
