@@ -179,16 +179,34 @@ namespace CMS.DBCreate.Classes
             AddRow("tbl_Login", "id", 1, "fullname", "Administrator", "userName", "admin", "password", "admin", "emailID", "", "mobileno", "",
                 "status", 0, "userType", "A", "User_ID", 1, "DateModified", now, "CntCode", "", "Active", true);
             AddRow("tbl_TranType", "TranTypeID", 1, "TranType", "Admission", "User_ID", 1, "DateModified", now, "TranIni", "ADM");
+            // The other transaction types (TranTypeID 2 on), each with a fee head type of its own
+            // (FeesHeadTypeID 101 on) that Frm_Prospectus_Fees_Head copies into its fee heads.
+            string[,] tranTypes = { { "Prospectus", "PROS", "Prospectus Fees" }, { "Registration", "REG", "Registration Fees" },
+                { "Exam", "EXAM", "Exam Fees" }, { "Miscellaneous", "MISC", "Miscellaneous Fees" }, { "School Bus", "BUS", "Bus Fees" },
+                { "Donation", "DON", "Donation" } };
+            for (int i = 0; i < tranTypes.GetLength(0); i++)
+            {
+                AddRow("tbl_TranType", "TranTypeID", i + 2, "TranType", tranTypes[i, 0], "User_ID", 1, "DateModified", now, "TranIni", tranTypes[i, 1]);
+                AddRow("tbl_FeesHeadType", "FeesHeadTypeID", i + 101, "FeesHeadName", tranTypes[i, 2], "FType", tranTypes[i, 1],
+                    "User_ID", 1, "DateModified", now, "TranTypeID", i + 2);
+            }
             AddRow("tbl_Counter", "CounterID", 1, "CounterName", "Counter 1", "SystemName", Environment.MachineName);
             int year = now.Month >= 6 ? now.Year : now.Year - 1;
             AddRow("tbl_AcademicYear", "ID", 1, "AcademicYear", year + "-" + (year + 1), "defaultYear", 1, "DateModified", now);
             AddRow("tbl_StudentStatus", "statusid", 1, "status", "Admitted", "User_ID", 1, "DateModified", now);
             AddRow("tbl_StudentStatus", "statusid", 2, "status", "Cancelled", "User_ID", 1, "DateModified", now);
             AddRow("tbl_PaymentMode", "ID", 1, "PaymentMode", "Cash", "PaymentModeGroupID", 1);
+            // The admission form's GOI status and mother tongue lists, which no screen maintains.
+            AddRow("tbl_GOIStatus", "ID", 1, "GOIStatus", "NON GOI");
+            AddRow("tbl_GOIStatus", "ID", 2, "GOIStatus", "GOI");
+            AddRow("tbl_MotherTongue", "MotherTongueID", 1, "MotherTongue", "Marathi");
+            AddRow("tbl_MotherTongue", "MotherTongueID", 2, "MotherTongue", "Hindi");
+            AddRow("tbl_MotherTongue", "MotherTongueID", 3, "MotherTongue", "English");
             string[,] settings = {
                 { "LockEntryDate", "NO" }, { "DonationModule", "NO" }, { "SyncServerOn", "" },
-                { "SMSURL", "" }, { "SMSUserID", "" }, { "SMSAuthKey", "" }, { "SenderID", "" }, { "SMStemplateidAttendance", "" },
-                { "waURL", "" }, { "waType", "" }, { "waInstanceID", "" }, { "waAccessToken", "" }, { "waSendToAll", "False" } };
+                { "SMSURL", ConfigurationManager.AppSettings["SmsGateway"] + "api/sendhttp.php" }, { "SMSUserID", "" }, { "SMSAuthKey", "" }, { "SenderID", "" }, { "SMStemplateidAttendance", "" },
+                { "waURL", "" }, { "waType", "" }, { "waInstanceID", "" }, { "waAccessToken", "" }, { "waSendToAll", "False" },
+                { "ReceiptFormat", "Format01" } };
             for (int i = 0; i < settings.GetLength(0); i++)
             {
                 if (Count("SELECT COUNT(*) FROM [tbl_Setting] WHERE [setting]=@Setting", new SqlParameter("@Setting", settings[i, 0])) == 0)
