@@ -8,8 +8,7 @@ using ClsFunctions = CMS.DBCreate.Classes.ClsFunctions;
 namespace CMS
 {
     /// <summary>
-    /// The first window: checks the user against tbl_Login, loads the session into Statics and
-    /// opens the main window. Closing the main window ends the program.
+    /// The first window: checks the user against tbl_Login and loads the session into Statics.
     /// </summary>
     public partial class Frm_Login : Form
     {
@@ -20,12 +19,9 @@ namespace CMS
 
         private void cmdLogin_Click(object sender, EventArgs e)
         {
-            if (!CheckLogin())
-                return;
-            this.Hide();
-            MDIParent frm = new MDIParent();
-            frm.FormClosed += (s, a) => this.Close();
-            frm.Show();
+            // Program.Main opens the main window when the login dialog ends with OK.
+            if (CheckLogin())
+                this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

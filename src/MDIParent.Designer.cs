@@ -640,7 +640,7 @@ namespace CMS
             // 
             // MDIParent
             // 
-            this.ClientSize = new System.Drawing.Size(1024, 640);
+            this.ClientSize = new System.Drawing.Size(1200, 700);
             this.Controls.Add(this.lblUpdating);
             this.Controls.Add(this.tablecredential);
             this.Controls.Add(this.tableLayoutPanel1);
@@ -656,7 +656,6 @@ namespace CMS
             this.Name = "MDIParent";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "College Management System";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.MDIParent_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MDIParent_Closing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MDIParent_Closed);

@@ -6,14 +6,16 @@ namespace CMS
     static class Program
     {
         /// <summary>
-        /// The program's start. The login form comes with the start issue.
+        /// The program's start: the login form, then the main window; closing it ends the program.
         /// </summary>
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form { Text = "CMS" });
+            Frm_Login login = new Frm_Login();
+            if (login.ShowDialog() == DialogResult.OK)
+                Application.Run(new MDIParent());
         }
     }
 }
