@@ -29,7 +29,7 @@ namespace CMS
             }
         }
 
-        private static int ScalarInt(string sql, params SqlParameter[] parameters)
+        internal static int ScalarInt(string sql, params SqlParameter[] parameters)
         {
             object value = Scalar(sql, parameters);
             return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);

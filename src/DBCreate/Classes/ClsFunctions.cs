@@ -19,13 +19,7 @@ namespace CMS.DBCreate.Classes
 
         private static int Count(string sql, params SqlParameter[] parameters)
         {
-            using (SqlConnection Conn = new SqlConnection(ConStr))
-            using (SqlCommand Cmd = new SqlCommand(sql, Conn))
-            {
-                Cmd.Parameters.AddRange(parameters);
-                Conn.Open();
-                return Convert.ToInt32(Cmd.ExecuteScalar());
-            }
+            return CMS.Functions.ScalarInt(sql, parameters);
         }
 
         private static void Execute(string sql, params SqlParameter[] parameters)
