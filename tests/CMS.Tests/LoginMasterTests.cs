@@ -141,25 +141,15 @@ namespace CMS.Tests
                 AddUser(form, "lmMenuUser", "Login Master Menus", "mnuLibrary", "mnuSetting");
                 userId = Convert.ToInt32(Login("lmMenuUser")["id"]);
             }
-            // The query and the columns MDIParent.LoginCredentialManager reads; a missing or NULL column stops it.
-            string[] read = ("mnuMasterEntries mnuStudentRegistration mnuFeesType mnuFeesTypeHead mnuCaste mnuCategory mnuCourseMaster "
-                + "mnuCourseExamDefinition mnuExamFeesDefinition mnuMiscellaneousFees mnuAdmissionFeesDefinition mnuFacultyDefinition mnuSubject "
-                + "mnuAdmissionRegisterTopMenu mnuNewAdmission mnuAdmissionRegister mnuTransactions mnuAdmissionFeesInstallment mnuReprintReceipt "
-                + "mnuOtherFees mnuStudentReport mnuCertificates mnuTCCertificate mnuStudentLedger mnuUtility mnuUserLoginMaster "
-                + "mnuCollegeInformation mnuAcademicYear mnuReports mnuSchoolBusModule mnuAdmissionEdit mnuAssignRollNumber mnuAssignGRN "
-                + "mnuEntryCancellation mnuLibrary mnuAccountsMenu mnuUniversityExam mnuSetting mnuManualTC mnuTC mnuTCManagement "
-                + "mnuSalaryModule mnuReligion mnuSMS mnuVoucherApproval mnuDonation mnuDonationReport").Split(' ');
-            using (SqlConnection con = new SqlConnection(TestDb.ConStr))
-            using (SqlCommand cmd = new SqlCommand("Select * From tbl_Login_Credential Where User_ID=@UserID", con))
+            // The next login applies them to the main window's menus.
+            using (MDIParent main = new MDIParent())
             {
-                cmd.Parameters.AddWithValue("@UserID", userId);
-                con.Open();
-                using (SqlDataReader reader = cmd.ExecuteReader())
-                {
-                    Assert.True(reader.Read());
-                    foreach (string column in read)
-                        Assert.Equal(column == "mnuLibrary" || column == "mnuSetting", Convert.ToBoolean(reader[column]));
-                }
+                typeof(MDIParent).GetMethod("LoginCredentialManager", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { userId });
+                Func<string, bool> available = name => ((ToolStripMenuItem)typeof(MDIParent).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(main)).Available;
+                Assert.True(available("mnuLibrary"));
+                Assert.True(available("mnuSetting"));
+                Assert.False(available("mnuSMS"));
+                Assert.False(available("mnuUserLoginMaster"));
             }
         }
     }
