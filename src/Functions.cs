@@ -18,7 +18,7 @@ namespace CMS
             get { return ConfigurationManager.ConnectionStrings["DBX"].ConnectionString; }
         }
 
-        private static object Scalar(string sql, params SqlParameter[] parameters)
+        internal static object Scalar(string sql, params SqlParameter[] parameters)
         {
             using (SqlConnection Conn = new SqlConnection(ConStr))
             using (SqlCommand Cmd = new SqlCommand(sql, Conn))

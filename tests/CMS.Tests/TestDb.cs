@@ -46,13 +46,7 @@ namespace CMS.Tests
 
         public static object Scalar(string sql, params SqlParameter[] parameters)
         {
-            using (SqlConnection Conn = new SqlConnection(ConStr))
-            using (SqlCommand Cmd = new SqlCommand(sql, Conn))
-            {
-                Cmd.Parameters.AddRange(parameters);
-                Conn.Open();
-                return Cmd.ExecuteScalar();
-            }
+            return Functions.Scalar(sql, parameters);
         }
 
         public static DataTable Table(string sql, params SqlParameter[] parameters)
