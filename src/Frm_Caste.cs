@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Caste Master: maintain castes. Bare screen until its issue makes it work.
+    /// Caste Master: the castes (tbl_Caste) that the admission form lists by their code.
     /// </summary>
-    public class Frm_Caste : Form
+    public class Frm_Caste : Frm_Master
     {
-        public Frm_Caste()
+        public Frm_Caste() : base("Caste Master", "tbl_Caste", "Casteid")
         {
-            Text = "Caste Master";
+            AddText("CasteCode", "Caste", true, true);
+            AddText("Description", "Description", false, false);
         }
     }
 }

@@ -12,22 +12,6 @@ namespace CMS.Tests
 {
     public class ReceiptTests
     {
-        // Inserts a row under a new ID made the program's way and returns the ID.
-        private static int Add(string table, string key, params object[] columnsAndValues)
-        {
-            int id = Functions.GetNewIDWithWhere(table, key, "");
-            List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@K", id) };
-            string columns = "[" + key + "]", values = "@K";
-            for (int i = 0; i < columnsAndValues.Length; i += 2)
-            {
-                columns += ",[" + columnsAndValues[i] + "]";
-                values += ",@P" + i;
-                parameters.Add(new SqlParameter("@P" + i, columnsAndValues[i + 1]));
-            }
-            TestDb.Execute("INSERT INTO [" + table + "] (" + columns + ") VALUES (" + values + ")", parameters.ToArray());
-            return id;
-        }
-
         // The rows of each report data source the receipt's viewer holds, by the source's name.
         private static Dictionary<string, List<DataRowView>> Sources(Form receipt)
         {
@@ -40,21 +24,21 @@ namespace CMS.Tests
         {
             TestDb.Ready();
             DateTime now = DateTime.Now;
-            int college = Add("tbl_College", "ID", "SansthaName", "Receipt Sanstha", "CollegeName", "Receipt College R6", "CollegeAddress", "Main Road", "User_ID", 1);
-            int user = Add("tbl_Login", "id", "fullname", "Cashier R6", "userName", "cashierR6", "password", "x", "emailID", "", "mobileno", "",
+            int college = TestDb.Add("tbl_College", "ID", "SansthaName", "Receipt Sanstha", "CollegeName", "Receipt College R6", "CollegeAddress", "Main Road", "User_ID", 1);
+            int user = TestDb.Add("tbl_Login", "id", "fullname", "Cashier R6", "userName", "cashierR6", "password", "x", "emailID", "", "mobileno", "",
                 "status", 0, "userType", "U", "User_ID", 1, "Active", true);
-            int course = Add("tbl_Course", "courseid", "coursename", "B.Sc. R6", "branchname", "-", "User_ID", 1, "DateModified", now);
-            int student = Add("tbl_Student", "studentID", "firstname", "Asha", "middlename", "R", "lastname", "ReceiptSix", "mothername", "Mira");
-            int admission = Add("tbl_Admission", "admissionID", "studentid", student, "courseid", course, "admissionDate", now.Date,
+            int course = TestDb.Add("tbl_Course", "courseid", "coursename", "B.Sc. R6", "branchname", "-", "User_ID", 1, "DateModified", now);
+            int student = TestDb.Add("tbl_Student", "studentID", "firstname", "Asha", "middlename", "R", "lastname", "ReceiptSix", "mothername", "Mira");
+            int admission = TestDb.Add("tbl_Admission", "admissionID", "studentid", student, "courseid", course, "admissionDate", now.Date,
                 "admissionyear", "2026-2027", "FeesTypeID", 1, "TotalFees", 1500m, "StatusID", 1, "FeesHeadMasterID", 0, "GRN", 66);
-            int tuition = Add("tbl_FeesHeadType", "FeesHeadTypeID", "FeesHeadName", "Tuition R6", "FType", "A", "User_ID", 1, "DateModified", now);
-            int library = Add("tbl_FeesHeadType", "FeesHeadTypeID", "FeesHeadName", "Library R6", "FType", "A", "User_ID", 1, "DateModified", now);
-            int transaction = Add("tbl_TransactionMaster", "transactionID", "TranTypeID", 1, "TranTypeNo", 7, "studentID", student, "trandate", now.Date,
+            int tuition = TestDb.Add("tbl_FeesHeadType", "FeesHeadTypeID", "FeesHeadName", "Tuition R6", "FType", "A", "User_ID", 1, "DateModified", now);
+            int library = TestDb.Add("tbl_FeesHeadType", "FeesHeadTypeID", "FeesHeadName", "Library R6", "FType", "A", "User_ID", 1, "DateModified", now);
+            int transaction = TestDb.Add("tbl_TransactionMaster", "transactionID", "TranTypeID", 1, "TranTypeNo", 7, "studentID", student, "trandate", now.Date,
                 "TotalDebit", 1500m, "TotalCredit", 1200m, "AdmissionID", admission, "CourseId", course, "PaymentMode", "Cash", "User_ID", user);
             foreach (object[] head in new[] { new object[] { tuition, 1000m }, new object[] { library, 200m } })
                 TestDb.Execute("INSERT INTO [tbl_TransactionDetail] ([TransactionID],[FeesHeadMasterID],[FeesHeadTypeID],[FeesHeadAmount],[User_ID],[DateModified]) "
                     + "VALUES (@T,0,@H,@A,1,@D)", new SqlParameter("@T", transaction), new SqlParameter("@H", head[0]), new SqlParameter("@A", head[1]), new SqlParameter("@D", now));
-            int subject = Add("tbl_Subject", "ID", "CourseID", course, "SubjectCode", "PHY-R6", "SubjectName", "Physics");
+            int subject = TestDb.Add("tbl_Subject", "ID", "CourseID", course, "SubjectCode", "PHY-R6", "SubjectName", "Physics");
             TestDb.Execute("INSERT INTO [tbl_Admission_Subjects] ([admissionID],[studentid],[SubjectID],[Selected]) VALUES (@A,@S,@J,1)",
                 new SqlParameter("@A", admission), new SqlParameter("@S", student), new SqlParameter("@J", subject));
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
@@ -58,6 +59,22 @@ namespace CMS.Tests
                 adapter.Fill(table);
             }
             return table;
+        }
+
+        // Inserts a row under a new ID made the program's way and returns the ID.
+        public static int Add(string table, string key, params object[] columnsAndValues)
+        {
+            int id = Functions.GetNewIDWithWhere(table, key, "");
+            List<SqlParameter> parameters = new List<SqlParameter> { new SqlParameter("@K", id) };
+            string columns = "[" + key + "]", values = "@K";
+            for (int i = 0; i < columnsAndValues.Length; i += 2)
+            {
+                columns += ",[" + columnsAndValues[i] + "]";
+                values += ",@P" + i;
+                parameters.Add(new SqlParameter("@P" + i, columnsAndValues[i + 1]));
+            }
+            Execute("INSERT INTO [" + table + "] (" + columns + ") VALUES (" + values + ")", parameters.ToArray());
+            return id;
         }
     }
 }
