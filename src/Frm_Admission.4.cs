@@ -40,14 +40,14 @@ namespace CMS
         }
 
         /// <summary>
-        /// The course fees: the sum of the listed fee heads, which the admission's fees may not
-        /// exceed.
+        /// The course fees: the sum of the listed fee heads in whole rupees, as the form totals the
+        /// admission's fees, which may not exceed it.
         /// </summary>
         private void CalculateTotalFees()
         {
-            decimal total = 0;
+            int total = 0;
             for (int i = 0; i < gridFeesHead.RowCount; i++)
-                total += Convert.ToDecimal(gridFeesHead.Rows[i].Cells[4].Value);
+                total += Convert.ToInt32(gridFeesHead.Rows[i].Cells[4].Value);
             lblTotalFees.Text = total.ToString();
         }
 

@@ -13,8 +13,12 @@ namespace CMS
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Frm_Login login = new Frm_Login();
-            if (login.ShowDialog() == DialogResult.OK)
+            DialogResult result;
+            using (Frm_Login login = new Frm_Login())
+            {
+                result = login.ShowDialog();
+            }
+            if (result == DialogResult.OK)
                 Application.Run(new MDIParent());
         }
     }

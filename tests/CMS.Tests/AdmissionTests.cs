@@ -26,12 +26,13 @@ namespace CMS.Tests
             if (setUp)
                 return;
             TestDb.Execute("INSERT INTO [tbl_Course] ([courseid],[coursename],[branchname],[User_ID],[DateModified]) VALUES (701,'ADM-COURSE','ARTS',1,GETDATE())");
-            TestDb.Execute("INSERT INTO [tbl_Fees_Type] ([feestypeid],[feestype],[description]) VALUES (701,'ADM-OPEN','Open'),(702,'ADM-GOVT','Govt')");
+            TestDb.Execute("INSERT INTO [tbl_Fees_Type] ([feestypeid],[feestype],[description]) VALUES (701,'ADM-OPEN','Open'),(702,'ADM-GOVT','Govt'),(703,'ADM-PAISE','Paise')");
             TestDb.Execute("INSERT INTO [tbl_FeesHeadType] ([FeesHeadTypeID],[FeesHeadName],[FType],[User_ID],[DateModified],[TranTypeID]) VALUES "
                 + "(701,'Tuition','A',1,GETDATE(),1),(702,'Library','A',1,GETDATE(),1),(703,'Sports','A',1,GETDATE(),1)");
             TestDb.Execute("INSERT INTO [tbl_Fees_Head_Master] ([FeesHeadMasterID],[srno],[CourseID],[FeesTypeID],[FeesHeadTypeID],[FeesHeadAmount],[TranTypeID],[AcademicYear]) VALUES "
                 + "(701,1,701,701,701,1500,1,@Y),(701,2,701,701,702,700,1,@Y),(701,3,701,701,703,300,1,@Y),(702,1,701,702,701,900,1,@Y),"
-                + "(703,1,701,701,701,5000,2,@Y),(704,1,701,701,701,4000,1,'1999-2000')", new SqlParameter("@Y", Statics.AcademicYear));
+                + "(703,1,701,701,701,5000,2,@Y),(704,1,701,701,701,4000,1,'1999-2000'),(705,1,701,703,701,1200,1,@Y),(705,2,701,703,702,351.50,1,@Y)",
+                new SqlParameter("@Y", Statics.AcademicYear));
             TestDb.Execute("INSERT INTO [tbl_Subject] ([ID],[CourseID],[SubjectCode],[SubjectName]) VALUES (701,701,'ENG','English'),(702,701,'MAR','Marathi'),(703,701,'HIS','History')");
             TestDb.Execute("INSERT INTO [tbl_Category] ([categoryid],[categorycode]) VALUES (701,'OPEN')");
             TestDb.Execute("INSERT INTO [tbl_Caste] ([Casteid],[CasteCode]) VALUES (701,'MARATHA')");
@@ -149,6 +150,20 @@ namespace CMS.Tests
             Assert.Equal(new[] { 701, 703 }, new[] { Convert.ToInt32(subjects.Rows[0][0]), Convert.ToInt32(subjects.Rows[1][0]) });
             Assert.Equal(2, subjects.Rows.Count);
             Assert.Equal("ENG:HIS:", admission["SubjectList"]);
+        }
+
+        [Fact]
+        public void FeeHeadWithPaiseSavesAgainstCourseFeesInWholeRupees()
+        {
+            SetUp();
+            using (Frm_Admission form = Open())
+            {
+                Enter(form, "Chhaya", "500");
+                Choose(form, 701, 703);
+                Assert.Equal("1552", Find<Label>(form, "lblTotalFees").Text);
+                Save(form);
+            }
+            Assert.Equal(1552m, Convert.ToDecimal(TestDb.Scalar("SELECT [A].[TotalFees] FROM [tbl_Admission] AS [A] INNER JOIN [tbl_Student] AS [S] ON [S].[studentID]=[A].[studentid] WHERE [S].[firstname]='Chhaya'")));
         }
 
         [Fact]
