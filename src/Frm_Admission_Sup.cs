@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Admission Supplier: maintain admission referrers. Bare screen until its issue makes it work.
+    /// Admission Supplier: the admission referrers (tbl_AdmissionSup), name and contact.
     /// </summary>
-    public class Frm_Admission_Sup : Form
+    public class Frm_Admission_Sup : Frm_Master
     {
-        public Frm_Admission_Sup()
+        public Frm_Admission_Sup() : base("Admission Supplier", "tbl_AdmissionSup", "AdmissionSupID")
         {
-            Text = "Admission Supplier";
+            AddText("AdmissionSupName", "Name", true, true);
+            AddText("AdmissionSupContact", "Contact", false, false);
         }
     }
 }

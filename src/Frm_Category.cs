@@ -1,15 +1,27 @@
-using System.Windows.Forms;
+using System;
 
 namespace CMS
 {
     /// <summary>
-    /// Category: maintain reservation categories. Bare screen until its issue makes it work.
+    /// Category: the reservation categories (tbl_Category), code and description, saved through ClsCategory.
     /// </summary>
-    public class Frm_Category : Form
+    public class Frm_Category : Frm_Master
     {
-        public Frm_Category()
+        public Frm_Category() : base("Category", "tbl_Category", "categoryid")
         {
-            Text = "Category";
+            AddText("categorycode", "Category", true, true);
+            AddText("description", "Description", false, false);
+        }
+
+        protected override void SaveRow(int id, string N_E)
+        {
+            ClsCategory D = new ClsCategory();
+            D.CategoryID = id;
+            D.CategoryCodE = (string)Value("categorycode");
+            D.DescriptioN = (string)Value("description");
+            D.User_ID = Statics.UserID;
+            D.DateModified = DateTime.Now;
+            D.Insert(D, N_E);
         }
     }
 }

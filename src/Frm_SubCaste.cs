@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Sub Caste: maintain sub-castes. Bare screen until its issue makes it work.
+    /// Sub Caste: the sub-castes (tbl_SubCaste) that the admission form lists.
     /// </summary>
-    public class Frm_SubCaste : Form
+    public class Frm_SubCaste : Frm_Master
     {
-        public Frm_SubCaste()
+        public Frm_SubCaste() : base("Sub Caste", "tbl_SubCaste", "SubCasteID")
         {
-            Text = "Sub Caste";
+            AddText("SubCaste", "Sub Caste", true, true);
+            AddText("Description", "Description", false, false);
         }
     }
 }

@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS.Accounts
 {
     /// <summary>
-    /// Account Head: maintain voucher account heads. Bare screen until its issue makes it work.
+    /// Account Head: the voucher account heads (tbl_Acc_Account_Head).
     /// </summary>
-    public class Frm_Acc_Account_Head : Form
+    public class Frm_Acc_Account_Head : Frm_Master
     {
-        public Frm_Acc_Account_Head()
+        public Frm_Acc_Account_Head() : base("Account Head", "tbl_Acc_Account_Head", "ID")
         {
-            Text = "Account Head";
+            AddText("AccountHead", "Account Head", true, true);
         }
     }
 }

@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS.Division
 {
     /// <summary>
-    /// Division: maintain divisions. Bare screen until its issue makes it work.
+    /// Division: the divisions (tbl_Division).
     /// </summary>
-    public class Frm_Division : Form
+    public class Frm_Division : Frm_Master
     {
-        public Frm_Division()
+        public Frm_Division() : base("Division", "tbl_Division", "ID")
         {
-            Text = "Division";
+            AddText("DivisionName", "Division", true, true);
         }
     }
 }

@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS.Religion
 {
     /// <summary>
-    /// Religion: maintain religions. Bare screen until its issue makes it work.
+    /// Religion: the religions (tbl_Religion) that the admission form lists.
     /// </summary>
-    public class frm_Religion : Form
+    public class frm_Religion : Frm_Master
     {
-        public frm_Religion()
+        public frm_Religion() : base("Religion", "tbl_Religion", "ID")
         {
-            Text = "Religion";
+            AddText("Religion", "Religion", true, true);
         }
     }
 }

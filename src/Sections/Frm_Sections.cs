@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS.Sections
 {
     /// <summary>
-    /// Sections: maintain sections. Bare screen until its issue makes it work.
+    /// Sections: the sections (tbl_Sections) that courses belong to.
     /// </summary>
-    public class Frm_Sections : Form
+    public class Frm_Sections : Frm_Master
     {
-        public Frm_Sections()
+        public Frm_Sections() : base("Sections", "tbl_Sections", "ID")
         {
-            Text = "Sections";
+            AddText("Sections", "Section", true, true);
         }
     }
 }

@@ -1,15 +1,21 @@
-using System.Windows.Forms;
-
 namespace CMS.Staff
 {
     /// <summary>
-    /// Staff Bank: maintain banks for staff accounts. Bare screen until its issue makes it work.
+    /// Staff Bank: the banks of staff accounts (tbl_Bank), saved through ClsStaffBank.
     /// </summary>
-    public class frmStaffBank : Form
+    public class frmStaffBank : Frm_Master
     {
-        public frmStaffBank()
+        public frmStaffBank() : base("Staff Bank", "tbl_Bank", "BankID")
         {
-            Text = "Staff Bank";
+            AddText("BankName", "Bank Name", true, true);
+        }
+
+        protected override void SaveRow(int id, string N_E)
+        {
+            ClsStaffBank D = new ClsStaffBank();
+            D.BankID = id;
+            D.BankName = (string)Value("BankName");
+            D.Insert(D, N_E);
         }
     }
 }

@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS.Staff
 {
     /// <summary>
-    /// Staff Type: maintain staff types. Bare screen until its issue makes it work.
+    /// Staff Type: the staff types (tbl_StaffType).
     /// </summary>
-    public class frmStaffType : Form
+    public class frmStaffType : Frm_Master
     {
-        public frmStaffType()
+        public frmStaffType() : base("Staff Type", "tbl_StaffType", "StaffTypeID")
         {
-            Text = "Staff Type";
+            AddText("StaffType", "Staff Type", true, true);
         }
     }
 }
