@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Course Exam Definition: define exam classes per course. Bare screen until its issue makes it work.
+    /// Course Exam Definition: the exam classes (semesters, years) of each course (tbl_Course_Exam).
     /// </summary>
-    public class Frm_Course_Exam : Form
+    public class Frm_Course_Exam : Frm_Master
     {
-        public Frm_Course_Exam()
+        public Frm_Course_Exam() : base("Course Exam Definition", "tbl_Course_Exam", "Id")
         {
-            Text = "Course Exam Definition";
+            AddCombo("CourseID", "Course", "tbl_Course", "courseid", "coursename");
+            AddText("CourseExam", "Course Exam", true, false);
         }
     }
 }

@@ -1,15 +1,15 @@
-using System.Windows.Forms;
-
 namespace CMS.Setting
 {
     /// <summary>
-    /// Setting: edit the application settings. Bare screen until its issue makes it work.
+    /// Setting: the application settings (tbl_Setting: a setting and its value), which the
+    /// program reads into Statics at login.
     /// </summary>
-    public class Frm_Setting : Form
+    public class Frm_Setting : Frm_Master
     {
-        public Frm_Setting()
+        public Frm_Setting() : base("Setting", "tbl_Setting", "ID")
         {
-            Text = "Setting";
+            AddText("setting", "Setting", true, true);
+            AddText("settingvalue", "Value", false, false);
         }
     }
 }

@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS.Z_MANUALTC
 {
     /// <summary>
-    /// Manual TC Caste: manual-TC caste list. Bare screen until its issue makes it work.
+    /// Manual TC Caste: the castes (Z_ManualTC_Caste) that a manual TC names.
     /// </summary>
-    public class frm_ManualTC_Caste : Form
+    public class frm_ManualTC_Caste : Frm_Master
     {
-        public frm_ManualTC_Caste()
+        public frm_ManualTC_Caste() : base("Manual TC Caste", "Z_ManualTC_Caste", "Casteid")
         {
-            Text = "Manual TC Caste";
+            AddText("CasteCode", "Caste", true, true);
+            AddText("Description", "Description", false, false);
         }
     }
 }

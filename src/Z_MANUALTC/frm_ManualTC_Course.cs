@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS.Z_MANUALTC
 {
     /// <summary>
-    /// Manual TC Course: manual-TC course list. Bare screen until its issue makes it work.
+    /// Manual TC Course: the courses (Z_ManualTC_Course) that a manual TC names, each of a section.
     /// </summary>
-    public class frm_ManualTC_Course : Form
+    public class frm_ManualTC_Course : Frm_Master
     {
-        public frm_ManualTC_Course()
+        public frm_ManualTC_Course() : base("Manual TC Course", "Z_ManualTC_Course", "CourseID")
         {
-            Text = "Manual TC Course";
+            AddText("CourseName", "Course Name", true, true);
+            AddCombo("SectionID", "Section", "Z_ManualTC_Sections", "SectionID", "Sections");
         }
     }
 }

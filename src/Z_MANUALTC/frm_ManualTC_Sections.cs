@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS.Z_MANUALTC
 {
     /// <summary>
-    /// Manual TC Sections: manual-TC sections. Bare screen until its issue makes it work.
+    /// Manual TC Sections: the sections (Z_ManualTC_Sections) of the manual-TC courses.
     /// </summary>
-    public class frm_ManualTC_Sections : Form
+    public class frm_ManualTC_Sections : Frm_Master
     {
-        public frm_ManualTC_Sections()
+        public frm_ManualTC_Sections() : base("Manual TC Sections", "Z_ManualTC_Sections", "SectionID")
         {
-            Text = "Manual TC Sections";
+            AddText("Sections", "Section", true, true);
         }
     }
 }

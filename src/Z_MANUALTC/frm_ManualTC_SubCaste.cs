@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS.Z_MANUALTC
 {
     /// <summary>
-    /// Manual TC Sub Caste: manual-TC sub-castes. Bare screen until its issue makes it work.
+    /// Manual TC Sub Caste: the sub-castes (Z_ManualTC_SubCaste) that a manual TC names.
     /// </summary>
-    public class frm_ManualTC_SubCaste : Form
+    public class frm_ManualTC_SubCaste : Frm_Master
     {
-        public frm_ManualTC_SubCaste()
+        public frm_ManualTC_SubCaste() : base("Manual TC Sub Caste", "Z_ManualTC_SubCaste", "SubCasteid")
         {
-            Text = "Manual TC Sub Caste";
+            AddText("SubCasteCode", "Sub Caste", true, true);
+            AddText("Description", "Description", false, false);
         }
     }
 }

@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS.Z_MANUALTC
 {
     /// <summary>
-    /// Manual TC Subjects: manual-TC subjects per course. Bare screen until its issue makes it work.
+    /// Manual TC Subjects: the subjects of each manual-TC course (Z_ManualTC_Subject).
     /// </summary>
-    public class frm_ManualTC_Subject : Form
+    public class frm_ManualTC_Subject : Frm_Master
     {
-        public frm_ManualTC_Subject()
+        public frm_ManualTC_Subject() : base("Manual TC Subjects", "Z_ManualTC_Subject", "SubjectID")
         {
-            Text = "Manual TC Subjects";
+            AddCombo("CourseID", "Course", "Z_ManualTC_Course", "CourseID", "CourseName");
+            AddText("SubjectName", "Subject Name", true, false);
         }
     }
 }
