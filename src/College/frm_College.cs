@@ -138,7 +138,7 @@ namespace CMS.College
             this.cmdClose.Text = "&Close";
             this.cmdClose.Size = new Size(90, 28);
             this.cmdClose.Click += new EventHandler(this.cmdClose_Click);
-            this.ClientSize = new Size(560, 300);
+            this.ClientSize = new Size(560, 250);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.panelButtons);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
