@@ -1,15 +1,24 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace CMS.ChangeLog
 {
     /// <summary>
-    /// Change Log: show version change log. Bare screen until its issue makes it work.
+    /// Change Log: the program's version, read-only.
     /// </summary>
     public class Frm_ChangeLog : Form
     {
         public Frm_ChangeLog()
         {
             Text = "Change Log";
+            ClientSize = new Size(420, 140);
+            StartPosition = FormStartPosition.CenterScreen;
+            Controls.Add(new TextBox
+            {
+                Name = "txtChangeLog", Multiline = true, ReadOnly = true, Dock = DockStyle.Fill,
+                Text = "College Management System\r\nVersion " + Application.ProductVersion + "\r\n\r\n" +
+                    "Update CMS downloads the updater from the update server and starts it."
+            });
         }
     }
 }
