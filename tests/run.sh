@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds CMS, its stand-ins and its tests, starts the SQL Server stand-in on a fresh data folder
-# and runs the tests under Mono (in Xvfb, since the screens need a display).
+# and the update server stand-in, and runs the tests under Mono (in Xvfb, since the screens need a
+# display).
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build -c Release -v q -nologo stubs/SqlServer
@@ -9,8 +10,11 @@ dotnet build -v q -nologo tests/CMS.Tests
 data=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 14331 "$data" > "$data/sqlserver.log" 2>&1 &
 server=$!
-trap 'kill $server 2>/dev/null; rm -rf "$data"' EXIT
+bash stubs/UpdateServer/serve.sh 14323 > "$data/updateserver.log" 2>&1 &
+updates=$!
+trap 'kill $server $updates 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 50); do grep -q listening "$data/sqlserver.log" && break; sleep 0.2; done
+for i in $(seq 50); do grep -q "starting FTP server" "$data/updateserver.log" && break; sleep 0.2; done
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 cd tests/CMS.Tests/bin/Debug/net48
 status=0
