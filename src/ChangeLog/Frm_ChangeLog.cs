@@ -15,8 +15,8 @@ namespace CMS.ChangeLog
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(new TextBox
             {
-                Name = "txtChangeLog", Multiline = true, ReadOnly = true, Dock = DockStyle.Fill,
-                Text = "College Management System\r\nVersion " + Application.ProductVersion + "\r\n\r\n" +
+                Name = "txtChangeLog", Multiline = true, ReadOnly = true, TabStop = false, Dock = DockStyle.Fill,
+                Text = "College Management System\r\nVersion " + typeof(Frm_ChangeLog).Assembly.GetName().Version + "\r\n\r\n" +
                     "Update CMS downloads the updater from the update server and starts it."
             });
         }

@@ -15,7 +15,7 @@ namespace CMS.TermsAndCondition
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(new TextBox
             {
-                Name = "txtTerms", Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical,
+                Name = "txtTerms", Multiline = true, ReadOnly = true, TabStop = false, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical,
                 Text = "1. CMS runs while the college's validity date has not passed. The date is kept encrypted in the college record; " +
                     "without a readable one CMS stops after login.\r\n\r\n" +
                     "2. From ten days before the validity date, the date blinks in the status bar. Once it has passed, CMS asks for the " +

@@ -122,7 +122,7 @@ namespace CMS.Tests
 
         [Theory]
         [InlineData(typeof(TermsAndCondition.Frm_TermsAndConditions), "txtTerms", "validity date")]
-        [InlineData(typeof(ChangeLog.Frm_ChangeLog), "txtChangeLog", "Version ")]
+        [InlineData(typeof(ChangeLog.Frm_ChangeLog), "txtChangeLog", "Version 1.0.0.0")]
         public void TextWindows_OpenWithTheirText(Type screen, string box, string text)
         {
             using (Form form = (Form)Activator.CreateInstance(screen))
