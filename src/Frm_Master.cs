@@ -166,7 +166,11 @@ namespace CMS
             foreach (Field f in fields)
             {
                 if (f.Box is ComboBox)
+                {
+                    // Under Mono a data-bound list drops its selection only when told a second time.
                     ((ComboBox)f.Box).SelectedIndex = -1;
+                    ((ComboBox)f.Box).SelectedIndex = -1;
+                }
                 else if (f.Box is DateTimePicker)
                     ((DateTimePicker)f.Box).Value = DateTime.Today;
                 else if (f.Box is CheckBox)
