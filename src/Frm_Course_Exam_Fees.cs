@@ -1,15 +1,16 @@
-using System.Windows.Forms;
+using CMS.FEESHEAD;
 
 namespace CMS
 {
     /// <summary>
-    /// Exam Fees Definition: exam-fee heads and amounts per exam class. Bare screen until its issue makes it work.
+    /// Exam Fees Definition: the exam fee heads and amounts (TranTypeID 4) of a course's exam class.
     /// </summary>
-    public class Frm_Course_Exam_Fees : Form
+    public class Frm_Course_Exam_Fees : Frm_Fees_Head
     {
-        public Frm_Course_Exam_Fees()
+        public Frm_Course_Exam_Fees() : base("Exam Fees Definition", 4)
         {
-            Text = "Exam Fees Definition";
+            AddCourse();
+            AddExamClass();
         }
     }
 }

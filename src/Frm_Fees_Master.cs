@@ -1,15 +1,18 @@
-using System.Windows.Forms;
+using CMS.FEESHEAD;
 
 namespace CMS
 {
     /// <summary>
-    /// Fees Master: fee structure: head amounts per course, fee type and year. Bare screen until its issue makes it work.
+    /// Fees Master: the admission fee structure (TranTypeID 1) of a fee type and year over all
+    /// courses: every course's heads listed together, and created for each course that has none.
     /// </summary>
-    public class Frm_Fees_Master : Form
+    public class Frm_Fees_Master : Frm_Fees_Head
     {
-        public Frm_Fees_Master()
+        public Frm_Fees_Master() : base("Fees Master", 1)
         {
-            Text = "Fees Master";
+            AllCourses = true;
+            AddFeesType();
+            AddAcademicYear();
         }
     }
 }

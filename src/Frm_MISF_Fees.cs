@@ -1,15 +1,14 @@
-using System.Windows.Forms;
+using CMS.FEESHEAD;
 
 namespace CMS
 {
     /// <summary>
-    /// Miscellaneous Fees: miscellaneous-fees definition. Bare screen until its issue makes it work.
+    /// Miscellaneous Fees: the miscellaneous fee heads and amounts (TranTypeID 5).
     /// </summary>
-    public class Frm_MISF_Fees : Form
+    public class Frm_MISF_Fees : Frm_Fees_Head
     {
-        public Frm_MISF_Fees()
+        public Frm_MISF_Fees() : base("Miscellaneous Fees", 5)
         {
-            Text = "Miscellaneous Fees";
         }
     }
 }

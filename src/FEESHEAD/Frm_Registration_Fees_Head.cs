@@ -1,15 +1,12 @@
-using System.Windows.Forms;
-
 namespace CMS.FEESHEAD
 {
     /// <summary>
-    /// Registration Fees Head: registration fee heads and amounts. Bare screen until its issue makes it work.
+    /// Registration Fees Head: the registration fee heads and amounts (TranTypeID 3).
     /// </summary>
-    public class Frm_Registration_Fees_Head : Form
+    public class Frm_Registration_Fees_Head : Frm_Fees_Head
     {
-        public Frm_Registration_Fees_Head()
+        public Frm_Registration_Fees_Head() : base("Registration Fees Head", 3)
         {
-            Text = "Registration Fees Head";
         }
     }
 }

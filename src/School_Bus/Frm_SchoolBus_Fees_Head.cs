@@ -1,15 +1,14 @@
-using System.Windows.Forms;
+using CMS.FEESHEAD;
 
 namespace CMS.School_Bus
 {
     /// <summary>
-    /// School Bus Fees Head: bus fee heads/amounts. Bare screen until its issue makes it work.
+    /// School Bus Fees Head: the school bus fee heads and amounts (TranTypeID 6).
     /// </summary>
-    public class Frm_SchoolBus_Fees_Head : Form
+    public class Frm_SchoolBus_Fees_Head : Frm_Fees_Head
     {
-        public Frm_SchoolBus_Fees_Head()
+        public Frm_SchoolBus_Fees_Head() : base("School Bus Fees Head", 6)
         {
-            Text = "School Bus Fees Head";
         }
     }
 }
