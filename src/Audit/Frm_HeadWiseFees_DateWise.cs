@@ -1,15 +1,16 @@
-using System.Windows.Forms;
-
 namespace CMS.Audit
 {
     /// <summary>
-    /// Head Wise Report: head-wise fees in a date range. Bare screen until its issue makes it work.
+    /// Head Wise Report: the amount of each fee head over the live receipts of a date range.
     /// </summary>
-    public class Frm_HeadWiseFees_DateWise : Form
+    public class Frm_HeadWiseFees_DateWise : Frm_Report
     {
-        public Frm_HeadWiseFees_DateWise()
+        public Frm_HeadWiseFees_DateWise() : base("Head Wise Report")
         {
-            Text = "Head Wise Report";
+            AddDate("@FromDate", "From");
+            AddDate("@ToDate", "To");
+            AddQuery("HeadWise", CashReport.HeadTotals(CashReport.InRange, "[h].[FeesHeadName]", "Fee Head"));
+            AddQuery("Total", CashReport.HeadTotals(CashReport.InRange));
         }
     }
 }

@@ -1,15 +1,18 @@
-using System.Windows.Forms;
-
 namespace CMS.DCR
 {
     /// <summary>
-    /// Daily Cash Report: report of the Reports window. Bare screen until its issue makes it work.
+    /// Daily Cash Report: the live receipts of a date by transaction type, each type's total and the day's total.
     /// </summary>
-    public class Frm_DCR : Form
+    public class Frm_DCR : Frm_Report
     {
-        public Frm_DCR()
+        public Frm_DCR() : base("Daily Cash Report")
         {
-            Text = "Daily Cash Report";
+            AddDate("@Date", "Date");
+            AddQuery("DCR", "SELECT [t].[TranType] AS [Transaction Type]," + CashReport.ReceiptNo + "," + CashReport.Student + ",[c].[coursename] AS [Course],"
+                + "[p].[PaymentMode] AS [Payment Mode],[m].[TotalCredit] AS [Amount]" + CashReport.Receipts + CashReport.OnDate
+                + " ORDER BY [m].[TranTypeID],[m].[transactionID]");
+            AddQuery("TypeTotal", CashReport.Totals(CashReport.OnDate, "[t].[TranType]", "Transaction Type"));
+            AddQuery("Total", CashReport.Totals(CashReport.OnDate));
         }
     }
 }

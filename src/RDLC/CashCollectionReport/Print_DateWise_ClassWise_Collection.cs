@@ -1,15 +1,15 @@
-using System.Windows.Forms;
-
 namespace CMS.RDLC.CashCollectionReport
 {
     /// <summary>
-    /// Date Wise and Class Wise Collection: report of the Reports window. Bare screen until its issue makes it work.
+    /// Date Wise and Class Wise Collection: the live receipts' collection in a date range per date and class.
     /// </summary>
-    public class Print_DateWise_ClassWise_Collection : Form
+    public class Print_DateWise_ClassWise_Collection : Frm_Report
     {
-        public Print_DateWise_ClassWise_Collection()
+        public Print_DateWise_ClassWise_Collection() : base("Date Wise & Class Wise Collection")
         {
-            Text = "Date Wise & Class Wise Collection";
+            AddDate("@FromDate", "From");
+            AddDate("@ToDate", "To");
+            AddQuery("DateWiseClassWise", CashReport.Totals(CashReport.InRange, "[m].[trandate]", "Date", "[c].[coursename]", "Class"));
         }
     }
 }

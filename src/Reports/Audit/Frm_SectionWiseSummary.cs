@@ -1,15 +1,16 @@
-using System.Windows.Forms;
-
 namespace CMS.Reports.Audit
 {
     /// <summary>
-    /// Section Wise Summary: report of the Reports window. Bare screen until its issue makes it work.
+    /// Section Wise Summary: the live receipts' totals of a date range per section.
     /// </summary>
-    public class Frm_SectionWiseSummary : Form
+    public class Frm_SectionWiseSummary : Frm_Report
     {
-        public Frm_SectionWiseSummary()
+        public Frm_SectionWiseSummary() : base("Section Wise Summary")
         {
-            Text = "Section Wise Summary";
+            AddDate("@FromDate", "From");
+            AddDate("@ToDate", "To");
+            AddQuery("SectionWiseSummary", CashReport.Totals(CashReport.InRange, "[sc].[Sections]", "Section"));
+            AddQuery("Total", CashReport.Totals(CashReport.InRange));
         }
     }
 }

@@ -1,15 +1,16 @@
-using System.Windows.Forms;
-
 namespace CMS.Reports.Audit
 {
     /// <summary>
-    /// Section Wise And Head Wise Report: report of the Reports window. Bare screen until its issue makes it work.
+    /// Section Wise And Head Wise Report: the amount per section and fee head over the live receipts of a date range.
     /// </summary>
-    public class Frm_SectionWise_HeadWise : Form
+    public class Frm_SectionWise_HeadWise : Frm_Report
     {
-        public Frm_SectionWise_HeadWise()
+        public Frm_SectionWise_HeadWise() : base("Section Wise And Head Wise Report")
         {
-            Text = "Section Wise And Head Wise Report";
+            AddDate("@FromDate", "From");
+            AddDate("@ToDate", "To");
+            AddQuery("SectionWiseHeadWise", CashReport.HeadTotals(CashReport.InRange, "[sc].[Sections]", "Section", "[h].[FeesHeadName]", "Fee Head"));
+            AddQuery("Total", CashReport.HeadTotals(CashReport.InRange));
         }
     }
 }
