@@ -80,7 +80,8 @@ namespace CMS.Tests
         [Fact]
         public void AcademicYear_SavesTheDateWindowAndADefaultYearClearsTheOthers()
         {
-            object firstDefault = TestDb.Scalar("SELECT [ID] FROM [tbl_AcademicYear] WHERE [defaultYear]=1");
+            TestDb.Execute("UPDATE [tbl_AcademicYear] SET [defaultYear]=0");
+            object firstDefault = TestDb.Add("tbl_AcademicYear", "ID", "AcademicYear", "2039-2040", "defaultYear", 1, "DateModified", DateTime.Now);
             using (Form form = Open(new Frm_AcademicYear()))
             using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
             {
