@@ -1,15 +1,14 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Assign GRN: bulk-assign general-register numbers. Bare screen until its issue makes it work.
+    /// Assign GRN: a class's admitted students in name order, general-register numbers typed or numbered in order (tbl_Admission.GRN and tbl_Student.GRN).
     /// </summary>
-    public class Frm_Assign_GRN : Form
+    public class Frm_Assign_GRN : Frm_Assign
     {
-        public Frm_Assign_GRN()
+        public Frm_Assign_GRN() : base("Assign GRN", "GRN")
         {
-            Text = "Assign GRN";
+            SaveToStudent = true;
+            AddNumbering();
         }
     }
 }

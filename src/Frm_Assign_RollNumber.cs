@@ -1,15 +1,13 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Assign Roll Number: bulk-assign roll numbers class-wise. Bare screen until its issue makes it work.
+    /// Assign Roll Number: a class's admitted students in name order, roll numbers typed or numbered in order (tbl_Admission.RollNumber).
     /// </summary>
-    public class Frm_Assign_RollNumber : Form
+    public class Frm_Assign_RollNumber : Frm_Assign
     {
-        public Frm_Assign_RollNumber()
+        public Frm_Assign_RollNumber() : base("Assign Roll Number", "RollNumber")
         {
-            Text = "Assign Roll Number";
+            AddNumbering();
         }
     }
 }

@@ -1,15 +1,12 @@
-using System.Windows.Forms;
-
 namespace CMS.ScholarshipEntries
 {
     /// <summary>
-    /// Scholarship Entries: scholarship applied/sanctioned per admission. Bare screen until its issue makes it work.
+    /// Scholarship Entries: per admission of a class the scholarship applied, sanctioned and remarks (tbl_Admission's scholarship columns).
     /// </summary>
-    public class Frm_Scholarship_Entries : Form
+    public class Frm_Scholarship_Entries : Frm_Assign
     {
-        public Frm_Scholarship_Entries()
+        public Frm_Scholarship_Entries() : base("Scholarship Entries", "Scholarship", "ScholarshipSanctioned", "ScholarshipRemarks")
         {
-            Text = "Scholarship Entries";
         }
     }
 }
