@@ -65,6 +65,12 @@ namespace CMS
             AddCombo("@CourseID", "Course", "tbl_Course", "courseid", "coursename", " ORDER BY [coursename]");
         }
 
+        /// <summary>A text filter (a name to search for), its trimmed text the parameter.</summary>
+        protected void AddText(string parameter, string caption)
+        {
+            AddFilter(new TextBox { Width = 150 }, "txt", parameter, caption);
+        }
+
         private Filter AddFilter(Control box, string prefix, string parameter, string caption)
         {
             box.Name = prefix + parameter.TrimStart('@');
@@ -110,7 +116,7 @@ namespace CMS
                     {
                         foreach (Filter f in filters)
                         {
-                            object value = f.Box is DateTimePicker ? ((DateTimePicker)f.Box).Value.Date : ((ComboBox)f.Box).SelectedValue;
+                            object value = f.Box is DateTimePicker ? ((DateTimePicker)f.Box).Value.Date : f.Box is TextBox ? f.Box.Text.Trim() : ((ComboBox)f.Box).SelectedValue;
                             da.SelectCommand.Parameters.AddWithValue(f.Parameter, value ?? DBNull.Value);
                         }
                         da.Fill(table);
