@@ -106,6 +106,7 @@ namespace CMS
                 MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             dataGridView1.DataSource = table;
+            // The first four columns are the keys the screens save by; Name and Division are only shown.
             for (int i = 0; i < dataGridView1.Columns.Count; i++)
             {
                 dataGridView1.Columns[i].Visible = i > 3;
