@@ -1,15 +1,26 @@
-using System.Windows.Forms;
-
 namespace CMS
 {
     /// <summary>
-    /// Student Registration: pre-admission student registration form. Bare screen until its issue makes it work.
+    /// Student Registration: pre-admission registrations (tbl_Student_Registration): the
+    /// registration receipt number, the student's particulars, the form's status and its verifier.
     /// </summary>
-    public class Frm_Student_Registration : Form
+    public class Frm_Student_Registration : Frm_Master
     {
-        public Frm_Student_Registration()
+        public Frm_Student_Registration() : base("Student Registration", "tbl_Student_Registration", "studentID")
         {
-            Text = "Student Registration";
+            AddText("ReceiptNumber", "Receipt No.", true, true);
+            AddText("firstname", "First Name", true, false);
+            AddText("middlename", "Middle Name", false, false);
+            AddText("lastname", "Last Name", true, false);
+            AddText("mothername", "Mother Name", false, false);
+            AddText("gender", "Gender", false, false);
+            AddDate("DOB", "Birth Date");
+            AddText("mobile", "Mobile", false, false);
+            AddText("Address", "Address", false, false);
+            AddCombo("CourseID", "Course", "tbl_Course", "courseid", "coursename");
+            AddCheck("FormStatusForStudent", "Form Submitted");
+            AddCheck("FormStatusForVerifier", "Form Verified");
+            AddCombo("VerifiedBy", "Verified By", "tbl_Login", "id", "fullname");
         }
     }
 }
