@@ -15,7 +15,7 @@ namespace CMS
 
         public Frm_Admission_Cancel() : base("Admission Cancel", AdmissionList, "Cancel &Admission")
         {
-            txtRemarks = AddField(new TextBox { Name = "txtRemarks", Width = 300 }, "Remarks");
+            txtRemarks = AddField(new TextBox { Name = "txtRemarks", Width = 300, MaxLength = 100 }, "Remarks");
         }
 
         protected override void SaveEntry()

@@ -130,7 +130,7 @@ namespace CMS
             lblBalance = AddField(new Label { Name = "lblBalance", Text = "0", AutoSize = true, Margin = new Padding(3, 6, 8, 0) }, "Balance");
             txtAmount = AddField(new TextBox { Name = "txtAmount", Width = 100, ReadOnly = amountReadOnly }, "Amount");
             cmbPaymentMode = AddCombo("cmbPaymentMode", "Payment Mode", "SELECT [ID],[PaymentMode] FROM [tbl_PaymentMode] ORDER BY [ID]");
-            txtPaymentDetails = AddField(new TextBox { Name = "txtPaymentDetails", Width = 200 }, "Details");
+            txtPaymentDetails = AddField(new TextBox { Name = "txtPaymentDetails", Width = 200, MaxLength = 150 }, "Details");
             dtpTranDate = AddField(new DateTimePicker { Name = "dtpTranDate", Width = 110, Format = DateTimePickerFormat.Short }, "Date");
         }
 
@@ -363,6 +363,7 @@ namespace CMS
             Statics.UserIDToPrint = userId;
             using (Print_Admission_Receipt receipt = new Print_Admission_Receipt())
                 receipt.ShowDialog();
+            Statics.UserIDToPrint = 0;
         }
 
         /// <summary>Asks the question; on Yes runs the cancellation, says it is done and finds the list again.</summary>

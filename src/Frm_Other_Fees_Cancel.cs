@@ -14,7 +14,7 @@ namespace CMS
         public Frm_Other_Fees_Cancel() : base("Other Fees Cancellation", ReceiptList
             + "[m].[TranTypeID]<>1 AND ([m].[TranTypeNo]=@Number OR [s].[firstname]+' '+[s].[lastname] LIKE @Search)", "Cancel &Receipt")
         {
-            txtRemarks = AddField(new TextBox { Name = "txtRemarks", Width = 300 }, "Remarks");
+            txtRemarks = AddField(new TextBox { Name = "txtRemarks", Width = 300, MaxLength = 100 }, "Remarks");
         }
 
         protected override void SaveEntry()
