@@ -58,6 +58,15 @@ namespace CMS.Tests
             return admission;
         }
 
+        // Adds a head of a type's fee structure; returns the structure's total for the course (with the heads of every course).
+        private static decimal Structure(int tranType, int course, int head, decimal amount, int examClass)
+        {
+            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course, "FeesTypeID", 0, "FeesHeadTypeID", head,
+                "FeesHeadAmount", amount, "TranTypeID", tranType, "ExamClassId", examClass, "AcademicYear", "-");
+            return Convert.ToDecimal(TestDb.Scalar("SELECT SUM([FeesHeadAmount]) FROM [tbl_Fees_Head_Master] WHERE [TranTypeID]=@T AND [CourseID] IN (0,@C)",
+                new SqlParameter("@T", tranType), new SqlParameter("@C", course)));
+        }
+
         private static Form Open(Form form, string search)
         {
             form.Show();
@@ -69,9 +78,10 @@ namespace CMS.Tests
             return form;
         }
 
-        private static DataRow Last(string where, params SqlParameter[] parameters)
+        // The newest receipt whose column holds the value.
+        private static DataRow Last(string column, object value)
         {
-            return TestDb.Table("SELECT * FROM [tbl_TransactionMaster] WHERE " + where + " ORDER BY [transactionID] DESC", parameters).Rows[0];
+            return TestDb.Table("SELECT * FROM [tbl_TransactionMaster] WHERE [" + column + "]=@V ORDER BY [transactionID] DESC", new SqlParameter("@V", value)).Rows[0];
         }
 
         private static string[] Details(object transactionId)
@@ -80,9 +90,11 @@ namespace CMS.Tests
                 new SqlParameter("@T", transactionId)).Rows.Cast<DataRow>().Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0")).ToArray();
         }
 
-        // Saves answering Yes to every question; each receipt that opens is closed, its transaction kept.
+        // Saves on Day answering Yes to every question; each receipt that opens is closed, its transaction kept.
         private static List<DataRowView> Save(Form form)
         {
+            foreach (Control date in form.Controls.Find("dtpTranDate", true))
+                ((DateTimePicker)date).Value = Day;
             List<DataRowView> shown = new List<DataRowView>();
             using (Timer timer = new Timer { Interval = 100 })
             {
@@ -112,9 +124,8 @@ namespace CMS.Tests
                 ClickRow(form, "dgList", "admissionID", admission);
                 Assert.Equal("900.00", Find<Label>(form, "lblBalance").Text);
                 Find<TextBox>(form, "txtAmount").Text = "700";
-                Find<DateTimePicker>(form, "dtpTranDate").Value = Day;
                 DataRowView receipt = Assert.Single(Save(form));
-                DataRow saved = Last("[AdmissionID]=@A", new SqlParameter("@A", admission));
+                DataRow saved = Last("AdmissionID", admission);
                 Assert.Equal(new object[] { 1, 700m, saved["TranTypeNo"] }, new[] { saved["TranTypeID"], saved["TotalCredit"], receipt["TranTypeNo"] });
                 Assert.Equal(700m, receipt["TotalCredit"]);
                 Assert.Equal(new[] { tuition + ":400", library + ":300" }, Details(saved["transactionID"]));
@@ -137,7 +148,7 @@ namespace CMS.Tests
                 }
                 Assert.Equal(new[] { "Fees paid can not be more than Balance Fees.", "Enter Fees Amount." }, boxes.Texts);
             }
-            Assert.Equal(1, TestDb.Table("SELECT * FROM [tbl_TransactionMaster] WHERE [AdmissionID]=@A", new SqlParameter("@A", admission)).Rows.Count);
+            Assert.Equal(9000 + admission, Last("AdmissionID", admission)["TranTypeNo"]);
         }
 
         [Fact]
@@ -147,8 +158,7 @@ namespace CMS.Tests
             int admission = Admit(course, "Sagar", 1500m);
             int examClass = TestDb.Add("tbl_Course_Exam", "Id", "CourseID", course[0], "CourseExam", "Sem I X17");
             int month = TestDb.Add("tbl_ExamMonth", "ID", "ExamMonth", "March 2032 X17");
-            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course[0], "FeesTypeID", 0, "FeesHeadTypeID", 104,
-                "FeesHeadAmount", 350m, "TranTypeID", 4, "ExamClassId", examClass, "AcademicYear", "-");
+            Structure(4, course[0], 104, 350m, examClass);
             using (Form form = Open(new Frm_Other_Fees_Collection(), "Sagar R Collect"))
             {
                 ClickRow(form, "dgList", "admissionID", admission);
@@ -156,28 +166,19 @@ namespace CMS.Tests
                 Find<ComboBox>(form, "cmbExamClass").SelectedValue = examClass;
                 Find<ComboBox>(form, "cmbExamMonth").SelectedValue = month;
                 Assert.Equal("350.00", Find<TextBox>(form, "txtAmount").Text);
-                Find<DateTimePicker>(form, "dtpTranDate").Value = Day;
                 Assert.Single(Save(form));
             }
-            DataRow saved = Last("[AdmissionID]=@A", new SqlParameter("@A", admission));
+            DataRow saved = Last("AdmissionID", admission);
             Assert.Equal(new object[] { 4, "EXAM", examClass, "March 2032 X17", month, 350m },
                 new[] { saved["TranTypeID"], saved["TranIni"], saved["ExClassId"], saved["ExamMonth"], saved["ExamMonthID"], saved["TotalCredit"] });
             Assert.Equal(new[] { "104:350" }, Details(saved["transactionID"]));
-        }
-
-        // The total of the fee structure of a type for a course (and the heads of every course).
-        private static decimal Structure(int tranType, int course)
-        {
-            return Convert.ToDecimal(TestDb.Scalar("SELECT SUM([FeesHeadAmount]) FROM [tbl_Fees_Head_Master] WHERE [TranTypeID]=@T AND [CourseID] IN (0,@C)",
-                new SqlParameter("@T", tranType), new SqlParameter("@C", course)));
         }
 
         [Fact]
         public void ProsRegs_AProspectusSaleKeepsTheBuyerAndMakesItsReceipt()
         {
             int course = NewCourse("M.A. P17")[0];
-            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course, "FeesTypeID", 0, "FeesHeadTypeID", 101,
-                "FeesHeadAmount", 150m, "TranTypeID", 2, "ExamClassId", 0, "AcademicYear", "-");
+            decimal total = Structure(2, course, 101, 150m, 0);
             using (Form form = Open(new PROSREGS.Frm_ProsRegs(), null))
             {
                 Find<TextBox>(form, "txtFirstName").Text = "Nilesh";
@@ -185,13 +186,12 @@ namespace CMS.Tests
                 Find<TextBox>(form, "txtMobile").Text = "9817000017";
                 Find<ComboBox>(form, "cmbCourse").SelectedValue = course;
                 Find<ComboBox>(form, "cmbTranType").SelectedValue = 2;
-                Find<DateTimePicker>(form, "dtpTranDate").Value = Day;
                 Assert.Single(Save(form));
             }
             DataRow student = TestDb.Table("SELECT * FROM [tbl_Student] WHERE [lastname]='Buyer P17'").Rows[0];
             Assert.Equal(new object[] { "Nilesh", "9817000017", course, 0 }, new[] { student["firstname"], student["mobile"], student["AdmissionClass"], student["StatusID"] });
-            DataRow saved = Last("[studentID]=@S", new SqlParameter("@S", student["studentID"]));
-            Assert.Equal(new object[] { 2, 0, Structure(2, course) }, new[] { saved["TranTypeID"], saved["AdmissionID"], saved["TotalCredit"] });
+            DataRow saved = Last("studentID", student["studentID"]);
+            Assert.Equal(new object[] { 2, 0, total }, new[] { saved["TranTypeID"], saved["AdmissionID"], saved["TotalCredit"] });
             Assert.Contains("101:150", Details(saved["transactionID"]));
         }
 
@@ -199,19 +199,17 @@ namespace CMS.Tests
         public void StudentProReg_MiscellaneousFeesOfAStudentMakeTheirReceipt()
         {
             int course = NewCourse("M.Sc. R17")[0];
-            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course, "FeesTypeID", 0, "FeesHeadTypeID", 105,
-                "FeesHeadAmount", 75m, "TranTypeID", 5, "ExamClassId", 0, "AcademicYear", "-");
+            decimal total = Structure(5, course, 105, 75m, 0);
             int student = TestDb.Add("tbl_Student", "studentID", "firstname", "Omkar", "middlename", "S", "lastname", "ProReg");
             using (Form form = Open(new Frm_Student_ProReg(), "Omkar S ProReg"))
             {
                 ClickRow(form, "dgList", "studentID", student);
                 Find<ComboBox>(form, "cmbCourse").SelectedValue = course;
                 Find<ComboBox>(form, "cmbTranType").SelectedValue = 5;
-                Find<DateTimePicker>(form, "dtpTranDate").Value = Day;
                 Assert.Single(Save(form));
             }
-            DataRow saved = Last("[studentID]=@S", new SqlParameter("@S", student));
-            Assert.Equal(new object[] { 5, "MISC", course, Structure(5, course) }, new[] { saved["TranTypeID"], saved["TranIni"], saved["CourseId"], saved["TotalCredit"] });
+            DataRow saved = Last("studentID", student);
+            Assert.Equal(new object[] { 5, "MISC", course, total }, new[] { saved["TranTypeID"], saved["TranIni"], saved["CourseId"], saved["TotalCredit"] });
             Assert.Contains("105:75", Details(saved["transactionID"]));
         }
 
@@ -244,7 +242,7 @@ namespace CMS.Tests
         public void AdmissionCancel_CancelsTheAdmissionAndItsReceiptWithALogRow()
         {
             int admission = Admit(NewCourse("B.A. C17"), "Rohit", 500m);
-            object receipt = Last("[AdmissionID]=@A", new SqlParameter("@A", admission))["transactionID"];
+            object receipt = Last("AdmissionID", admission)["transactionID"];
             using (Form form = Open(new Frm_Admission_Cancel(), "Rohit R Collect"))
             {
                 ClickRow(form, "dgList", "admissionID", admission);
@@ -254,7 +252,7 @@ namespace CMS.Tests
                 Assert.DoesNotContain(admission, Column(form, "dgList", "admissionID"));
             }
             Assert.Equal(2, TestDb.Scalar("SELECT [StatusID] FROM [tbl_Admission] WHERE [admissionID]=@A", new SqlParameter("@A", admission)));
-            Assert.Equal(2, Last("[AdmissionID]=@A", new SqlParameter("@A", admission))["TransactionStatus"]);
+            Assert.Equal(2, Last("AdmissionID", admission)["TransactionStatus"]);
             DataRow log = Log(receipt);
             Assert.Equal(new object[] { "Left college C17", 1 }, new[] { log["Remarks"], log["UserID"] });
             Assert.EndsWith("Rs.500.00 Status 1", (string)log["OldData"]);
@@ -276,15 +274,14 @@ namespace CMS.Tests
                 Assert.Equal(new object[] { receipts[1] }, Column(form, "dgList", "transactionID"));
             }
             Assert.Equal("Wrong exam C17", Log(receipts[0])["Remarks"]);
-            Assert.Equal(new object[] { 2, 1 }, receipts.Select(r => TestDb.Scalar("SELECT [TransactionStatus] FROM [tbl_TransactionMaster] WHERE [transactionID]=@T",
-                new SqlParameter("@T", r))).ToArray());
+            Assert.Equal(new object[] { 2, 1 }, receipts.Select(r => Last("transactionID", r)["TransactionStatus"]).ToArray());
         }
 
         [Fact]
         public void Reprint_ShowsTheReceiptFoundByStudentAndDate()
         {
             int admission = Admit(NewCourse("B.Com. R17"), "Yash", 800m);
-            DataRow receipt = Last("[AdmissionID]=@A", new SqlParameter("@A", admission));
+            DataRow receipt = Last("AdmissionID", admission);
             using (Form form = Open(new Frm_Reprint_Receipt(), null))
             {
                 Find<TextBox>(form, "txtSearch").Text = "Yash Collect";
