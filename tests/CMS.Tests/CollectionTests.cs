@@ -211,6 +211,8 @@ namespace CMS.Tests
             DataRow saved = Last("studentID", student);
             Assert.Equal(new object[] { 5, "MISC", course, total }, new[] { saved["TranTypeID"], saved["TranIni"], saved["CourseId"], saved["TotalCredit"] });
             Assert.Contains("105:75", Details(saved["transactionID"]));
+            // The miscellaneous structure screen's test expects no type 5 heads but its own.
+            TestDb.Execute("DELETE FROM [tbl_Fees_Head_Master] WHERE [TranTypeID]=5 AND [CourseID]=@C", new SqlParameter("@C", course));
         }
 
         [Fact]

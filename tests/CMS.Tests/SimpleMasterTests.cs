@@ -81,29 +81,29 @@ namespace CMS.Tests
         public void AcademicYear_SavesTheDateWindowAndADefaultYearClearsTheOthers()
         {
             TestDb.Execute("UPDATE [tbl_AcademicYear] SET [defaultYear]=0");
-            object firstDefault = TestDb.Add("tbl_AcademicYear", "ID", "AcademicYear", "2039-2040", "defaultYear", 1, "DateModified", DateTime.Now);
+            object firstDefault = TestDb.Add("tbl_AcademicYear", "ID", "AcademicYear", "2049-2050", "defaultYear", 1, "DateModified", DateTime.Now);
             using (Form form = Open(new Frm_AcademicYear()))
             using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
             {
                 Find<CheckBox>(form, "chkdefaultYear").Checked = true;
-                Find<DateTimePicker>(form, "dtpTransactionMinDate").Value = new DateTime(2041, 6, 1);
-                Find<DateTimePicker>(form, "dtpTransactionMaxDate").Value = new DateTime(2042, 5, 31);
-                Save(form, "AcademicYear", "2041-2042");
-                Assert.Equal(new[] { "1", new DateTime(2041, 6, 1).ToString(), new DateTime(2042, 5, 31).ToString() },
+                Find<DateTimePicker>(form, "dtpTransactionMinDate").Value = new DateTime(2051, 6, 1);
+                Find<DateTimePicker>(form, "dtpTransactionMaxDate").Value = new DateTime(2052, 5, 31);
+                Save(form, "AcademicYear", "2051-2052");
+                Assert.Equal(new[] { "1", new DateTime(2051, 6, 1).ToString(), new DateTime(2052, 5, 31).ToString() },
                     Values("tbl_AcademicYear", "defaultYear", "=@V", 1, "defaultYear", "TransactionMinDate", "TransactionMaxDate"));
-                Assert.Equal("2041-2042", TestDb.Scalar("SELECT [AcademicYear] FROM [tbl_AcademicYear] WHERE [defaultYear]=1"));
-                Save(form, "AcademicYear", "2042-2043");
-                ClickRow(form, "dataGridView1", "AcademicYear", "2042-2043");
-                Save(form, "AcademicYear", "2043-2044");
+                Assert.Equal("2051-2052", TestDb.Scalar("SELECT [AcademicYear] FROM [tbl_AcademicYear] WHERE [defaultYear]=1"));
+                Save(form, "AcademicYear", "2052-2053");
+                ClickRow(form, "dataGridView1", "AcademicYear", "2052-2053");
+                Save(form, "AcademicYear", "2053-2054");
                 ClickRow(form, "dataGridView1", "ID", firstDefault);
                 Find<CheckBox>(form, "chkdefaultYear").Checked = true;
                 Click(form, "cmdSave");
-                ClickRow(form, "dataGridView1", "AcademicYear", "2041-2042");
+                ClickRow(form, "dataGridView1", "AcademicYear", "2051-2052");
                 Assert.False(Find<CheckBox>(form, "chkdefaultYear").Checked);
                 Click(form, "cmdDelete");
                 Assert.Equal(new[] { "Saved", "Saved", "Saved", "Saved", "Do you want to delete this record?" }, boxes.Texts);
             }
-            Assert.Equal(new[] { "2043-2044" }, Values("tbl_AcademicYear", "AcademicYear", " LIKE @V", "204%", "AcademicYear"));
+            Assert.Equal(new[] { "2053-2054" }, Values("tbl_AcademicYear", "AcademicYear", " LIKE @V", "205%", "AcademicYear"));
             Assert.Equal(new[] { Convert.ToString(firstDefault) }, Values("tbl_AcademicYear", "defaultYear", "=@V", 1, "ID"));
         }
 
