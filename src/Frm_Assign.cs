@@ -201,21 +201,15 @@ namespace CMS
             this.Close();
         }
 
-        private Button NewButton(string name, string text, EventHandler click)
-        {
-            Button button = new Button { Name = name, Text = text, Size = new Size(90, 26) };
-            button.Click += click;
-            return button;
-        }
 
         private void InitializeComponent()
         {
             this.panelTop = new FlowLayoutPanel();
             this.dataGridView1 = new DataGridView();
             FlowLayoutPanel panelButtons = new FlowLayoutPanel();
-            this.cmdShow = NewButton("cmdShow", "S&how", new EventHandler(this.cmdShow_Click));
-            this.cmdSave = NewButton("cmdSave", "&Save", new EventHandler(this.cmdSave_Click));
-            this.cmdClose = NewButton("cmdClose", "&Close", new EventHandler(this.cmdClose_Click));
+            this.cmdShow = Frm_Master.NewButton("cmdShow", "S&how", new EventHandler(this.cmdShow_Click));
+            this.cmdSave = Frm_Master.NewButton("cmdSave", "&Save", new EventHandler(this.cmdSave_Click));
+            this.cmdClose = Frm_Master.NewButton("cmdClose", "&Close", new EventHandler(this.cmdClose_Click));
             this.SuspendLayout();
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.AutoSize = true;

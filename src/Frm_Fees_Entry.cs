@@ -414,12 +414,6 @@ namespace CMS
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, BackgroundColor = Color.White };
         }
 
-        private static Button NewButton(string name, string text, EventHandler click)
-        {
-            Button button = new Button { Name = name, Text = text, Size = new Size(110, 28) };
-            button.Click += click;
-            return button;
-        }
 
         private void InitializeComponent()
         {
@@ -429,9 +423,9 @@ namespace CMS
             this.txtSearch = new TextBox();
             this.dgList = NewGrid("dgList");
             this.gridFeesHead = NewGrid("gridFeesHead");
-            this.cmdSearch = NewButton("cmdSearch", "&Find", new EventHandler(this.cmdSearch_Click));
-            this.cmdSave = NewButton("cmdSave", "&Save", new EventHandler(this.cmdSave_Click));
-            this.cmdClose = NewButton("cmdClose", "&Close", new EventHandler(this.cmdClose_Click));
+            this.cmdSearch = Frm_Master.NewButton("cmdSearch", "&Find", new EventHandler(this.cmdSearch_Click));
+            this.cmdSave = Frm_Master.NewButton("cmdSave", "&Save", new EventHandler(this.cmdSave_Click));
+            this.cmdClose = Frm_Master.NewButton("cmdClose", "&Close", new EventHandler(this.cmdClose_Click));
             this.SuspendLayout();
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Width = 200;

@@ -283,7 +283,8 @@ namespace CMS
             this.Close();
         }
 
-        private Button NewButton(string name, string text, EventHandler click)
+        /// <summary>A button of the screens' button rows, wired to its handler.</summary>
+        internal static Button NewButton(string name, string text, EventHandler click)
         {
             Button button = new Button { Name = name, Text = text, Size = new Size(90, 28) };
             button.Click += click;

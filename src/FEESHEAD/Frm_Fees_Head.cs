@@ -332,12 +332,6 @@ namespace CMS.FEESHEAD
             dataGridView2.Enabled = !Val;
         }
 
-        private Button NewButton(string name, string text, EventHandler click)
-        {
-            Button button = new Button { Name = name, Text = text, Size = new Size(100, 30) };
-            button.Click += click;
-            return button;
-        }
 
         private void InitializeComponent()
         {
@@ -345,11 +339,11 @@ namespace CMS.FEESHEAD
             this.panelButtons = new FlowLayoutPanel();
             this.dataGridView2 = new DataGridView();
             this.lblTotal = new Label();
-            this.cmdShow = NewButton("cmdShow", "&View", new EventHandler(this.cmdShow_Click));
-            this.cmdSave = NewButton("cmdSave", "&Save", new EventHandler(this.cmdSave_Click));
-            this.cmdDelete = NewButton("cmdDelete", "&Delete", new EventHandler(this.cmdDelete_Click));
-            this.cmdRecreate = NewButton("cmdRecreate", "&Recreate", new EventHandler(this.cmdRecreate_Click));
-            this.cmdExit = NewButton("cmdExit", "&Exit", new EventHandler(this.cmdExit_Click));
+            this.cmdShow = Frm_Master.NewButton("cmdShow", "&View", new EventHandler(this.cmdShow_Click));
+            this.cmdSave = Frm_Master.NewButton("cmdSave", "&Save", new EventHandler(this.cmdSave_Click));
+            this.cmdDelete = Frm_Master.NewButton("cmdDelete", "&Delete", new EventHandler(this.cmdDelete_Click));
+            this.cmdRecreate = Frm_Master.NewButton("cmdRecreate", "&Recreate", new EventHandler(this.cmdRecreate_Click));
+            this.cmdExit = Frm_Master.NewButton("cmdExit", "&Exit", new EventHandler(this.cmdExit_Click));
             this.SuspendLayout();
             this.panelChoices.Dock = DockStyle.Top;
             this.panelChoices.AutoSize = true;
