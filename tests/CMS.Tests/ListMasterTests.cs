@@ -14,14 +14,6 @@ namespace CMS.Tests
     /// </summary>
     public class ListMasterTests
     {
-        private static Form Open(Form form)
-        {
-            TestDb.Ready();
-            Statics.UserID = 1;
-            form.Show();
-            return form;
-        }
-
         // Puts each value in its control (a combo box takes the value, a check box a bool) and saves.
         private static void Save(Form form, params object[] namesAndValues)
         {

@@ -11,13 +11,6 @@ namespace CMS.Tests
     /// <summary>The list editors (Frm_Master) as their menus open them.</summary>
     public class MasterTests
     {
-        private static Form Open(Form form)
-        {
-            TestDb.Ready();
-            form.Show();
-            return form;
-        }
-
         private static void Save(Form form, string box, string text)
         {
             Find<TextBox>(form, box).Text = text;

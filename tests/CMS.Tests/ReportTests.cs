@@ -9,13 +9,6 @@ namespace CMS.Tests
     /// <summary>The report windows (Frm_Report) as their buttons open them.</summary>
     public class ReportTests
     {
-        private static Form Open(Form form)
-        {
-            TestDb.Ready();
-            form.Show();
-            return form;
-        }
-
         private static int Receipt(int user, DateTime date, decimal amount, int status, int student, int course)
         {
             return TestDb.Add("tbl_TransactionMaster", "transactionID", "TranTypeID", 1, "TranIni", "ADM", "TranTypeNo", amount, "studentID", student,

@@ -7,6 +7,15 @@ namespace CMS.Tests
     /// <summary>What a user does on a screen: finds its controls, clicks buttons and grid rows.</summary>
     static class Screens
     {
+        /// <summary>Shows the screen on the test database, logged in as the first user.</summary>
+        public static T Open<T>(T form) where T : Form
+        {
+            TestDb.Ready();
+            Statics.UserID = 1;
+            form.Show();
+            return form;
+        }
+
         public static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];

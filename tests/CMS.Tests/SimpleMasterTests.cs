@@ -14,14 +14,6 @@ namespace CMS.Tests
     /// </summary>
     public class SimpleMasterTests
     {
-        private static Form Open(Form form)
-        {
-            TestDb.Ready();
-            Statics.UserID = 1;
-            form.Show();
-            return form;
-        }
-
         // Fills the text boxes of the columns (column, value, ...) and clicks Save.
         private static void Save(Form form, params string[] columnsAndValues)
         {
