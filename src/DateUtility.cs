@@ -20,7 +20,8 @@ namespace CMS
             return day + " " + date.ToString("MMMM", System.Globalization.CultureInfo.InvariantCulture) + " " + Number(date.Year);
         }
 
-        private static string Number(int n)
+        /// <summary>A whole number in words: "One Thousand Two Hundred Fifty".</summary>
+        internal static string Number(int n)
         {
             if (n >= 1000)
                 return (Number(n / 1000) + " Thousand " + Number(n % 1000)).Trim();

@@ -1,15 +1,16 @@
-using System.Windows.Forms;
-
 namespace CMS.Accounts
 {
     /// <summary>
-    /// Vouchers In Date Range: vouchers in a date range. Bare screen until its issue makes it work.
+    /// Vouchers In Date Range: the vouchers from one date to another with their status, and the total of those not cancelled.
     /// </summary>
-    public class Frm_Voucher_DateRange : Form
+    public class Frm_Voucher_DateRange : Frm_Report
     {
-        public Frm_Voucher_DateRange()
+        public Frm_Voucher_DateRange() : base("Vouchers In Date Range")
         {
-            Text = "Vouchers In Date Range";
+            AddDate("@FromDate", "From");
+            AddDate("@ToDate", "To");
+            AddQuery("Vouchers", VoucherReport.Vouchers(" WHERE [v].[VoucherDate] BETWEEN @FromDate AND @ToDate"));
+            AddQuery("Total", VoucherReport.Total(" WHERE [v].[VoucherDate] BETWEEN @FromDate AND @ToDate"));
         }
     }
 }

@@ -1,15 +1,15 @@
-using System.Windows.Forms;
-
 namespace CMS.Accounts
 {
     /// <summary>
-    /// Vouchers Date Wise: vouchers of one date. Bare screen until its issue makes it work.
+    /// Vouchers Date Wise: the vouchers of one date with their status, and the total of those not cancelled.
     /// </summary>
-    public class Frm_Voucher_DateWise : Form
+    public class Frm_Voucher_DateWise : Frm_Report
     {
-        public Frm_Voucher_DateWise()
+        public Frm_Voucher_DateWise() : base("Vouchers Date Wise")
         {
-            Text = "Vouchers Date Wise";
+            AddDate("@Date", "Date");
+            AddQuery("Vouchers", VoucherReport.Vouchers(" WHERE [v].[VoucherDate]=@Date"));
+            AddQuery("Total", VoucherReport.Total(" WHERE [v].[VoucherDate]=@Date"));
         }
     }
 }

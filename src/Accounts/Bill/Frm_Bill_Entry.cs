@@ -1,15 +1,17 @@
-using System.Windows.Forms;
-
 namespace CMS.Accounts.Bill
 {
     /// <summary>
-    /// Bill Entry: bill entry for accounts. Bare screen until its issue makes it work.
+    /// Bill Entry: the bills received from accounts (tbl_Acc_Bill): date, account, bill number, amount and remarks.
     /// </summary>
-    public class Frm_Bill_Entry : Form
+    public class Frm_Bill_Entry : Frm_Master
     {
-        public Frm_Bill_Entry()
+        public Frm_Bill_Entry() : base("Bill Entry", "tbl_Acc_Bill", "ID")
         {
-            Text = "Bill Entry";
+            AddDate("BillDate", "Date");
+            AddCombo("AccountID", "Account", "tbl_Acc_Account", "ID", "FullName");
+            AddText("BillNo", "Bill No", true, false);
+            AddText("Amount", "Amount", true, false);
+            AddText("Remarks", "Remarks", false, false);
         }
     }
 }

@@ -135,6 +135,7 @@ namespace CMS.DBCreate.Classes
             tbl_Log_Error.CreateTable(ClsStatics.tbl_Log_Error);
             tbl_TCMigration.CreateTable(ClsStatics.tbl_TCMigration);
             tbl_Acc_Voucher_Status.CreateTable(ClsStatics.tbl_Acc_Voucher_Status);
+            tbl_Acc_Bill.CreateTable(ClsStatics.tbl_Acc_Bill);
             tbl_Userrole.CreateTable(ClsStatics.tbl_Userrole);
             tbl_Degree.CreateTable(ClsStatics.tbl_Degree);
             report_ExamFeesBalance.CreateTable(ClsStatics.report_ExamFeesBalance);
@@ -164,7 +165,7 @@ namespace CMS.DBCreate.Classes
         /// <summary>
         /// Adds the rows the program needs to start, each only when its key is missing: the first
         /// user (admin, type "A", every permission), the admission transaction type, the counter,
-        /// the current academic year, the student statuses, the cash payment mode and the settings
+        /// the current academic year, the student statuses, the cash payment mode, the voucher statuses and the settings
         /// the program reads. The college row with its validity is not among them.
         /// </summary>
         public static void AddDefaultData()
@@ -190,6 +191,10 @@ namespace CMS.DBCreate.Classes
             AddRow("tbl_StudentStatus", "statusid", 1, "status", "Admitted", "User_ID", 1, "DateModified", now);
             AddRow("tbl_StudentStatus", "statusid", 2, "status", "Cancelled", "User_ID", 1, "DateModified", now);
             AddRow("tbl_PaymentMode", "ID", 1, "PaymentMode", "Cash", "PaymentModeGroupID", 1);
+            // A voucher's Status: pending when entered, then approved or cancelled (Frm_Voucher_All).
+            AddRow("tbl_Acc_Voucher_Status", "VoucherStatusId", 1, "VoucherStatusName", "Pending");
+            AddRow("tbl_Acc_Voucher_Status", "VoucherStatusId", 2, "VoucherStatusName", "Approved");
+            AddRow("tbl_Acc_Voucher_Status", "VoucherStatusId", 3, "VoucherStatusName", "Cancelled");
             // The admission form's GOI status and mother tongue lists, which no screen maintains.
             AddRow("tbl_GOIStatus", "ID", 1, "GOIStatus", "NON GOI");
             AddRow("tbl_GOIStatus", "ID", 2, "GOIStatus", "GOI");

@@ -113,6 +113,7 @@ namespace CMS.DBCreate.Classes
         public static string tbl_Log_Error = "tbl_Log_Error";
         public static string tbl_TCMigration = "tbl_TCMigration";
         public static string tbl_Acc_Voucher_Status = "tbl_Acc_Voucher_Status";
+        public static string tbl_Acc_Bill = "tbl_Acc_Bill";
         public static string tbl_Userrole = "tbl_Userrole";
         public static string tbl_Degree = "tbl_Degree";
 
