@@ -147,5 +147,103 @@ namespace CMS.Tests
                 Assert.Equal(new object[] { new DateTime(2032, 6, 1), account, 500m }, new[] { "BillDate", "AccountID", "Amount" }.Select(c => row[c]));
             }
         }
+
+        private static int Staff(string name, int type, int bank, decimal basic, string mobile)
+        {
+            return TestDb.Add("tbl_Staff", "StaffID", "StaffName", name, "StaffTypeID", type, "BankID", bank, "AccountNumber", "AC-" + name,
+                "IsActive", true, "BASIC_FIXED_PAY", basic, "MobileNumber1", mobile);
+        }
+
+        [Fact]
+        public void StaffSalary_RefusesNoStaff_ComputesTheNetFromPayAndDeductions_AndSavesTheMonth()
+        {
+            TestDb.Ready();
+            int type = TestDb.Add("tbl_StaffType", "StaffTypeID", "StaffType", "Teaching E22");
+            int staff = Staff("Anil E22", type, 0, 30000m, "");
+            using (Form form = Open(new Staff.frmStaffSalary()))
+            {
+                Find<DateTimePicker>(form, "dtpSalaryMonth").Value = new DateTime(2032, 7, 15);
+                Assert.Equal("31", Find<TextBox>(form, "txtTotalDays").Text);
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+                {
+                    Click(form, "cmdSave");
+                    Assert.Equal(new[] { "Please select staff." }, boxes.Texts);
+                }
+                Find<ComboBox>(form, "cmbStaffID").SelectedValue = staff;
+                Assert.Equal("30000.00", Find<TextBox>(form, "txtBASIC_FIXED_PAY").Text);
+                foreach (string[] typed in new[] { new[] { "txtPresentDays", "29" }, new[] { "txtDA", "3000" }, new[] { "txtHRA", "2000" },
+                    new[] { "txtD_PT", "200" }, new[] { "txtD_INCOMETAX", "800" } })
+                    Find<TextBox>(form, typed[0]).Text = typed[1];
+                Assert.Equal(new[] { "2", "35000.00", "1000.00", "34000.00" },
+                    new[] { "txtAbsentDays", "txtGross", "txtD_TOTAL_DEDUCTION", "txtNETTOTAL" }.Select(b => Find<TextBox>(form, b).Text));
+                using (new MessageBoxes(DialogResult.OK))
+                    Click(form, "cmdSave");
+            }
+            var row = TestDb.Table("SELECT * FROM tbl_Staff_Salary WHERE StaffID=" + staff).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal(new object[] { new DateTime(2032, 7, 1), 2m, 35000m, 1000m, 34000m, (byte)1 },
+                new[] { "SalaryMonth", "AbsentDays", "MaximumSalary", "D_TOTAL_DEDUCTION", "NETTOTAL", "TransactionStatus" }.Select(c => row[c]));
+        }
+
+        [Fact]
+        public void SalaryEntries_CancelOne_AndTheStatementAndLedgerShowTheRest()
+        {
+            TestDb.Ready();
+            int type = TestDb.Add("tbl_StaffType", "StaffTypeID", "StaffType", "Office L22");
+            int bank = TestDb.Add("tbl_Bank", "BankID", "BankName", "Union Bank L22");
+            int[] staff = new[] { "Bina L22", "Chetan L22" }.Select(n => Staff(n, type, bank, 10000m, "")).ToArray();
+            DateTime month = new DateTime(2032, 8, 1);
+            int[] entries = new[] { new object[] { staff[0], month, 15000m }, new object[] { staff[1], month, 12000m }, new object[] { staff[0], month.AddMonths(1), 16000m } }
+                .Select(e => TestDb.Add("tbl_Staff_Salary", "ID", "TranDate", month, "TranTypeId", 0, "TranTypeNo", 0, "SalaryMonth", e[1], "StaffID", e[0],
+                    "MaximumSalary", e[2], "D_TOTAL_DEDUCTION", 0m, "NETTOTAL", e[2], "TransactionStatus", 1)).ToArray();
+            using (Form form = Open(new Staff.frmStaffSalaryList()))
+            {
+                Find<DateTimePicker>(form, "dtpMonth").Value = month.AddDays(9);
+                Click(form, "cmdShow");
+                Assert.Equal(new object[] { entries[0], entries[1] }, Column(form, "dataGridView1", "Entry No"));
+                Select(form, "dataGridView1", "Entry No", entries[1]);
+                using (new MessageBoxes(DialogResult.Yes))
+                    Click(form, "cmdCancelEntry");
+                Assert.Equal(new object[] { "Saved", "Cancelled" }, Column(form, "dataGridView1", "Status"));
+            }
+            using (Form form = Open(new Staff.Reports.Frm_Report_Salary_Statement()))
+            {
+                Find<DateTimePicker>(form, "dtpMonth").Value = month;
+                Click(form, "cmdShow");
+                Assert.Equal(new object[] { "Bina L22", "Union Bank L22", "AC-Bina L22", 15000m },
+                    new[] { "Staff", "Bank", "Account No", "Net" }.Select(c => Column(form, "SalaryStatement", c).Single()));
+                Assert.Equal(15000m, Convert.ToDecimal(Column(form, "Total", "Net").Single()));
+            }
+            using (Form form = Open(new Staff.Reports.Frm_StaffLedger()))
+            {
+                Find<ComboBox>(form, "cmbStaffID").SelectedValue = staff[0];
+                Click(form, "cmdShow");
+                Assert.Equal(new object[] { 15000m, 16000m }, Column(form, "Ledger", "Net"));
+                Assert.Equal(31000m, Convert.ToDecimal(Column(form, "Total", "Net").Single()));
+                Find<ComboBox>(form, "cmbStaffID").SelectedValue = staff[1];
+                Click(form, "cmdShow");
+                Assert.Empty(Column(form, "Ledger", "Net"));
+            }
+        }
+
+        [Fact]
+        public void StaffSMS_ListsTheTypesStaffWithAMobile_AndRefusesNoStaffOrNoMessage()
+        {
+            TestDb.Ready();
+            int type = TestDb.Add("tbl_StaffType", "StaffTypeID", "StaffType", "Drivers M22");
+            Staff("Dinesh M22", type, 0, 0m, "9000000122");
+            Staff("Esha M22", type, 0, 0m, "");
+            using (Form form = Open(new SMS.FrmStaffSMS()))
+            {
+                Find<ComboBox>(form, "cmbStaffTypeID").SelectedValue = type;
+                Assert.Equal(new object[] { "9000000122" }, Column(form, "dataGridView1", "Mobile"));
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+                {
+                    Click(form, "cmdSend");
+                    Find<DataGridView>(form, "dataGridView1").Rows[0].Cells["Send"].Value = true;
+                    Click(form, "cmdSend");
+                    Assert.Equal(new[] { "Please select staff.", "Please enter message." }, boxes.Texts);
+                }
+            }
+        }
     }
 }
