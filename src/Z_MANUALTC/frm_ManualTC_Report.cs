@@ -1,15 +1,10 @@
-using System.Windows.Forms;
-
 namespace CMS.Z_MANUALTC
 {
     /// <summary>
-    /// Edit TC Details: list of manual TCs, to pick one and edit its details. Bare screen until its issue makes it work.
+    /// Edit TC Details: the list of manual TCs; the selected one opens for editing and is saved (and printed) again.
     /// </summary>
-    public class frm_ManualTC_Report : Form
+    public class frm_ManualTC_Report : frm_ManualTC_StudentData
     {
-        public frm_ManualTC_Report()
-        {
-            Text = "Edit TC Details";
-        }
+        public frm_ManualTC_Report() : base("Edit TC Details") { }
     }
 }
