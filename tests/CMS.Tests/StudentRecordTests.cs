@@ -14,7 +14,7 @@ namespace CMS.Tests
     /// </summary>
     public class StudentRecordTests
     {
-        private const string Year = "2041-2042", NextYear = "2042-2043";
+        private const string Year = "2056-2057", NextYear = "2057-2058";
 
         private static void SetUp()
         {
