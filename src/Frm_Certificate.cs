@@ -23,6 +23,8 @@ namespace CMS
 
         private readonly string source, sql;
         protected ReportViewer reportViewer1;
+        /// <summary>A screen that only prints says nothing after it and keeps its list.</summary>
+        protected bool PrintOnly;
 
         /// <summary>sql selects the certificate's fields by the student's @admissionID (and the screen's parameters).</summary>
         public Frm_Certificate(string title, string button, string source, string sql) : base(title)
@@ -91,7 +93,7 @@ namespace CMS
             Array.Resize(ref parameters, parameters.Length + 1);
             parameters[parameters.Length - 1] = new SqlParameter("@admissionID", row.Cells["admissionID"].Value);
             ShowReport(reportViewer1, source, sql, parameters);
-            return true;
+            return !PrintOnly;
         }
 
         /// <summary>Writes the certificate of the row's student; returns the query's other parameters, or null (after a message) when refused.</summary>

@@ -19,7 +19,10 @@ namespace CMS.TC
 
         public Print_TC() : this("Transfer Certificate") { }
 
-        protected Print_TC(string title) : base(title, "&Print", "TC", Sql + " WHERE [t].[ID]=@TCID") { }
+        protected Print_TC(string title) : base(title, "&Print", "TC", Sql + " WHERE [t].[ID]=@TCID")
+        {
+            PrintOnly = true;
+        }
 
         protected override SqlParameter[] Record(DataGridViewRow row)
         {

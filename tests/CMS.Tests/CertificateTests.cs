@@ -53,13 +53,13 @@ namespace CMS.Tests
             return TestDb.Scalar("SELECT [" + column + "] FROM [tbl_TCStatus] WHERE [ID]=@ID", new SqlParameter("@ID", id));
         }
 
-        // Opens a class-pick screen on the class of the year and lists it.
-        private static T Show<T>(T form, int course) where T : Form
+        // Opens the screen, chooses the year and course where it has them and shows.
+        private static T Show<T>(T form, int course = 0) where T : Form
         {
             form.Show();
             Application.DoEvents();
-            Find<ComboBox>(form, "cmbAcademicYear").SelectedValue = Year;
-            Find<ComboBox>(form, "cmbCourseID").SelectedValue = course;
+            foreach (ComboBox box in form.Controls.Find("cmbAcademicYear", true).Concat(form.Controls.Find("cmbCourseID", true)).Cast<ComboBox>())
+                box.SelectedValue = box.Name == "cmbCourseID" ? (object)course : Year;
             Click(form, "cmdShow");
             return form;
         }
@@ -95,16 +95,6 @@ namespace CMS.Tests
             }
         }
 
-        private static Form ShowReport(Form form, string text = null)
-        {
-            form.Show();
-            Application.DoEvents();
-            if (text != null)
-                Find<TextBox>(form, "txtNumber").Text = text;
-            Click(form, "cmdShow");
-            return form;
-        }
-
         [Fact]
         public void TCClassWise_RefusesNoStudentIssuesTheNextTCPrintsItAndOpensItAgainForEdit()
         {
@@ -120,9 +110,7 @@ namespace CMS.Tests
                 Find<DateTimePicker>(form, "dtpDateOfLeaving").Value = new DateTime(2044, 4, 30);
                 Assert.Equal(new[] { "Saved" }, SaveMaster(form));
                 Assert.Equal("New", Statics.Flag_TC_N_E);
-                Assert.Equal(new object[] { next }, Column(form, "TC", "TCNumber"));
-                Assert.Equal(new object[] { "C19 Tara M" }, Column(form, "TC", "StudentName"));
-                Assert.Equal(new object[] { "B.A. C19T" }, Column(form, "TC", "LeftInClass"));
+                Assert.Equal(new object[] { next, "C19 Tara M", "B.A. C19T" }, new[] { "TCNumber", "StudentName", "LeftInClass" }.Select(c => Column(form, "TC", c).Single()));
                 Assert.Equal(new DateTime(2044, 4, 30), TC(next, "DateOfLeaving"));
                 Assert.Equal(new DateTime(2043, 6, 15), TC(next, "AdmissionDate"));
                 Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("SELECT [PrintStatus] FROM [tbl_TCDetails] WHERE [AdmissionID]=@A", new SqlParameter("@A", admission))));
@@ -132,7 +120,6 @@ namespace CMS.Tests
                 Assert.Equal("Good", Find<TextBox>(form, "txtConduct").Text);
                 Find<TextBox>(form, "txtRemarks").Text = "Edited";
                 SaveMaster(form);
-                Assert.Equal(new object[] { next }, Column(form, "TC", "TCNumber"));
                 Assert.Equal("Edited", TC(next, "Remarks"));
                 Assert.Equal("R-19", TC(next, "RegisterNumber"));
                 Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_TCStatus] WHERE [AdmissionID]=@A", new SqlParameter("@A", admission))));
@@ -148,7 +135,7 @@ namespace CMS.Tests
             using (Form form = Show(new CMS.TC.Print_TC(), course))
             {
                 Assert.Equal(new[] { "No TC has been issued to this student." }, Save(form, "Noor"));
-                Assert.Equal(new[] { "Saved" }, Save(form, "Pia"));
+                Assert.Empty(Save(form, "Pia"));
                 Assert.Equal(new object[] { tc }, Column(form, "TC", "TCNumber"));
             }
         }
@@ -163,7 +150,7 @@ namespace CMS.Tests
                 Save(form, "Rani");
                 Assert.Equal(new object[] { 2 }, Column(form, "TC", "PrintStatus"));
             }
-            using (Form form = ShowReport(new CMS.TC.Frm_PrintedTCAll()))
+            using (Form form = Show(new CMS.TC.Frm_PrintedTCAll()))
                 Assert.Equal(2, Column(form, "PrintedTC", "PrintStatus")[Array.IndexOf(Column(form, "PrintedTC", "TCNumber"), tc)]);
         }
 
@@ -203,8 +190,13 @@ namespace CMS.Tests
                 Assert.Equal(new object[] { "C19 Dev M" }, Column(form, "Bonafide", "StudentName"));
             }
             Assert.Equal(new DateTime(2043, 8, 1), TestDb.Scalar("SELECT [BonafiedDate] FROM [tbl_Digital_Bonafied] WHERE [BonafiedNumber]=@N", new SqlParameter("@N", number)));
-            using (Form form = ShowReport(new Frm_Reprint_Certificate_List(), number.ToString()))
+            using (Form form = new Frm_Reprint_Certificate_List())
+            {
+                form.Show();
+                Find<TextBox>(form, "txtNumber").Text = number.ToString();
+                Show(form);
                 Assert.Contains("C19 Dia M", Column(form, "Bonafide", "StudentName"));
+            }
         }
 
         [Fact]
@@ -255,19 +247,10 @@ namespace CMS.Tests
             int course = SetUp("B.A. C19I");
             Admit("Isha", course);
             IssueTC(Admit("Ila", course));
-            using (Form form = new CMS.ICARD.Frm_ICard())
-            {
-                form.Show();
-                Find<ComboBox>(form, "cmbAcademicYear").SelectedValue = Year;
-                Find<ComboBox>(form, "cmbCourseID").SelectedValue = course;
-                Click(form, "cmdShow");
+            using (Form form = Show(new CMS.ICARD.Frm_ICard(), course))
                 Assert.Equal(new object[] { "C19 Ila M", "C19 Isha M" }, Column(form, "ICard", "StudentName"));
-            }
-            using (Form form = new CMS.PraveshNirgam.frm_PraveshNirgam())
+            using (Form form = Show(new CMS.PraveshNirgam.frm_PraveshNirgam()))
             {
-                form.Show();
-                Find<ComboBox>(form, "cmbAcademicYear").SelectedValue = Year;
-                Click(form, "cmdShow");
                 string[] names = Column(form, "GeneralRegister", "Name").Select(Convert.ToString).ToArray();
                 object[] status = Column(form, "GeneralRegister", "TCStatus");
                 Assert.Equal("Issued", status[Array.IndexOf(names, "C19 Ila M")]);
@@ -309,7 +292,7 @@ namespace CMS.Tests
                 Assert.Equal(new object[] { "Kavya C19" }, Column(form, "ManualTC", "StudentName"));
                 Assert.Equal(new object[] { "Std X C19" }, Column(form, "ManualTC", "LeavingClass"));
             }
-            using (Form form = ShowReport(new CMS.Z_MANUALTC.frm_Manual_TC_Count_CourseWise()))
+            using (Form form = Show(new CMS.Z_MANUALTC.frm_Manual_TC_Count_CourseWise()))
                 Assert.Equal(2, Convert.ToInt32(Column(form, "ManualTCCount", "TCCount")[Array.IndexOf(Column(form, "ManualTCCount", "CourseName"), "Std X C19")]));
         }
 

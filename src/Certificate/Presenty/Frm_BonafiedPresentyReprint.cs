@@ -21,6 +21,7 @@ namespace CMS.Certificate.Presenty
         {
             dtpFromDate = AddDate("dtpFromDate", "From");
             dtpToDate = AddDate("dtpToDate", "To");
+            PrintOnly = true;
         }
 
         /// <summary>Counts the marks of the month rows (D1..D31 from AttendanceDate, the month's first day) within the dates.</summary>
