@@ -34,10 +34,17 @@ namespace CMS.TC
             if (e.RowIndex < 0)
                 return;
             DataTable table = new DataTable();
-            using (SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM [tbl_TCStatus] WHERE [ID]=@ID", CS))
+            try
             {
-                da.SelectCommand.Parameters.AddWithValue("@ID", TCID(dataGridView1.Rows[e.RowIndex].Cells["admissionID"].Value));
-                da.Fill(table);
+                using (SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM [tbl_TCStatus] WHERE [ID]=@ID", CS))
+                {
+                    da.SelectCommand.Parameters.AddWithValue("@ID", TCID(dataGridView1.Rows[e.RowIndex].Cells["admissionID"].Value));
+                    da.Fill(table);
+                }
+            }
+            catch (SqlException ex)
+            {
+                MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             DataRow tc = table.Rows.Count > 0 ? table.Rows[0] : null;
             Statics.Flag_TC_N_E = tc == null ? "New" : "Edit";
