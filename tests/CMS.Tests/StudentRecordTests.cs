@@ -14,7 +14,7 @@ namespace CMS.Tests
     /// </summary>
     public class StudentRecordTests
     {
-        private const string Year = "2056-2057", NextYear = "2057-2058";
+        private const string Year = "2066-2067", NextYear = "2067-2068";
 
         private static void SetUp()
         {
