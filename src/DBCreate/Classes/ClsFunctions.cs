@@ -80,6 +80,7 @@ namespace CMS.DBCreate.Classes
             tbl_Buses.CreateTable(ClsStatics.tbl_Buses);
             tbl_BusFacility.CreateTable(ClsStatics.tbl_BusFacility);
             tbl_BusOwner.CreateTable(ClsStatics.tbl_BusOwner);
+            tbl_BusRoute.CreateTable(ClsStatics.tbl_BusRoute);
             tbl_Caste.CreateTable(ClsStatics.tbl_Caste);
             tbl_Category.CreateTable(ClsStatics.tbl_Category);
             tbl_Certificate.CreateTable(ClsStatics.tbl_Certificate);
