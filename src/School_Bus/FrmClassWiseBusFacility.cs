@@ -1,15 +1,17 @@
-using System.Windows.Forms;
-
 namespace CMS.School_Bus
 {
     /// <summary>
-    /// School Bus Register: report of the Reports window. Bare screen until its issue makes it work.
+    /// School Bus Register: a class's students enrolled for the school bus, with route, pickup
+    /// route, travel type and amounts.
     /// </summary>
-    public class FrmClassWiseBusFacility : Form
+    public class FrmClassWiseBusFacility : Frm_Report
     {
-        public FrmClassWiseBusFacility()
+        public FrmClassWiseBusFacility() : base("School Bus Register")
         {
-            Text = "School Bus Register";
+            AddAcademicYear();
+            AddCourse();
+            AddQuery("BusRegister", "SELECT [GRN],[Student],[Route],[Pickup],[TravelType],[MonthlyPay],[TotalAmount] FROM ("
+                + PrintSchoolBusFeesBalanceAll.Enrolled + ") [b] WHERE [Year]=@AcademicYear AND [CourseID]=@CourseID ORDER BY [Student]");
         }
     }
 }

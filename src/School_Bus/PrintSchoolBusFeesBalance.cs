@@ -1,15 +1,15 @@
-using System.Windows.Forms;
-
 namespace CMS.School_Bus
 {
     /// <summary>
-    /// School Bus Balance Fees Class Wise: report of the Reports window. Bare screen until its issue makes it work.
+    /// School Bus Balance Fees Class Wise: the bus fees, paid and balance of a class's enrolled students.
     /// </summary>
-    public class PrintSchoolBusFeesBalance : Form
+    public class PrintSchoolBusFeesBalance : Frm_Report
     {
-        public PrintSchoolBusFeesBalance()
+        public PrintSchoolBusFeesBalance() : base("School Bus Balance Fees Class Wise")
         {
-            Text = "School Bus Balance Fees Class Wise";
+            AddAcademicYear();
+            AddCourse();
+            AddQuery("BusFeesBalance", PrintSchoolBusFeesBalanceAll.Balances + "WHERE [Year]=@AcademicYear AND [CourseID]=@CourseID ORDER BY [Student]");
         }
     }
 }
