@@ -1,15 +1,15 @@
-using System.Windows.Forms;
-
 namespace CMS.Donation
 {
     /// <summary>
-    /// Donation Daily Report: daily donation collection list. Bare screen until its issue makes it work.
+    /// Donation Daily Report: the live donation receipts of a date, with their total.
     /// </summary>
-    public class Frm_DonationList : Form
+    public class Frm_DonationList : Frm_Report
     {
-        public Frm_DonationList()
+        public Frm_DonationList() : base("Donation Daily Report")
         {
-            Text = "Donation Daily Report";
+            AddDate("@Date", "Date");
+            AddQuery("DonationList", frm_Donation_Installment.Receipts + "[m].[trandate]=@Date ORDER BY [m].[TransactionID]");
+            AddQuery("Total", "SELECT COUNT(*) AS [Receipts],ISNULL(SUM([TotalCredit]),0) AS [Total] FROM [tbl_DonationMaster] WHERE [trandate]=@Date AND [TransactionStatus]=1");
         }
     }
 }

@@ -1,15 +1,16 @@
-using System.Windows.Forms;
-
 namespace CMS.Donation
 {
     /// <summary>
-    /// Donation Balance List Class Wise: class-wise donation balance. Bare screen until its issue makes it work.
+    /// Donation Balance List Class Wise: the donations of a class's students, paid and balance.
     /// </summary>
-    public class Print_DonationBalanceList : Form
+    public class Print_DonationBalanceList : Frm_Report
     {
-        public Print_DonationBalanceList()
+        public Print_DonationBalanceList() : base("Donation Balance List Class Wise")
         {
-            Text = "Donation Balance List Class Wise";
+            AddAcademicYear();
+            AddCourse();
+            AddQuery("DonationBalance", "SELECT [GRN],[Student],[Date],[Amount],[Paid],[Balance] FROM (" + frm_Donation_Installment.Donations
+                + ") [b] WHERE [Year]=@AcademicYear AND [CourseID]=@CourseID ORDER BY [Student]");
         }
     }
 }

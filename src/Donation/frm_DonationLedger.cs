@@ -1,15 +1,16 @@
-using System.Windows.Forms;
-
 namespace CMS.Donation
 {
     /// <summary>
-    /// Donation Ledger: per-student donation ledger. Bare screen until its issue makes it work.
+    /// Donation Ledger: a student's donation (amount agreed, paid, balance) and its receipts, the
+    /// student found by name.
     /// </summary>
-    public class frm_DonationLedger : Form
+    public class frm_DonationLedger : Frm_Report
     {
-        public frm_DonationLedger()
+        public frm_DonationLedger() : base("Donation Ledger")
         {
-            Text = "Donation Ledger";
+            AddText("@Name", "Student");
+            AddQuery("Donation", frm_Donation_Installment.Donations + "WHERE [Student] LIKE '%'+@Name+'%' ORDER BY [Student],[DonationID]");
+            AddQuery("Payments", frm_Donation_Installment.Receipts + "[s].[firstname]+' '+[s].[middlename]+' '+[s].[lastname] LIKE '%'+@Name+'%' ORDER BY [m].[trandate],[m].[TransactionID]");
         }
     }
 }
