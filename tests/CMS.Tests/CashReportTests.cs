@@ -55,7 +55,11 @@ namespace CMS.Tests
                     TestDb.Execute("INSERT INTO tbl_TransactionDetail (TransactionID,FeesHeadMasterID,FeesHeadTypeID,FeesHeadAmount,User_ID,DateModified) VALUES (@T,0,@H,@A,1,@D)",
                         new SqlParameter("@T", id), new SqlParameter("@H", r[i]), new SqlParameter("@A", r[i + 1]), new SqlParameter("@D", now));
                 if ((int)r[6] != 1)
+                {
+                    // An edit's log row ("-", as Admission Edit writes it), then the cancellation's.
+                    TestDb.Add("tbl_TransactionLog", "ID", "UserID", Cashier, "DateModified", Day1, "transactionID", id, "OldData", "-", "NewData", "-", "Remarks", "-");
                     TestDb.Add("tbl_TransactionLog", "ID", "UserID", Clerk, "DateModified", Day2, "transactionID", id, "OldData", "", "NewData", "", "Remarks", "Wrong student C20");
+                }
             }
         }
 
