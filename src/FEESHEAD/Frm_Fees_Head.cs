@@ -14,7 +14,7 @@ namespace CMS.FEESHEAD
     /// it, or offers to create it from the type's head types (tbl_FeesHeadType) at amount 0; the
     /// amounts are edited in the grid and saved through ClsFeesHeadMasterExam. A choice the screen
     /// lacks is written as Frm_Prospectus_Fees_Head writes it (0, year "-"). With AllCourses the
-    /// structures of every course are listed and created together.
+    /// structures of every course are listed together, and created for each course that has none.
     /// </summary>
     public class Frm_Fees_Head : Form
     {
@@ -166,7 +166,7 @@ namespace CMS.FEESHEAD
 
         /// <summary>
         /// Refuses a missing choice, then shows the structure, offering to create it when there is
-        /// none, and switches the form into edit mode.
+        /// none (with AllCourses, for each course without one), and switches the form into edit mode.
         /// </summary>
         private void cmdShow_Click(object sender, EventArgs e)
         {
@@ -180,16 +180,19 @@ namespace CMS.FEESHEAD
             try
             {
                 RefreshGrid();
-                if (dataGridView2.Rows.Count == 0)
+                // With AllCourses, the courses that have no structure yet.
+                DataTable missing = AllCourses ? Table(@"SELECT [courseid] FROM [tbl_Course] [c] WHERE NOT EXISTS (SELECT * FROM [tbl_Fees_Head_Master] [m]
+                    WHERE [m].[CourseID]=[c].[courseid] AND [m].[TranTypeID]=@TranTypeID AND [m].[FeesTypeID]=@FeesTypeID AND [m].[AcademicYear]=@AcademicYear)") : null;
+                if (dataGridView2.Rows.Count == 0 || missing != null && missing.Rows.Count > 0)
                 {
-                    MessageBox.Show("No Data  Found");
+                    if (dataGridView2.Rows.Count == 0)
+                        MessageBox.Show("No Data  Found");
                     if (MessageBox.Show("Do you want to Add New Fees Head?", "Error", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         if (!AllCourses)
                             CreateHeads(0, Convert.ToInt32(Value("CourseID")));
                         else
-                            foreach (DataRow course in Table(@"SELECT [courseid] FROM [tbl_Course] [c] WHERE NOT EXISTS (SELECT * FROM [tbl_Fees_Head_Master] [m]
-                                WHERE [m].[CourseID]=[c].[courseid] AND [m].[TranTypeID]=@TranTypeID AND [m].[FeesTypeID]=@FeesTypeID AND [m].[AcademicYear]=@AcademicYear)").Rows)
+                            foreach (DataRow course in missing.Rows)
                                 CreateHeads(0, Convert.ToInt32(course[0]));
                         MessageBox.Show("Head Added Successfully.");
                     }

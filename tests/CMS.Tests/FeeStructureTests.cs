@@ -33,8 +33,11 @@ namespace CMS.Tests
             return TestDb.Add("tbl_Course", "courseid", "coursename", name, "branchname", "-", "User_ID", 1, "DateModified", DateTime.Now);
         }
 
+        // Other tests' structures name fee type 1 without adding it; a type made here never takes that ID.
         private static int FeesType(string name)
         {
+            if (Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_Fees_Type]")) == 0)
+                TestDb.Add("tbl_Fees_Type", "feestypeid", "feestype", "OPEN", "description", "-");
             return TestDb.Add("tbl_Fees_Type", "feestypeid", "feestype", name, "description", name);
         }
 
@@ -181,6 +184,17 @@ namespace CMS.Tests
             Assert.Equal(0m, Amount(where, new SqlParameter("@C", first), new SqlParameter("@T", type)));
             Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_Fees_Head_Master] WHERE [FeesHeadTypeID]=@H AND [FeesTypeID]=@T AND [CourseID]=@C",
                 new SqlParameter("@H", head), new SqlParameter("@T", type), new SqlParameter("@C", second))));
+            // A course added later gets its structure on the next View, beside the listed ones.
+            int third = Course("B.Sc. F16M");
+            using (var form = Open(new Frm_Fees_Master()))
+            using (new MessageBoxes(DialogResult.Yes))
+            {
+                Choose(form, "cmbFeesTypeID", type);
+                Click(form, "cmdShow");
+                Assert.Contains("B.Sc. F16M", Column(form, "dataGridView2", "coursename"));
+            }
+            Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_Fees_Head_Master] WHERE [FeesHeadTypeID]=@H AND [FeesTypeID]=@T AND [CourseID]=@C",
+                new SqlParameter("@H", head), new SqlParameter("@T", type), new SqlParameter("@C", third))));
         }
 
         [Fact]
