@@ -2,12 +2,13 @@ namespace CMS
 {
     /// <summary>
     /// Student Registration: pre-admission registrations (tbl_Student_Registration): the
-    /// registration receipt number, the student's particulars, the form's status and its verifier.
+    /// registration number and receipt number, the student's particulars, the form's status and its verifier.
     /// </summary>
     public class Frm_Student_Registration : Frm_Master
     {
         public Frm_Student_Registration() : base("Student Registration", "tbl_Student_Registration", "studentID")
         {
+            AddText("studentRegistrationID", "Registration No.", true, true);
             AddText("ReceiptNumber", "Receipt No.", true, true);
             AddText("firstname", "First Name", true, false);
             AddText("middlename", "Middle Name", false, false);

@@ -216,12 +216,13 @@ namespace CMS.Tests
         }
 
         [Fact]
-        public void StudentRegistration_SavesTheRegistrationWithItsFormStatus()
+        public void StudentRegistration_SavesTheRegistrationWithItsNumberAndFormStatus()
         {
             int course = NewCourse("B.Ed. S17")[0];
             using (Form form = Open(new Frm_Student_Registration(), null))
             using (new MessageBoxes(DialogResult.OK))
             {
+                Find<TextBox>(form, "txtstudentRegistrationID").Text = "REG-1717";
                 Find<TextBox>(form, "txtReceiptNumber").Text = "1717";
                 Find<TextBox>(form, "txtfirstname").Text = "Pooja";
                 Find<TextBox>(form, "txtlastname").Text = "Register S17";
@@ -231,7 +232,7 @@ namespace CMS.Tests
                 Click(form, "cmdSave");
             }
             DataRow row = TestDb.Table("SELECT * FROM [tbl_Student_Registration] WHERE [lastname]='Register S17'").Rows[0];
-            Assert.Equal(new object[] { 1717, "Pooja", course, 1, 0, 1 }, new[] { row["ReceiptNumber"], row["firstname"], row["CourseID"],
+            Assert.Equal(new object[] { "REG-1717", 1717, "Pooja", course, 1, 0, 1 }, new[] { row["studentRegistrationID"], row["ReceiptNumber"], row["firstname"], row["CourseID"],
                 Convert.ToInt32(row["FormStatusForStudent"]), Convert.ToInt32(row["FormStatusForVerifier"]), row["VerifiedBy"] });
         }
 
