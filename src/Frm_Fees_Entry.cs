@@ -282,7 +282,8 @@ namespace CMS
 
         /// <summary>
         /// Saves the receipt of the amount (the next number of its type) with the heads' share of
-        /// it, head by head up to each head's balance, then offers to show it.
+        /// it, head by head up to each head's balance and the last head taking what is left (where
+        /// the screen's balance is more than the heads'), then offers to show it.
         /// </summary>
         protected void SaveReceipt(int tranTypeId, int studentId, int admissionId, string examMonth, int examMonthId)
         {
@@ -321,7 +322,7 @@ namespace CMS
                     cmd.Parameters.AddWithValue("@U", Statics.UserID);
                     foreach (DataGridViewRow row in gridFeesHead.Rows)
                     {
-                        decimal paid = Math.Min(left, Convert.ToDecimal(row.Cells["Balance"].Value));
+                        decimal paid = row.Index == gridFeesHead.Rows.Count - 1 ? left : Math.Min(left, Convert.ToDecimal(row.Cells["Balance"].Value));
                         if (paid <= 0)
                             continue;
                         left -= paid;

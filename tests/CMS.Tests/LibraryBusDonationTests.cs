@@ -129,6 +129,9 @@ namespace CMS.Tests
             int course = Course("B.Com. B23");
             int[] a = Admit(course, "Busra");
             int route = TestDb.Add("tbl_BusRoute", "ID", "RouteFrom", "Depot", "RouteTo", "Mill B23", "Charges", 300);
+            // The course's Bus Fees head (106) is less than the enrolment's total.
+            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course, "FeesTypeID", 0, "FeesHeadTypeID", 106, "FeesHeadAmount", 600m,
+                "TranTypeID", 6, "ExamClassId", 0, "AcademicYear", "-");
             using (Form form = Pick(new CMS.School_Bus.FrmSchoolBusEnrollment(), "Busra"))
             {
                 Find<ComboBox>(form, "cmbRoute").SelectedValue = route;
@@ -147,12 +150,16 @@ namespace CMS.Tests
             }
             Assert.Equal("6 BUS 1200", string.Join(" ", Row("SELECT [TranTypeID],[TranIni],[TotalCredit] FROM [tbl_TransactionMaster] WHERE [AdmissionID]=@ID", a[0])
                 .ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0") : v)));
+            Assert.Equal(1200m, Convert.ToDecimal(Row("SELECT SUM([d].[FeesHeadAmount]) FROM [tbl_TransactionDetail] [d] INNER JOIN [tbl_TransactionMaster] [t] "
+                + "ON [t].[transactionID]=[d].[TransactionID] WHERE [t].[AdmissionID]=@ID", a[0])[0]));
             using (Form form = Show(new CMS.School_Bus.PrintSchoolBusFeesBalance(), course))
                 Assert.Equal(1800m, Convert.ToDecimal(Column(form, "BusFeesBalance", "Balance").Single()));
             using (Form form = Show(new CMS.School_Bus.PrintSchoolBusFeesBalanceAll(), course))
                 Assert.Contains(1800m, Column(form, "BusFeesBalance", "Balance").Select(Convert.ToDecimal));
             using (Form form = Show(new CMS.School_Bus.FrmClassWiseBusFacility(), course))
                 Assert.Equal(new object[] { "Busra L Bdu", "Depot - Mill B23" }, new[] { "Student", "Route" }.Select(c => Column(form, "BusRegister", c).Single()));
+            // The bus fee head screen's test expects no type 6 heads but its own.
+            TestDb.Execute("DELETE FROM [tbl_Fees_Head_Master] WHERE [TranTypeID]=6 AND [CourseID]=@C", new SqlParameter("@C", course));
         }
 
         [Fact]
