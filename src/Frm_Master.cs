@@ -76,9 +76,12 @@ namespace CMS
         private Field AddField(Control box, string prefix, string column, string caption, bool required, bool unique)
         {
             box.Name = prefix + column;
+            // The caption and its box in one cell, so that a wrapping row never parts them.
+            FlowLayoutPanel cell = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0) };
             if (caption != "")
-                panelFields.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
-            panelFields.Controls.Add(box);
+                cell.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
+            cell.Controls.Add(box);
+            panelFields.Controls.Add(cell);
             Field field = new Field { Column = column, Caption = caption, Box = box, Required = required, Unique = unique };
             fields.Add(field);
             return field;
