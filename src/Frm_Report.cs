@@ -65,6 +65,12 @@ namespace CMS
             AddCombo("@CourseID", "Course", "tbl_Course", "courseid", "coursename", " ORDER BY [coursename]");
         }
 
+        /// <summary>A choice among fixed items, the first preselected; the chosen item is the parameter.</summary>
+        protected void AddChoice(string parameter, string caption, params string[] items)
+        {
+            AddFilter(new ComboBox { Width = 100, DropDownStyle = ComboBoxStyle.DropDownList, DataSource = items }, "cmb", parameter, caption);
+        }
+
         /// <summary>A text filter (a name to search for), its trimmed text the parameter.</summary>
         protected void AddText(string parameter, string caption)
         {

@@ -1,14 +1,15 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CMS.TC
 {
     /// <summary>
     /// TC Class Wise Student List: a class's admitted students; the chosen one's TC (leaving date, class left in,
-    /// conduct, result, remarks, register number) is saved to tbl_TCStatus / tbl_TCDetails and printed. A student's
-    /// existing TC opens for edit.
+    /// conduct, result, remarks, register number) is saved to tbl_TCStatus / tbl_TCDetails and printed. The highlighted
+    /// student's existing TC opens for edit.
     /// </summary>
     public class Frm_TCClasWiseStudentList : Frm_Certificate
     {
@@ -25,20 +26,21 @@ namespace CMS.TC
             txtRemarks = AddText("txtRemarks", "Remarks", 150);
             txtRegisterNumber = AddText("txtRegisterNumber", "Register No.", 70);
             txtRegisterNumber.MaxLength = 10;
-            dataGridView1.CellClick += new DataGridViewCellEventHandler(this.dataGridView1_CellClick);
+            dataGridView1.SelectionChanged += new EventHandler(this.dataGridView1_SelectionChanged);
         }
 
-        /// <summary>Loads the clicked student's TC for edit, or clears the fields for a new one.</summary>
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        /// <summary>Loads the highlighted student's TC (the first selected, as Save takes it) for edit, or clears the fields for a new one.</summary>
+        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
-            if (e.RowIndex < 0)
+            DataGridViewRow row = dataGridView1.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Selected);
+            if (row == null)
                 return;
             DataTable table = new DataTable();
             try
             {
                 using (SqlDataAdapter da = new SqlDataAdapter("SELECT * FROM [tbl_TCStatus] WHERE [ID]=@ID", CS))
                 {
-                    da.SelectCommand.Parameters.AddWithValue("@ID", TCID(dataGridView1.Rows[e.RowIndex].Cells["admissionID"].Value));
+                    da.SelectCommand.Parameters.AddWithValue("@ID", TCID(row.Cells["admissionID"].Value));
                     da.Fill(table);
                 }
             }

@@ -100,16 +100,18 @@ namespace CMS.Tests
         {
             int course = SetUp("B.A. C19T");
             int admission = Admit("Tara", course);
+            int next;
             using (Form form = Show(new CMS.TC.Frm_TCClasWiseStudentList(), course))
             {
                 Assert.Equal(new[] { "Please select the students." }, Save(form, null));
-                int next = Functions.GetNewIDWithWhere("tbl_TCStatus", "ID", "");
+                next = Functions.GetNewIDWithWhere("tbl_TCStatus", "ID", "");
                 Pick(form, "Tara");
                 Find<TextBox>(form, "txtConduct").Text = "Good";
                 Find<TextBox>(form, "txtRegisterNumber").Text = "R-19";
                 Find<DateTimePicker>(form, "dtpDateOfLeaving").Value = new DateTime(2044, 4, 30);
                 Assert.Equal(new[] { "Saved" }, SaveMaster(form));
-                Assert.Equal("New", Statics.Flag_TC_N_E);
+                // The list is found again and its highlighted student's TC, the one just issued, loaded for edit.
+                Assert.Equal("Edit", Statics.Flag_TC_N_E);
                 Assert.Equal(new object[] { next, "C19 Tara M", "B.A. C19T" }, new[] { "TCNumber", "StudentName", "LeftInClass" }.Select(c => Column(form, "TC", c).Single()));
                 Assert.Equal(new DateTime(2044, 4, 30), TC(next, "DateOfLeaving"));
                 Assert.Equal(new DateTime(2043, 6, 15), TC(next, "AdmissionDate"));
@@ -123,6 +125,14 @@ namespace CMS.Tests
                 Assert.Equal("Edited", TC(next, "Remarks"));
                 Assert.Equal("R-19", TC(next, "RegisterNumber"));
                 Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_TCStatus] WHERE [AdmissionID]=@A", new SqlParameter("@A", admission))));
+            }
+            // Opened again, the highlighted student's TC is in the fields without a click, and Save keeps it.
+            using (Form form = Show(new CMS.TC.Frm_TCClasWiseStudentList(), course))
+            {
+                Assert.Equal("Good", Find<TextBox>(form, "txtConduct").Text);
+                SaveMaster(form);
+                Assert.Equal(new DateTime(2044, 4, 30), TC(next, "DateOfLeaving"));
+                Assert.Equal("Edited", TC(next, "Remarks"));
             }
         }
 
@@ -190,12 +200,17 @@ namespace CMS.Tests
                 Assert.Equal(new object[] { "C19 Dev M" }, Column(form, "Bonafide", "StudentName"));
             }
             Assert.Equal(new DateTime(2043, 8, 1), TestDb.Scalar("SELECT [BonafiedDate] FROM [tbl_Digital_Bonafied] WHERE [BonafiedNumber]=@N", new SqlParameter("@N", number)));
+            TestDb.Add("tbl_Manual_Bonafied", "ID", "BonafiedNumber", number, "StudentFullName", "Mia C19");
             using (Form form = new Frm_Reprint_Certificate_List())
             {
                 form.Show();
                 Find<TextBox>(form, "txtNumber").Text = number.ToString();
-                Show(form);
-                Assert.Contains("C19 Dia M", Column(form, "Bonafide", "StudentName"));
+                foreach (string kind in new[] { "Digital", "Manual" })
+                {
+                    Find<ComboBox>(form, "cmbKind").SelectedItem = kind;
+                    Show(form);
+                    Assert.Equal(new object[] { kind == "Digital" ? "C19 Dia M" : "Mia C19" }, Column(form, "Bonafide", "StudentName"));
+                }
             }
         }
 
@@ -258,13 +273,13 @@ namespace CMS.Tests
             }
         }
 
-        // The manual-TC masters the screens choose from: two courses and two TC types.
+        // The manual-TC masters the screens choose from: two courses and the default data's TC types (1 Original, 2 Duplicate).
         private static int[] ManualMasters()
         {
             TestDb.Ready();
             Statics.UserID = 1;
             return new[] { TestDb.Add("Z_ManualTC_Course", "CourseID", "CourseName", "Std IX C19"), TestDb.Add("Z_ManualTC_Course", "CourseID", "CourseName", "Std X C19"),
-                TestDb.Add("Z_ManualTC_TCType", "TCTypeID", "TCType", "Original C19"), TestDb.Add("Z_ManualTC_TCType", "TCTypeID", "TCType", "Duplicate C19") };
+                1, 2 };
         }
 
         private static int ManualTC(Form form, string name, int[] masters)
@@ -320,7 +335,7 @@ namespace CMS.Tests
                 Find<ComboBox>(form, "cmbZ_ManualTC_StudentData_ID").SelectedValue = id;
                 Find<ComboBox>(form, "cmbTCTYPEID").SelectedValue = masters[3];
                 SaveMaster(form);
-                Assert.Equal(new object[] { "Duplicate C19" }, Column(form, "ManualTC", "TCType"));
+                Assert.Equal(new object[] { "Duplicate" }, Column(form, "ManualTC", "TCType"));
             }
             Assert.Equal(new[] { masters[2], masters[2], masters[3] }, TestDb.Table("SELECT [TCTYPEID] FROM [Z_ManualTC_Log] WHERE [Z_ManualTC_StudentData_ID]=@ID ORDER BY [ID]",
                 new SqlParameter("@ID", id)).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])));

@@ -166,8 +166,8 @@ namespace CMS.DBCreate.Classes
         /// <summary>
         /// Adds the rows the program needs to start, each only when its key is missing: the first
         /// user (admin, type "A", every permission), the admission transaction type, the counter,
-        /// the current academic year, the student statuses, the cash payment mode, the voucher statuses and the settings
-        /// the program reads. The college row with its validity is not among them.
+        /// the current academic year, the student statuses, the cash payment mode, the voucher statuses,
+        /// the manual TC types and the settings the program reads. The college row with its validity is not among them.
         /// </summary>
         public static void AddDefaultData()
         {
@@ -196,6 +196,9 @@ namespace CMS.DBCreate.Classes
             AddRow("tbl_Acc_Voucher_Status", "VoucherStatusId", 1, "VoucherStatusName", "Pending");
             AddRow("tbl_Acc_Voucher_Status", "VoucherStatusId", 2, "VoucherStatusName", "Approved");
             AddRow("tbl_Acc_Voucher_Status", "VoucherStatusId", 3, "VoucherStatusName", "Cancelled");
+            // The manual TC types the manual TC screens choose from, which no screen maintains.
+            AddRow("Z_ManualTC_TCType", "TCTypeID", 1, "TCType", "Original");
+            AddRow("Z_ManualTC_TCType", "TCTypeID", 2, "TCType", "Duplicate");
             // The admission form's GOI status and mother tongue lists, which no screen maintains.
             AddRow("tbl_GOIStatus", "ID", 1, "GOIStatus", "NON GOI");
             AddRow("tbl_GOIStatus", "ID", 2, "GOIStatus", "GOI");
