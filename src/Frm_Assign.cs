@@ -47,8 +47,7 @@ namespace CMS
         protected ComboBox AddCombo(string name, string caption, string tableName, string valueMember, string displayMember, string where)
         {
             ComboBox cb = new ComboBox { Name = name, Width = 160, DropDownStyle = ComboBoxStyle.DropDownList };
-            panelTop.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
-            panelTop.Controls.Add(cb);
+            Frm_Master.AddCaptioned(panelTop, caption, cb);
             fills.Add(() => Functions.FillCombobox(cb, tableName, valueMember, displayMember, where, ""));
             return cb;
         }

@@ -69,8 +69,7 @@ namespace CMS
 
         private Control AddBox(Control box, string caption)
         {
-            panelTop.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
-            panelTop.Controls.Add(box);
+            Frm_Master.AddCaptioned(panelTop, caption, box);
             return box;
         }
 

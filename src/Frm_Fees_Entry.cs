@@ -85,9 +85,7 @@ namespace CMS
         /// <summary>A captioned control among the screen's fields (or its search filters).</summary>
         protected T AddField<T>(T box, string caption, bool find = false) where T : Control
         {
-            FlowLayoutPanel panel = find ? panelFind : panelFields;
-            panel.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
-            panel.Controls.Add(box);
+            Frm_Master.AddCaptioned(find ? panelFind : panelFields, caption, box);
             if (find)
                 panelFind.Controls.SetChildIndex(cmdSearch, panelFind.Controls.Count - 1);
             return box;
@@ -149,11 +147,13 @@ namespace CMS
                 {
                     da.SelectCommand.Parameters.AddWithValue("@Search", "%" + txtSearch.Text.Trim() + "%");
                     da.SelectCommand.Parameters.AddWithValue("@Number", int.TryParse(txtSearch.Text.Trim(), out number) ? number : -1);
-                    foreach (Control c in panelFind.Controls)
-                        if (c is ComboBox)
-                            da.SelectCommand.Parameters.AddWithValue("@" + c.Name.Substring(3), ((ComboBox)c).SelectedValue ?? DBNull.Value);
-                        else if (c is DateTimePicker)
-                            da.SelectCommand.Parameters.AddWithValue("@" + c.Name.Substring(3), ((DateTimePicker)c).Value.Date);
+                    // Each search filter stands in its caption's cell.
+                    foreach (Control cell in panelFind.Controls)
+                        foreach (Control c in cell.Controls)
+                            if (c is ComboBox)
+                                da.SelectCommand.Parameters.AddWithValue("@" + c.Name.Substring(3), ((ComboBox)c).SelectedValue ?? DBNull.Value);
+                            else if (c is DateTimePicker)
+                                da.SelectCommand.Parameters.AddWithValue("@" + c.Name.Substring(3), ((DateTimePicker)c).Value.Date);
                     da.Fill(table);
                 }
             }

@@ -76,15 +76,20 @@ namespace CMS
         private Field AddField(Control box, string prefix, string column, string caption, bool required, bool unique)
         {
             box.Name = prefix + column;
-            // The caption and its box in one cell, so that a wrapping row never parts them.
+            AddCaptioned(panelFields, caption, box);
+            Field field = new Field { Column = column, Caption = caption, Box = box, Required = required, Unique = unique };
+            fields.Add(field);
+            return field;
+        }
+
+        /// <summary>Adds the caption and its box to the panel in one cell, so that a wrapping row never parts them.</summary>
+        internal static void AddCaptioned(FlowLayoutPanel panel, string caption, Control box)
+        {
             FlowLayoutPanel cell = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = new Padding(0) };
             if (caption != "")
                 cell.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
             cell.Controls.Add(box);
-            panelFields.Controls.Add(cell);
-            Field field = new Field { Column = column, Caption = caption, Box = box, Required = required, Unique = unique };
-            fields.Add(field);
-            return field;
+            panel.Controls.Add(cell);
         }
 
         /// <summary>The value of the field for the column, as its control holds it.</summary>
