@@ -129,8 +129,8 @@ namespace CMS.Tests
             int course = Course("B.Com. B23");
             int[] a = Admit(course, "Busra");
             int route = TestDb.Add("tbl_BusRoute", "ID", "RouteFrom", "Depot", "RouteTo", "Mill B23", "Charges", 300);
-            // The course's Bus Fees head (106) is less than the enrolment's total.
-            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course, "FeesTypeID", 0, "FeesHeadTypeID", 106, "FeesHeadAmount", 600m,
+            // The course's Bus Fees head (105) is less than the enrolment's total.
+            TestDb.Add("tbl_Fees_Head_Master", "FeesHeadMasterID", "srno", 1, "CourseID", course, "FeesTypeID", 0, "FeesHeadTypeID", 105, "FeesHeadAmount", 600m,
                 "TranTypeID", 6, "ExamClassId", 0, "AcademicYear", "-");
             using (Form form = Pick(new CMS.School_Bus.FrmSchoolBusEnrollment(), "Busra"))
             {
