@@ -80,8 +80,7 @@ namespace CMS
         private Filter AddFilter(Control box, string prefix, string parameter, string caption)
         {
             box.Name = prefix + parameter.TrimStart('@');
-            panelFilters.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
-            panelFilters.Controls.Add(box);
+            Frm_Master.AddCaptioned(panelFilters, caption, box);
             panelFilters.Controls.SetChildIndex(cmdShow, panelFilters.Controls.Count - 1);
             Filter filter = new Filter { Parameter = parameter, Box = box };
             filters.Add(filter);

@@ -52,8 +52,7 @@ namespace CMS.FEESHEAD
         protected ComboBox AddChoice(string column, string caption, string sql)
         {
             ComboBox cb = new ComboBox { Name = "cmb" + column, Width = 180, DropDownStyle = ComboBoxStyle.DropDownList, Tag = sql };
-            panelChoices.Controls.Add(new Label { Text = caption, AutoSize = true, Margin = new Padding(8, 6, 0, 0) });
-            panelChoices.Controls.Add(cb);
+            Frm_Master.AddCaptioned(panelChoices, caption, cb);
             panelChoices.Controls.SetChildIndex(cmdShow, panelChoices.Controls.Count - 1);
             choices.Add(new KeyValuePair<string, ComboBox>(column, cb));
             captions[cb] = caption;
