@@ -264,22 +264,22 @@ namespace CMS
         private void cmdSchoolBusRegister_Click(object sender, EventArgs e)
         {
             School_Bus.FrmClassWiseBusFacility f = new School_Bus.FrmClassWiseBusFacility();
-            f.ShowDialog();
             f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void cmdSchoolBusBalanceFeesAll_Click(object sender, EventArgs e)
         {
             School_Bus.PrintSchoolBusFeesBalanceAll f = new School_Bus.PrintSchoolBusFeesBalanceAll();
-            f.ShowDialog();
             f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void cmdAdmissionFeesBalanceAll_Click(object sender, EventArgs e)
         {
             Reports.Print_Admission_Fees_BalanceAll f = new Reports.Print_Admission_Fees_BalanceAll();
-            f.ShowDialog();
             f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void cmdCourseWiseHeadWise_Click(object sender, EventArgs e)
@@ -310,8 +310,8 @@ namespace CMS
         private void cmdAdmissionFeesBalanceSummery_Click(object sender, EventArgs e)
         {
             Reports.Print_Admission_Fees_BalanceSummery f = new Reports.Print_Admission_Fees_BalanceSummery();
-            f.ShowDialog();
             f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void cmdAdmissionFeesYearlySummary_Click(object sender, EventArgs e)
@@ -365,8 +365,8 @@ namespace CMS
         private void cmdAdmissionFeeStructure_Click(object sender, EventArgs e)
         {
             Reports.FeeStructure.Print_Fee_Structure f = new Reports.FeeStructure.Print_Fee_Structure();
-            f.ShowDialog();
             f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

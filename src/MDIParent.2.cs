@@ -281,10 +281,8 @@ namespace CMS
         private void mnuDailyCashReportAll_Click(object sender, EventArgs e)
         {
             Print_Daily_Cash_Report_All f = new Print_Daily_Cash_Report_All();
-            f.ShowDialog();
-            // ShowDialog only returns after the dialog is closed, so this maximise applies to a
-            // form that is already closed.
             f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void mnuCourseExamDefinition_Click(object sender, EventArgs e)
@@ -329,8 +327,8 @@ namespace CMS
         private void mnuPrintBonafiedCertificate_Click(object sender, EventArgs e)
         {
             Frm_Reprint_Certificate_List grnlist = new Frm_Reprint_Certificate_List();
-            grnlist.ShowDialog();
             grnlist.WindowState = FormWindowState.Maximized;
+            grnlist.ShowDialog();
         }
 
         private void mnuAdmissionCancel_Click(object sender, EventArgs e)
@@ -467,8 +465,8 @@ namespace CMS
         private void mnuReprintBonafiedAttendance_Click(object sender, EventArgs e)
         {
             Frm_BonafiedPresentyReprint grnlist = new Frm_BonafiedPresentyReprint();
-            grnlist.ShowDialog();
             grnlist.WindowState = FormWindowState.Maximized;
+            grnlist.ShowDialog();
         }
 
         private void mnuBookMaster_Click(object sender, EventArgs e)
@@ -680,7 +678,7 @@ namespace CMS
                     MessageBox.Show("Backup database successfully");
                 }
             }
-            catch (SqlException ex)
+            catch (Exception ex) when (ex is SqlException || ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }            
@@ -718,7 +716,7 @@ namespace CMS
                     MessageBox.Show("Backup database successfully");
                 }
             }
-            catch (SqlException ex)
+            catch (Exception ex) when (ex is SqlException || ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -130,8 +130,8 @@ namespace CMS
         private void mnuCreateDuplicateTC_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_DuplicateTC frm = new CMS.Z_MANUALTC.frm_ManualTC_DuplicateTC();
-            frm.ShowDialog();
             frm.WindowState = FormWindowState.Maximized;
+            frm.ShowDialog();
             
         }
 
@@ -451,7 +451,7 @@ namespace CMS
                     reader.CopyTo(WriteStream);
                 }
             }
-            MessageBox.Show("Downloader Downloaded Successfully.", "CMS", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+            MessageBox.Show("Downloader Downloaded Successfully.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
 

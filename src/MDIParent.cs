@@ -261,11 +261,10 @@ namespace CMS
         //* Open admission form	
         private void admissionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The admission form is modal. The maximise line runs only after the dialog has
-            // closed.
+            // The admission form is modal and opens maximised.
             Frm_Admission frm = new Frm_Admission();
-            frm.ShowDialog();
             frm.WindowState = FormWindowState.Maximized;
+            frm.ShowDialog();
         }
         private void toolTip_Popup(object sender, PopupEventArgs e)
         {
@@ -510,74 +509,72 @@ namespace CMS
                     SqlDataReader reader = cmd.ExecuteReader();
                     while (reader.Read())
                     {
-                        // Convert.ToBoolean throws on a DBNull column. The exception is caught
-                        // below, and the menus after the failing column keep their designer
-                        // visibility.
-                        mnuMasterEntries.Visible = Convert.ToBoolean(reader["mnuMasterEntries"]);
-                        mnuStudentRegistration.Visible = Convert.ToBoolean(reader["mnuStudentRegistration"]);
-                        mnuFeesType.Visible = Convert.ToBoolean(reader["mnuFeesType"]);
-                        mnuFeesTypeHead.Visible = Convert.ToBoolean(reader["mnuFeesTypeHead"]);
+                        // A permission that is NULL, or whose column is missing, is not granted.
+                        mnuMasterEntries.Visible = Granted(reader, "mnuMasterEntries");
+                        mnuStudentRegistration.Visible = Granted(reader, "mnuStudentRegistration");
+                        mnuFeesType.Visible = Granted(reader, "mnuFeesType");
+                        mnuFeesTypeHead.Visible = Granted(reader, "mnuFeesTypeHead");
                         // The fees head master menu is always hidden, whatever the stored
                         // permission says.
                         mnuFeesHeadMaster.Visible = false;
-                        mnuCaste.Visible = Convert.ToBoolean(reader["mnuCaste"]);
-                        mnuCategory.Visible = Convert.ToBoolean(reader["mnuCategory"]);
-                        mnuCourseMaster.Visible = Convert.ToBoolean(reader["mnuCourseMaster"]);
-                        mnuCourseExamDefinition.Visible = Convert.ToBoolean(reader["mnuCourseExamDefinition"]);
-                        mnuExamFeesDefinition.Visible = Convert.ToBoolean(reader["mnuExamFeesDefinition"]);
-                        mnuMiscellaneousFees.Visible = Convert.ToBoolean(reader["mnuMiscellaneousFees"]);
-                        mnuAdmissionFeesDefinition.Visible = Convert.ToBoolean(reader["mnuAdmissionFeesDefinition"]);
-                        mnuFacultyDefinition.Visible = Convert.ToBoolean(reader["mnuFacultyDefinition"]);
-                        mnuSubject.Visible = Convert.ToBoolean(reader["mnuSubject"]);
-                        mnuAdmissionRegisterTopMenu.Visible = Convert.ToBoolean(reader["mnuAdmissionRegisterTopMenu"]);
-                        mnuNewAdmission.Visible = Convert.ToBoolean(reader["mnuNewAdmission"]);
-                        mnuAdmissionRegister.Visible = Convert.ToBoolean(reader["mnuAdmissionRegister"]);
-                        mnuTransactions.Visible = Convert.ToBoolean(reader["mnuTransactions"]);
-                        mnuAdmissionFeesInstallment.Visible = Convert.ToBoolean(reader["mnuAdmissionFeesInstallment"]);
-                        mnuReprintReceipt.Visible = Convert.ToBoolean(reader["mnuReprintReceipt"]);
+                        mnuCaste.Visible = Granted(reader, "mnuCaste");
+                        mnuCategory.Visible = Granted(reader, "mnuCategory");
+                        mnuCourseMaster.Visible = Granted(reader, "mnuCourseMaster");
+                        mnuCourseExamDefinition.Visible = Granted(reader, "mnuCourseExamDefinition");
+                        mnuExamFeesDefinition.Visible = Granted(reader, "mnuExamFeesDefinition");
+                        mnuMiscellaneousFees.Visible = Granted(reader, "mnuMiscellaneousFees");
+                        mnuAdmissionFeesDefinition.Visible = Granted(reader, "mnuAdmissionFeesDefinition");
+                        mnuFacultyDefinition.Visible = Granted(reader, "mnuFacultyDefinition");
+                        mnuSubject.Visible = Granted(reader, "mnuSubject");
+                        mnuAdmissionRegisterTopMenu.Visible = Granted(reader, "mnuAdmissionRegisterTopMenu");
+                        mnuNewAdmission.Visible = Granted(reader, "mnuNewAdmission");
+                        mnuAdmissionRegister.Visible = Granted(reader, "mnuAdmissionRegister");
+                        mnuTransactions.Visible = Granted(reader, "mnuTransactions");
+                        mnuAdmissionFeesInstallment.Visible = Granted(reader, "mnuAdmissionFeesInstallment");
+                        mnuReprintReceipt.Visible = Granted(reader, "mnuReprintReceipt");
                         // The reprint permission is also copied to Statics, so other forms can
                         // check it without querying the table again.
-                        Statics.mnuReprintReceipt = Convert.ToBoolean(reader["mnuReprintReceipt"]);
-                        mnuOtherFees.Visible = Convert.ToBoolean(reader["mnuOtherFees"]);
-                        mnuStudentReport.Visible = Convert.ToBoolean(reader["mnuStudentReport"]);
+                        Statics.mnuReprintReceipt = Granted(reader, "mnuReprintReceipt");
+                        mnuOtherFees.Visible = Granted(reader, "mnuOtherFees");
+                        mnuStudentReport.Visible = Granted(reader, "mnuStudentReport");
                         // The stored value is read and then overridden, so certificates stay
-                        // hidden for every user. Reading it still requires the column to exist.
-                        mnuCertificates.Visible = Convert.ToBoolean(reader["mnuCertificates"]); mnuCertificates.Visible = false;
+                        // hidden for every user.
+                        mnuCertificates.Visible = Granted(reader, "mnuCertificates"); mnuCertificates.Visible = false;
                         // The same read-then-hide applies to the TC certificate menu.
-                        mnuTCCertificate.Visible = Convert.ToBoolean(reader["mnuTCCertificate"]); mnuTCCertificate.Visible=false;
-                        mnuStudentLedger.Visible = Convert.ToBoolean(reader["mnuStudentLedger"]);
-                        mnuUtility.Visible = Convert.ToBoolean(reader["mnuUtility"]);
-                        mnuUserLoginMaster.Visible = Convert.ToBoolean(reader["mnuUserLoginMaster"]);
-                        mnuCollegeInformation.Visible = Convert.ToBoolean(reader["mnuCollegeInformation"]);
-                        mnuAcademicYear.Visible = Convert.ToBoolean(reader["mnuAcademicYear"]);
-                        mnuReports.Visible = Convert.ToBoolean(reader["mnuReports"]);
-                        mnuSchoolBusModule.Visible = Convert.ToBoolean(reader["mnuSchoolBusModule"]);
-                        mnuAdmissionEdit.Visible = Convert.ToBoolean(reader["mnuAdmissionEdit"]);
-                        mnuAssignRollNumber.Visible = Convert.ToBoolean(reader["mnuAssignRollNumber"]);
-                        mnuAssignGRN.Visible = Convert.ToBoolean(reader["mnuAssignGRN"]);
-                        mnuEntryCancellation.Visible = Convert.ToBoolean(reader["mnuEntryCancellation"]);
-                        mnuLibrary.Visible = Convert.ToBoolean(reader["mnuLibrary"]);
-                        mnuAccountsMenu.Visible = Convert.ToBoolean(reader["mnuAccountsMenu"]);
-                        mnuUniversityExam.Visible = Convert.ToBoolean(reader["mnuUniversityExam"]);
-                        mnuSetting.Visible = Convert.ToBoolean(reader["mnuSetting"]);
-                        mnuManualTC.Visible = Convert.ToBoolean(reader["mnuManualTC"]);
-                        mnuTC.Visible = Convert.ToBoolean(reader["mnuTC"]);
-                        mnuTCManagement.Visible = Convert.ToBoolean(reader["mnuTCManagement"]);
-                        mnuSalaryModule.Visible = Convert.ToBoolean(reader["mnuSalaryModule"]);
-                        mnuReligion.Visible = Convert.ToBoolean(reader["mnuReligion"]);
-                        mnuSMS.Visible = Convert.ToBoolean(reader["mnuSMS"]);
+                        mnuTCCertificate.Visible = Granted(reader, "mnuTCCertificate"); mnuTCCertificate.Visible=false;
+                        mnuStudentLedger.Visible = Granted(reader, "mnuStudentLedger");
+                        mnuUtility.Visible = Granted(reader, "mnuUtility");
+                        mnuUserLoginMaster.Visible = Granted(reader, "mnuUserLoginMaster");
+                        mnuCollegeInformation.Visible = Granted(reader, "mnuCollegeInformation");
+                        mnuAcademicYear.Visible = Granted(reader, "mnuAcademicYear");
+                        mnuReports.Visible = Granted(reader, "mnuReports");
+                        mnuSchoolBusModule.Visible = Granted(reader, "mnuSchoolBusModule");
+                        mnuAdmissionEdit.Visible = Granted(reader, "mnuAdmissionEdit");
+                        mnuAssignRollNumber.Visible = Granted(reader, "mnuAssignRollNumber");
+                        mnuAssignGRN.Visible = Granted(reader, "mnuAssignGRN");
+                        mnuEntryCancellation.Visible = Granted(reader, "mnuEntryCancellation");
+                        mnuLibrary.Visible = Granted(reader, "mnuLibrary");
+                        mnuAccountsMenu.Visible = Granted(reader, "mnuAccountsMenu");
+                        mnuUniversityExam.Visible = Granted(reader, "mnuUniversityExam");
+                        mnuSetting.Visible = Granted(reader, "mnuSetting");
+                        mnuManualTC.Visible = Granted(reader, "mnuManualTC");
+                        mnuTC.Visible = Granted(reader, "mnuTC");
+                        mnuTCManagement.Visible = Granted(reader, "mnuTCManagement");
+                        mnuSalaryModule.Visible = Granted(reader, "mnuSalaryModule");
+                        mnuReligion.Visible = Granted(reader, "mnuReligion");
+                        mnuSMS.Visible = Granted(reader, "mnuSMS");
 
                         // Voucher approval has no menu of its own here. It is kept only as a flag
                         // in Statics.
-                        Statics.mnuVoucherApproval = Convert.ToBoolean(reader["mnuVoucherApproval"]);
+                        Statics.mnuVoucherApproval = Granted(reader, "mnuVoucherApproval");
 
                         // The donation menus follow the stored permissions only when the module
                         // setting is exactly "YES". "NO" hides them. Any other value leaves their
                         // designer visibility unchanged.
                         if (Statics.DonationModule == "YES")
                         {
-                            mnuDonation.Visible = Convert.ToBoolean(reader["mnuDonation"]);
-                            mnuDonationReports.Visible = Convert.ToBoolean(reader["mnuDonationReport"]);
+                            mnuDonation.Visible = Granted(reader, "mnuDonation");
+                            mnuDonationReports.Visible = Granted(reader, "mnuDonationReport");
                         }
                         else if (Statics.DonationModule == "NO")
                         {
@@ -592,6 +589,17 @@ namespace CMS
             {
                 MessageBox.Show(ex.Message.ToString());
             }
+        }
+        /// <summary>
+        /// The permission in the column of the credential row: granted only when the column is
+        /// there and holds true.
+        /// </summary>
+        private static bool Granted(SqlDataReader reader, string column)
+        {
+            for (int i = 0; i < reader.FieldCount; i++)
+                if (string.Equals(reader.GetName(i), column, StringComparison.OrdinalIgnoreCase))
+                    return !reader.IsDBNull(i) && Convert.ToBoolean(reader.GetValue(i));
+            return false;
         }
         //*
         //* Exit the application

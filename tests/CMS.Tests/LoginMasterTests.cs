@@ -138,18 +138,23 @@ namespace CMS.Tests
             int userId;
             using (Frm_LoginMaster form = Open())
             {
-                AddUser(form, "lmMenuUser", "Login Master Menus", "mnuLibrary", "mnuSetting");
+                AddUser(form, "lmMenuUser", "Login Master Menus", "mnuLibrary", "mnuSetting", "mnuMasterEntries");
                 userId = Convert.ToInt32(Login("lmMenuUser")["id"]);
             }
+            // A permission left NULL is not granted, and the ones after it are still read.
+            TestDb.Execute("UPDATE [tbl_Login_Credential] SET [mnuMasterEntries]=NULL WHERE [User_ID]=@id", new SqlParameter("@id", userId));
             // The next login applies them to the main window's menus.
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
             using (MDIParent main = new MDIParent())
             {
                 typeof(MDIParent).GetMethod("LoginCredentialManager", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { userId });
                 Func<string, bool> available = name => ((ToolStripMenuItem)typeof(MDIParent).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(main)).Available;
                 Assert.True(available("mnuLibrary"));
                 Assert.True(available("mnuSetting"));
+                Assert.False(available("mnuMasterEntries"));
                 Assert.False(available("mnuSMS"));
                 Assert.False(available("mnuUserLoginMaster"));
+                Assert.Empty(boxes.Texts);
             }
         }
     }

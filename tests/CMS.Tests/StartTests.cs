@@ -148,6 +148,37 @@ namespace CMS.Tests
             Assert.Contains(Directory.GetFiles(folder, "DB_CMS01_*.Bak"), f => File.GetLastWriteTime(f) >= before && new FileInfo(f).Length > 0);
         }
 
+        [Fact]
+        public void QuickBackup_ReportsABackupFolderItCannotMake()
+        {
+            TestDb.Ready();
+            // A file where the backup folder should be: the folder cannot be created.
+            // (Under MONO_IOMAP a name with a backslash can be moved, not deleted.)
+            string folder = @"D:\backupdb";
+            if (Directory.Exists(folder))
+            {
+                Directory.Move(folder, "backup-blocker");
+                Directory.Delete("backup-blocker");
+            }
+            File.WriteAllText("backup-blocker", "");
+            File.Move("backup-blocker", folder);
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+                using (MDIParent main = new MDIParent())
+                {
+                    Field<ToolStripMenuItem>(main, "mnuQuickBackup").PerformClick();
+                    Assert.Single(boxes.Texts);
+                    Assert.NotEqual("Backup database successfully", boxes.Texts[0]);
+                }
+            }
+            finally
+            {
+                File.Move(folder, "backup-blocker");
+                File.Delete("backup-blocker");
+            }
+        }
+
         /// <summary>
         /// The data folder of the SQL Server stand-in that serves the DBX port (from its command
         /// line), where it writes a backup to D:\backupdb as D/backupdb.
