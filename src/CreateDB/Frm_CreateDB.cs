@@ -672,7 +672,7 @@ namespace CMS.CreateDB
 
 
                             CREATE TABLE [tbl_Library_Book_Category](
-	                            [ID] [int] NULL,
+	                            [ID] [int] NOT NULL PRIMARY KEY,
 	                            [BookCategory] [nvarchar](255) NULL
                             ) ON [PRIMARY]
 
@@ -1025,7 +1025,7 @@ namespace CMS.CreateDB
 	                            [boardname] [nvarchar](50) NOT NULL,
 	                            [schoolname] [nvarchar](50) NOT NULL,
 	                            [yearofpassing] [nvarchar](4) NOT NULL,
-	                            [percentage] [decimal](4, 2) NOT NULL,
+	                            [percentage] [decimal](5, 2) NOT NULL,
 	                            [User_ID] [int] NOT NULL,
 	                            [DateModified] [datetime] NOT NULL
                             ) ON [PRIMARY]

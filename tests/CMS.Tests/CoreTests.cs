@@ -73,6 +73,13 @@ namespace CMS.Tests
         }
 
         [Fact]
+        public void Schema_BookCategoryRefusesARowWithoutAnID()
+        {
+            TestDb.Ready();
+            Assert.Throws<SqlException>(() => TestDb.Execute("INSERT INTO [tbl_Library_Book_Category] ([BookCategory]) VALUES ('Poetry')"));
+        }
+
+        [Fact]
         public void AcademicYear_NewThenEdit_KeepsOneDefaultYear()
         {
             TestDb.Ready();

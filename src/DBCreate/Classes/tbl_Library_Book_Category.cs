@@ -19,8 +19,8 @@ namespace CMS.DBCreate.Classes
         /// <param name="TableName">Name of the Table</param>
         public static void CreateTableFields(string TableName)
         {
-            // In this table ID passes false for the fourth argument and allows NULL.
-            ClsFunctions.CreateTableField(TableName, "ID", "INT", false, "NULL");
+            // ID is the key that tbl_Library_Books.BookCategoryID refers to; the caller supplies it.
+            ClsFunctions.CreateTableField(TableName, "ID", "INT", true, "NOTNULL");
             // The category name allows NULL and up to 255 characters.
             ClsFunctions.CreateTableField(TableName, "BookCategory", "nvarchar(255)", false, "NULL");
         }

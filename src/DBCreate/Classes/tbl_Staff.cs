@@ -33,11 +33,10 @@ namespace CMS.DBCreate.Classes
             ClsFunctions.CreateTableField(TableName, "AccountNumber", "nvarchar(50)", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "IsActive", "bit", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "SectionId", "int", false, "NULL");
-            // tinyint only holds 0 to 255, so any user id above 255 cannot be stored in CreatedBy
-            // or LastModifiedBy.
-            ClsFunctions.CreateTableField(TableName, "CreatedBy", "tinyint", false, "NULL");
+            // CreatedBy and LastModifiedBy hold user ids, which are int like tbl_Login's id.
+            ClsFunctions.CreateTableField(TableName, "CreatedBy", "int", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "CreatedOn", "datetime", false, "NULL");
-            ClsFunctions.CreateTableField(TableName, "LastModifiedBy", "tinyint", false, "NULL");
+            ClsFunctions.CreateTableField(TableName, "LastModifiedBy", "int", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "LastModifiedOn", "datetime", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "SystemName", "nvarchar(100)", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "SystemMacAddress", "nvarchar(100)", false, "NULL");

@@ -28,8 +28,8 @@ namespace CMS.DBCreate.Classes
             ClsFunctions.CreateTableField(TableName, "schoolname", "nvarchar(50)", false, "NULL");
             // yearofpassing is limited to four characters of text.
             ClsFunctions.CreateTableField(TableName, "yearofpassing", "nvarchar(4)", false, "NULL");
-            // decimal(4,2) holds values from -99.99 to 99.99.
-            ClsFunctions.CreateTableField(TableName, "percentage", "decimal(4,2)", false, "NULL");
+            // decimal(5,2) holds values up to 999.99, so a full 100 percent fits.
+            ClsFunctions.CreateTableField(TableName, "percentage", "decimal(5,2)", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "User_ID", "int", false, "NULL");
             ClsFunctions.CreateTableField(TableName, "DateModified", "datetime", false, "NULL");
         }
