@@ -1,6 +1,7 @@
 using System;
 using System.Data.Sql;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 
@@ -1603,7 +1604,7 @@ CREATE PROCEDURE [SPRO_ACADEMICYEAR_INSERT]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_AcademicYear]
+	INSERT INTO [dbo].[tbl_AcademicYear]
            ([ID]
            ,[AcademicYear]
            ,[defaultYear]
@@ -1624,7 +1625,7 @@ CREATE PROCEDURE [SPRO_ACADEMICYEAR_UPDATE]
 AS
 BEGIN
 
-UPDATE [DB_CMS01].[tbl_AcademicYear]
+UPDATE [dbo].[tbl_AcademicYear]
    SET  [AcademicYear] = @AcademicYear
       ,[defaultYear] = @defaultYear
       ,[User_ID] = @User_ID
@@ -1735,7 +1736,7 @@ CREATE PROCEDURE [SPRO_ADMISSION_INSERT]
 @admissionDate datetime,
 @admissionyear varchar(9),
 @FeesTypeID int, 
-@TotalFees decimal,
+@TotalFees decimal(18,2),
 @StatusID int,
 @FeesHeadMasterID int,
 @User_ID int , 
@@ -1746,7 +1747,7 @@ CREATE PROCEDURE [SPRO_ADMISSION_INSERT]
 @GOIStatus varchar(15)
 AS
 BEGIN
-INSERT INTO [DB_CMS01].[tbl_admission]
+INSERT INTO [dbo].[tbl_admission]
            ([admissionID]
            ,[studentid]
            ,[courseid]
@@ -1792,7 +1793,7 @@ CREATE PROCEDURE [SPRO_ADMISSION_UPDATE]
   @admissionDate datetime,
    @admissionyear varchar(9),
     @FeesTypeID int, 
-    @TotalFees decimal,
+    @TotalFees decimal(18,2),
 	   @StatusID int,
 	   @FeesHeadMasterID int,
       @User_ID int , @DateModified datetime,
@@ -1804,7 +1805,7 @@ CREATE PROCEDURE [SPRO_ADMISSION_UPDATE]
 	
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_admission]
+UPDATE [dbo].[tbl_admission]
    SET [studentid] = @studentid
       ,[courseid] = @courseid
       ,[admissionDate] = @admissionDate
@@ -1828,7 +1829,7 @@ CREATE PROCEDURE [SPRO_BookCategory_INSERT]
 AS
 BEGIN
 	
-	INSERT INTO [DB_CMS01].[tbl_Library_Book_Category]
+	INSERT INTO [dbo].[tbl_Library_Book_Category]
            ([Id]
            ,[BookCategory])
      VALUES
@@ -1842,7 +1843,7 @@ END
 	AS
 	BEGIN
 		
-		UPDATE [DB_CMS01].[tbl_Library_Book_Category]
+		UPDATE [dbo].[tbl_Library_Book_Category]
 	   SET [BookCategory] = @BookCategory
 	     
 	 WHERE [ID]= @ID
@@ -1858,10 +1859,11 @@ CREATE PROCEDURE [SPRO_BUSES_INSERT]
   @BusCapacity int, @User_ID int , @DateModified datetime
 AS
 BEGIN
-INSERT INTO [DB_CMS01].[tbl_Buses]
+INSERT INTO [dbo].[tbl_Buses]
 		([BusID]
 		,[BusNumber]
 		,[BusType]
+		,[make]
 		,[Model]
 		,[EnggNo]
 		,[FuelType]
@@ -1873,6 +1875,7 @@ VALUES
 		(@BusID
 		,@BusNumber
 		,@BusType
+		,@make
 		,@Model
 		,@EnggNo
 		,@FuelType
@@ -1889,7 +1892,7 @@ CREATE PROCEDURE [SPRO_BUSES_UPDATE]
   @BusCapacity int, @User_ID int , @DateModified datetime
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_Buses]
+UPDATE [dbo].[tbl_Buses]
    SET [BusNumber] = @BusNumber 
       ,[BusType] = @BusType 
       ,[make] = @make 
@@ -1909,9 +1912,9 @@ CREATE PROCEDURE [SPRO_BUSOWNER_INSERT]
 	  @DateModified datetime
 AS
 BEGIN
-	INSERT INTO  [DB_CMS01].[tbl_BusOwner]
+	INSERT INTO  [dbo].[tbl_BusOwner]
            ([OwnerID]
-           ,[OwnerType]
+           ,[BusOwnerTypeID]
            ,[OwnerName]
            ,[OwnerContact]
            ,[User_ID]
@@ -1930,8 +1933,8 @@ CREATE PROCEDURE [SPRO_BUSOWNER_UPDATE]
 	  @DateModified datetime
 AS
 BEGIN
-	UPDATE [DB_CMS01].[tbl_BusOwner]
-   SET [OwnerType] = @OwnerType
+	UPDATE [dbo].[tbl_BusOwner]
+   SET [BusOwnerTypeID] = @OwnerType
       ,[OwnerName] = @OwnerName
       ,[OwnerContact] = @OwnerContact
       ,[User_ID] = @User_ID
@@ -1944,7 +1947,7 @@ CREATE PROCEDURE [SPRO_CASTE_INSERT]
 AS
 BEGIN
 	
-	INSERT INTO [DB_CMS01].[tbl_Caste]
+	INSERT INTO [dbo].[tbl_Caste]
            ([CasteId]
            ,[CasteCode]
            ,[description]
@@ -1964,7 +1967,7 @@ CREATE PROCEDURE [SPRO_CASTE_UPDATE]
 AS
 BEGIN
 	
-	UPDATE [DB_CMS01].[tbl_Caste]
+	UPDATE [dbo].[tbl_Caste]
    SET [CASTEcode] = @CASTEcode
       ,[description] = @description
       ,[User_ID] = @User_ID
@@ -1978,7 +1981,7 @@ CREATE PROCEDURE [SPRO_CATEGORY_INSERT]
 AS
 BEGIN
 	
-	INSERT INTO [DB_CMS01].[tbl_category]
+	INSERT INTO [dbo].[tbl_category]
            ([categoryid]
            ,[categorycode]
            ,[description]
@@ -1998,7 +2001,7 @@ CREATE PROCEDURE [SPRO_CATEGORY_UPDATE]
 AS
 BEGIN
 	
-	UPDATE [DB_CMS01].[tbl_category]
+	UPDATE [dbo].[tbl_category]
    SET [categorycode] = @categorycode
       ,[description] = @description
       ,[User_ID] = @User_ID
@@ -2012,7 +2015,7 @@ CREATE PROCEDURE [SPRO_COURSE_INSERT]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_course]
+	INSERT INTO [dbo].[tbl_course]
            ([courseid]
            ,[coursename]
            ,[branchname]
@@ -2033,7 +2036,7 @@ CREATE PROCEDURE [SPRO_COURSE_UPDATE]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_course]
+UPDATE [dbo].[tbl_course]
    SET [coursename] = @coursename
       ,[branchname] = @branchname
 	  ,[SectionId] = @SectionID
@@ -2049,7 +2052,7 @@ CREATE PROCEDURE [SPRO_COURSEEXAM_INSERT]
 @DateModified datetime
 AS
 BEGIN
-INSERT INTO [DB_CMS01].[tbl_Course_Exam]
+INSERT INTO [dbo].[tbl_Course_Exam]
            ([Id]
            ,[CourseID]
            ,[CourseExam]
@@ -2093,7 +2096,7 @@ CREATE PROCEDURE [SPRO_COURSEEXAM_UPDATE]
 AS
 BEGIN
 
-UPDATE [DB_CMS01].[tbl_Course_Exam]
+UPDATE [dbo].[tbl_Course_Exam]
    SET 
       [CourseID] = @CourseID
       ,[CourseExam] = @CourseExam
@@ -2129,7 +2132,7 @@ CREATE PROCEDURE [SPRO_FACULTY_INSERT]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_Faculty]
+	INSERT INTO [dbo].[tbl_Faculty]
            ([FACULTYID]
            ,[FACULTYname]
            ,[User_ID]
@@ -2146,7 +2149,7 @@ CREATE PROCEDURE [SPRO_FACULTY_UPDATE]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_Faculty]
+UPDATE [dbo].[tbl_Faculty]
    SET [facultyname] = @FACULTYNAME
       ,[User_ID] = @User_ID
       ,[DateModified] = @DateModified
@@ -2156,14 +2159,14 @@ END
  
  
 CREATE PROCEDURE [SPRO_FEESHEADMASTER_EXAM_UPDATE]
-@FeesHeadMasterID INT, @srno INT,  @FeesHeadAmount DECIMAL ,
+@FeesHeadMasterID INT, @srno INT,  @FeesHeadAmount DECIMAL (18,2),
 @User_ID int , 
 @DateModified datetime
 
 	
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_Fees_Head_Master]
+UPDATE [dbo].[tbl_Fees_Head_Master]
    SET [FeesHeadAmount] = @FeesHeadAmount
    
       ,[User_ID] = @User_ID
@@ -2176,7 +2179,7 @@ END
  
 CREATE PROCEDURE [SPRO_FEESHEADMASTER_INSERT]
 @FeesHeadMasterID INT, @srno INT, @CourseID INT, @FeesTypeID INT, @FeesHeadTypeID INT,
- @FeesHeadAmount DECIMAL,@User_ID INT , 
+ @FeesHeadAmount DECIMAL (18,2),@User_ID INT , 
 @DateModified DATETIME ,
 @TranTypeID int,
 @ExamClassId int,
@@ -2185,7 +2188,7 @@ CREATE PROCEDURE [SPRO_FEESHEADMASTER_INSERT]
 	
 AS
 BEGIN
-INSERT INTO [DB_CMS01].[tbl_Fees_Head_Master]
+INSERT INTO [dbo].[tbl_Fees_Head_Master]
            (
            [FeesHeadMasterID], [srno], [CourseID], [FeesTypeID], [FeesHeadTypeID], [FeesHeadAmount], [User_ID], [DateModified], [TranTypeID],[ExamClassId], [AcademicYear]
            )
@@ -2205,7 +2208,7 @@ CREATE PROCEDURE [SPRO_FEESHEADMASTER_UPDATE]
 	
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_Fees_Head_Master]
+UPDATE [dbo].[tbl_Fees_Head_Master]
    SET [CourseID] = @CourseID
       ,[FeesTypeID] = @FeesTypeID
       ,[FeesHeadTypeID] = @FeesHeadTypeID
@@ -2225,7 +2228,7 @@ CREATE PROCEDURE [SPRO_FEESHEADTYPE_INSERT]
 	@User_ID INT, @DateModified DATETIME , @FType varchar (10)
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_FeesHeadType]
+	INSERT INTO [dbo].[tbl_FeesHeadType]
            ([FeesHeadTypeID]
            ,[FeesHeadName]
            ,[User_ID]
@@ -2244,7 +2247,7 @@ CREATE PROCEDURE [SPRO_FEESHEADTYPE_UPDATE]
 	@User_ID INT, @DateModified DATETIME, @FType varchar (10)
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_FeesHeadType]
+UPDATE [dbo].[tbl_FeesHeadType]
    SET [FeesHeadName] = @FeesHeadName
       ,[User_ID] = @User_ID
       ,[DateModified] = @DateModified
@@ -2259,7 +2262,7 @@ CREATE PROCEDURE [SPRO_FeesType_INSERT]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_Fees_Type]
+	INSERT INTO [dbo].[tbl_Fees_Type]
            ([FeesTypeid]
            ,[feestype]
            ,[description]
@@ -2279,7 +2282,7 @@ CREATE PROCEDURE [SPRO_FeesType_UPDATE]
 	@User_ID INT, @DateModified DATETIME
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_Fees_Type]
+UPDATE [dbo].[tbl_Fees_Type]
    SET [FeesType] = @FeesType
 	,[description]=@DESCRIPTION
       ,[User_ID] = @User_ID
@@ -2292,7 +2295,7 @@ CREATE PROCEDURE [SPRO_LOGIN_INSERT]
 @id int ,@Fullname varchar(50),@userName varchar(50),@password varchar(50),@emailID varchar(150),@mobileno varchar(10),@status int,@userType varchar (1),@User_ID int,@DateModified datetime
 AS
 BEGIN
-INSERT INTO [DB_CMS01].[tbl_login]
+INSERT INTO [dbo].[tbl_login]
            ([id]
            ,[fullname]
            ,[userName]
@@ -2320,7 +2323,7 @@ CREATE PROCEDURE [SPRO_LOGIN_UPDATE]
 @id int ,@Fullname varchar(50),@userName varchar(50),@password varchar(50),@emailID varchar(150),@mobileno varchar(10),@status int,@userType varchar (1),@User_ID int,@DateModified datetime
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_login]
+UPDATE [dbo].[tbl_login]
    SET [fullname] = @fullname
       ,[userName] = @userName
       ,[password] = @password
@@ -2370,7 +2373,7 @@ BEGIN
 	-- interfering with SELECT statements.
 	SET NOCOUNT ON;
 
-INSERT INTO [DB_CMS01].[tbl_student]
+INSERT INTO [dbo].[tbl_student]
            ([studentID]
            ,[firstname]
            ,[middlename]
@@ -2465,7 +2468,7 @@ BEGIN
 	-- interfering with SELECT statements.
 	SET NOCOUNT ON;
 
-UPDATE [DB_CMS01].[tbl_student]
+UPDATE [dbo].[tbl_student]
    SET 
       [firstname] = @firstname
       ,[middlename] = @middlename
@@ -2502,7 +2505,7 @@ CREATE PROCEDURE [SPRO_TC_INSERT]
 	  @User_ID int, @DateModified datetime
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_TCStatus]
+	INSERT INTO [dbo].[tbl_TCStatus]
            ([ID]
            ,[AdmissionID]
            ,[TCStatus]
@@ -2529,7 +2532,7 @@ CREATE PROCEDURE [SPRO_TC_UPDATE]
 	  @User_ID int, @DateModified datetime
 AS
 BEGIN
-	UPDATE [DB_CMS01].[tbl_TCStatus]
+	UPDATE [dbo].[tbl_TCStatus]
    SET 
       [AdmissionID] = @AdmissionID 
       ,[TCStatus] = @TCStatus
@@ -2545,13 +2548,13 @@ CREATE PROCEDURE [SPRO_TRANSACTION_DETAIL_INSERT]
 	@TransactionID int,
 	@FeesHeadMasterID int,
 	@FeesHeadTypeID int,
-	@FeesHeadAmount decimal, 
+	@FeesHeadAmount decimal(18,2), 
 	@User_ID int, 
 	@DateModified datetime
 	
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_transactionDetail]
+	INSERT INTO [dbo].[tbl_transactionDetail]
            ([TransactionID]
            ,[FeesHeadMasterID]
            ,[FeesHeadTypeID]
@@ -2573,24 +2576,24 @@ CREATE PROCEDURE [SPRO_TRANSACTION_DETAIL_UPDATE]
 	@TransactionID int,
 	@FeesHeadMasterID int,
 	@FeesHeadTypeID int,
-	@FeesHeadAmount decimal, 
+	@FeesHeadAmount decimal(18,2), 
 	@User_ID int, 
 	@DateModified datetime
 AS
 BEGIN
-UPDATE [DB_CMS01].[tbl_transactionDetail]
+UPDATE [dbo].[tbl_transactionDetail]
    SET [FeesHeadMasterID] = @FeesHeadMasterID ,
 		[FeesHeadTypeID] = @FeesHeadTypeID ,
 		[FeesHeadAmount] = @FeesHeadAmount , 
 		[USER_ID] = @User_ID , 
 		[DateModified] = @DateModified 
- WHERE TransactionID = @TransactionID 
+ WHERE TransactionID = @TransactionID AND [FeesHeadTypeID] = @FeesHeadTypeID
 end
  
  
 CREATE PROCEDURE [SPRO_TRANSACTION_MASTER_INSERT]
 	@TransactionID int,
-	@TranTypeID int,@TranTypeNo int , @StudentID int, @Trandate date, @TotalDebit decimal, @TotalCredit decimal, 
+	@TranTypeID int,@TranTypeNo int , @StudentID int, @Trandate date, @TotalDebit decimal(18,2), @TotalCredit decimal(18,2), 
 	@AdmissionID int, @TransactionStatus int, @AcademicYear VARCHAR (9),@PaymentMode varchar(4),
 	@PaymentDetails varchar(150),
 	 @User_ID int, @DateModified datetime, 
@@ -2605,7 +2608,7 @@ CREATE PROCEDURE [SPRO_TRANSACTION_MASTER_INSERT]
 	
 AS
 BEGIN
-	INSERT INTO [DB_CMS01].[tbl_transactionMaster]
+	INSERT INTO [dbo].[tbl_transactionMaster]
            ([transactionID]
            ,[TranTypeID]
            ,[TranTypeNo]
@@ -2655,13 +2658,13 @@ END
  
 CREATE PROCEDURE [SPRO_TRANSACTION_MASTER_UPDATE]
 	@TransactionID int,
-	@TranTypeID int,@TranTypeNo int, @StudentID int, @Trandate date, @TotalDebit decimal, @TotalCredit decimal, 
+	@TranTypeID int,@TranTypeNo int, @StudentID int, @Trandate date, @TotalDebit decimal(18,2), @TotalCredit decimal(18,2), 
 	@TransactionStatus int,@AcademicYear VARCHAR (9),
 	@PaymentMode varchar(4),
 	@PaymentDetails varchar(150),
 	@AdmissionID int,
 	@User_ID int, 
-	@DateModified date,
+	@DateModified datetime,
 	@TranIni varchar(10),
 	@ExClassId int,
 	@SubjectsQuantity int,
@@ -2671,7 +2674,7 @@ CREATE PROCEDURE [SPRO_TRANSACTION_MASTER_UPDATE]
 			@Remarks nvarchar(50)
 AS
 BEGIN
-	UPDATE [DB_CMS01].[tbl_transactionMaster]
+	UPDATE [dbo].[tbl_transactionMaster]
    SET [TranTypeID] = @TranTypeID
 	,[TranTypeNo] = @TranTypeNo
       ,[studentID] = @studentID
@@ -2745,7 +2748,7 @@ CREATE PROC [SPRO_USERCREDENTIAL_INSERT]
 	@mnuManualTC bit
   
 AS 
-INSERT INTO [DB_CMS01].[tbl_Login_Credential]
+INSERT INTO [dbo].[tbl_Login_Credential]
            ([User_Id]
            ,[mnuMasterEntries]
            ,[mnuStudentRegistration]
@@ -2777,6 +2780,8 @@ INSERT INTO [DB_CMS01].[tbl_Login_Credential]
            ,[mnuUserLoginMaster]
            ,[mnuCollegeInformation]
            ,[mnuAcademicYear]
+           ,[mnuMinimizeAll]
+           ,[mnuMaximizeAll]
            ,[mnuReports]
            ,[mnuDailyCashReportAll]
            ,[mnuBusFacility]
@@ -2824,6 +2829,8 @@ INSERT INTO [DB_CMS01].[tbl_Login_Credential]
            ,@mnuUserLoginMaster
            ,@mnuCollegeInformation
            ,@mnuAcademicYear
+           ,@mnuMinimizeAll
+           ,@mnuMaximizeAll
            ,@mnuReports
            ,@mnuDailyCashReportAll
            ,@mnuBusFacility
@@ -2889,7 +2896,7 @@ CREATE PROC [SPRO_USERCREDENTIAL_UPDATE]
 	@mnuManualTC bit
     
 AS 
-	UPDATE [DB_CMS01].[tbl_Login_Credential]
+	UPDATE [dbo].[tbl_Login_Credential]
    SET [mnuMasterEntries] = @mnuMasterEntries 
       ,[mnuStudentRegistration] = @mnuStudentRegistration
       ,[mnuFeesType] = @mnuFeesType
@@ -2956,12 +2963,14 @@ AS
                 // Open comes after the command is built but inside the try, so connection failures
                 // and server errors share the same reporting path.
                 conn.Open();
-                // The whole text is sent as one command, and all procedure definitions travel in a
-                // single round trip.
-                cmd.ExecuteNonQuery();
-                // Shown only when ExecuteNonQuery returned without an exception.
+                // CREATE PROCEDURE must be the first statement of its batch, so the text is sent
+                // one procedure at a time, split before each CREATE PROC.
+                foreach (string proc in Regex.Split(cmd.CommandText, @"^\s*(?=CREATE PROC)", RegexOptions.Multiline))
+                    if (proc.Trim() != "") { cmd.CommandText = proc; cmd.ExecuteNonQuery(); }
+                // Shown only when every procedure was created without an exception.
                 lblAlert1.Text = "SP Created";
-                // Close returns the connection to the pool and is reached only on success.
+                // Close returns the connection to the pool; the finally below also releases it
+                // when a procedure fails.
                 conn.Close();
 
             }
@@ -2972,6 +2981,10 @@ AS
                 // read in the scrolling box.
                 lblAlert1.Text = ex.ToString();
                 
+            }
+            finally
+            {
+                conn.Dispose();
             }
 
         }
