@@ -40,14 +40,12 @@ namespace CMS.CreateDB
             // ServerName and InstanceName. Instances that do not answer in time are missing from
             // the list, so the combo still accepts a typed name.
             System.Data.DataTable t = SqlDataSourceEnumerator.Instance.GetDataSources();
-            // The combo is not cleared before this loop, so each refresh appends its results after
-            // whatever entries are already there.
+            // The combo is cleared first, so a refresh replaces the earlier results.
+            cmbServerList.Items.Clear();
             foreach (System.Data.DataRow row in t.Rows)
             {
-                // Only ServerName is copied, and InstanceName is not appended. For a named
-                // instance the user types host\instance into the combo, and that text reaches the
-                // connection string as typed.
-                cmbServerList.Items.Add(row["ServerName"].ToString());
+                // A named instance is listed as host\instance, the form the connection string needs.
+                cmbServerList.Items.Add(row["ServerName"] + (row["InstanceName"].ToString() == "" ? "" : "\\" + row["InstanceName"]));
             }
         }
         /// <summary>
@@ -124,6 +122,10 @@ namespace CMS.CreateDB
                 // The box has scroll bars so the whole text can be read and copied.
                 lblAlert1.Text = ex.ToString();
                 
+            }
+            finally
+            {
+                conn.Dispose();
             }
         }
 
@@ -1552,8 +1554,8 @@ namespace CMS.CreateDB
                 cmd.ExecuteNonQuery();
                 // The text is written only after ExecuteNonQuery returns without an exception.
                 lblAlert1.Text = "Tables SucessFully Created.";
-                // Close returns the connection to the pool. It is reached only when the batch
-                // completed.
+                // Close returns the connection to the pool; the finally below also releases it
+                // when the batch fails.
                 conn.Close();
                 
             }
@@ -1563,6 +1565,10 @@ namespace CMS.CreateDB
                 // visible in the box.
                 lblAlert1.Text = ex.ToString();
 
+            }
+            finally
+            {
+                conn.Dispose();
             }
 
         }
