@@ -4,6 +4,8 @@ using System.Data;
 using System.Windows;
 using System.Windows.Forms;
 using System.Configuration;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 namespace CMS
@@ -81,6 +83,35 @@ namespace CMS
             set { P_DateModified = value; }
         }
         public int Active { get; set; }
+
+        /// <summary>
+        /// The password as it is stored: 16 bytes of random salt and 20 of its PBKDF2 hash, in 48
+        /// base64 characters (the column holds 50).
+        /// </summary>
+        public static string HashPassword(string password)
+        {
+            byte[] salt = new byte[16];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+                random.GetBytes(salt);
+            return Convert.ToBase64String(salt.Concat(Hash(password, salt)).ToArray());
+        }
+
+        /// <summary>
+        /// Whether the typed password is the stored one: a HashPassword value, or a password that
+        /// was stored as it was typed before passwords were hashed.
+        /// </summary>
+        public static bool CheckPassword(string stored, string typed)
+        {
+            byte[] bytes = null;
+            try { bytes = stored.Length == 48 ? Convert.FromBase64String(stored) : null; } catch (FormatException) { }
+            return bytes == null ? stored == typed : Hash(typed, bytes.Take(16).ToArray()).SequenceEqual(bytes.Skip(16));
+        }
+
+        private static byte[] Hash(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000))
+                return pbkdf2.GetBytes(20);
+        }
         public void ResetLogin(ClsLogin Adm)
         {
             Adm.ID = 0;
@@ -118,7 +149,7 @@ namespace CMS
                             SqlCom.CommandText = @"UPDATE [tbl_login]
                                                SET [fullname] = @fullname
                                                   ,[userName] = @userName
-                                                  ,[password] = @password
+                                                  ,[password] = ISNULL(NULLIF(@password,''),[password])
                                                   ,[emailID] = @emailID
                                                   ,[mobileno] = @mobileno
                                                   ,[status] = @status

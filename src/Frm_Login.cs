@@ -57,7 +57,7 @@ namespace CMS
                     cmd.Parameters.AddWithValue("@userName", txtUserName.Text.Trim());
                     using (SqlDataReader reader = cmd.ExecuteReader())
                     {
-                        if (!reader.Read() || Convert.ToString(reader["password"]) != txtPassword.Text)
+                        if (!reader.Read() || !ClsLogin.CheckPassword(Convert.ToString(reader["password"]), txtPassword.Text))
                         {
                             MessageBox.Show("Invalid User Name or Password.");
                             return false;

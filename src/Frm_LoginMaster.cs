@@ -246,7 +246,7 @@ namespace CMS
             lblID.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[0].Value.ToString();
             txtUserFullName.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[1].Value.ToString();
             txtUserName.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
-            txtPassword.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[3].Value.ToString();
+            txtPassword.Text = ""; // only its hash is stored; an empty box keeps it
             txtEmailID.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[4].Value.ToString();
             txtMobile.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[5].Value.ToString();
             cmbUserType.Text = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[7].Value.ToString();
@@ -369,7 +369,7 @@ namespace CMS
                 aa.ID = Convert.ToInt16(lblID.Text);
                 aa.Fullname = txtUserFullName.Text;
                 aa.userName = this.txtUserName.Text;
-                aa.password = this.txtPassword.Text;
+                aa.password = this.txtPassword.Text == "" ? "" : ClsLogin.HashPassword(this.txtPassword.Text);
                 aa.emailID = this.txtEmailID.Text;
                 aa.mobileno = this.txtMobile.Text;
                 aa.status = 0;

@@ -28,7 +28,7 @@ namespace CMS.UtilityForm
             try
             {
                 object password = Functions.Scalar("SELECT [password] FROM [tbl_Login] WHERE [id]=@id", new SqlParameter("@id", Statics.UserID));
-                if (txtPassword.Text == "" || Convert.ToString(password) != txtPassword.Text)
+                if (txtPassword.Text == "" || !ClsLogin.CheckPassword(Convert.ToString(password), txtPassword.Text))
                 {
                     MessageBox.Show("Invalid Password.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtPassword.Focus();

@@ -133,6 +133,24 @@ namespace CMS.Tests
         }
 
         [Fact]
+        public void PasswordIsStoredHashedNeverShownAndKeptWhenLeftEmpty()
+        {
+            using (Frm_LoginMaster form = Open())
+            {
+                AddUser(form, "lmHashUser", "Login Master Hashed");
+                string stored = Convert.ToString(Login("lmHashUser")["password"]);
+                Assert.NotEqual("secret", stored);
+                ClickUser(form, "lmHashUser");
+                form.cmdEdit.PerformClick();
+                Assert.Equal("", Find<TextBox>(form, "txtPassword").Text);
+                using (new MessageBoxes(DialogResult.OK))
+                    Find<Button>(form, "cmdSave").PerformClick();
+                Assert.Equal(stored, Login("lmHashUser")["password"]);
+                Assert.True(ClsLogin.CheckPassword(stored, "secret"));
+            }
+        }
+
+        [Fact]
         public void SavedPermissionsAreWhatTheMenuPermissionsReadAtLogin()
         {
             int userId;

@@ -172,7 +172,7 @@ namespace CMS.DBCreate.Classes
         public static void AddDefaultData()
         {
             DateTime now = DateTime.Now;
-            AddRow("tbl_Login", "id", 1, "fullname", "Administrator", "userName", "admin", "password", "admin", "emailID", "", "mobileno", "",
+            AddRow("tbl_Login", "id", 1, "fullname", "Administrator", "userName", "admin", "password", ClsLogin.HashPassword("admin"), "emailID", "", "mobileno", "",
                 "status", 0, "userType", "A", "User_ID", 1, "DateModified", now, "CntCode", "", "Active", true);
             AddRow("tbl_TranType", "TranTypeID", 1, "TranType", "Admission", "User_ID", 1, "DateModified", now, "TranIni", "ADM");
             // The other transaction types (TranTypeID 2 on), each with a fee head type of its own
