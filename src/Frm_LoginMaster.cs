@@ -214,6 +214,18 @@ namespace CMS
             txtEmailID.Text = "";
             txtMobile.Text = "";
             cmbUserType.Text = "U";
+            Untick(groupBox1);
+        }
+
+        // Unticks every permission box, so that no user starts from another user's rights.
+        private static void Untick(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is CheckBox box)
+                    box.Checked = false;
+                Untick(c);
+            }
         }
 
         private void cmdEdit_Click(object sender, EventArgs e)
