@@ -342,10 +342,10 @@ namespace CMS.Attendance
                 ClsAttendanceMaster mst = new ClsAttendanceMaster();
                 for (int i = 0; i < dataGridView2.RowCount; i++)
                 {
-                    // The day number comes from the two-digit day, so "07" becomes 7, and picks
-                    // the D column to write. The mark is upper-cased so that stored values match
-                    // the 'A' filter in fillAbsentData.
-                    mst.UpdateAttendance(Convert.ToInt32(dataGridView2.Rows[i].Cells[0].Value), Convert.ToInt32(DTPAttendanceDate.Value.ToString("dd")), dataGridView2.Rows[i].Cells[10].Value.ToString().ToUpper());
+                    // The day number comes from the shown day column (D7 gives 7), not from the
+                    // picker, which may have moved since Show. The mark is upper-cased so that
+                    // stored values match the 'A' filter in fillAbsentData.
+                    mst.UpdateAttendance(Convert.ToInt32(dataGridView2.Rows[i].Cells[0].Value), Convert.ToInt32(dataGridView2.Columns[10].Name.Substring(1)), dataGridView2.Rows[i].Cells[10].Value.ToString().ToUpper());
                 }
                 MessageBox.Show("Attendance Saved For Date : " + DTPAttendanceDate.Value.ToString("dd-MMM-yyyy"));
 

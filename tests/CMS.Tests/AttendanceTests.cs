@@ -139,6 +139,20 @@ namespace CMS.Tests
         }
 
         [Fact]
+        public void Update_AfterThePickerMoves_WritesTheDayShown()
+        {
+            int course = NewClass("AttMov");
+            AddMonth(course, "A", "P", "A");
+            using (frmAttendanceMaster form = Open(course))
+            {
+                Click(form, "cmdShow");
+                ((DateTimePicker)Find(form, "DTPAttendanceDate")).Value = Day.AddDays(-1);
+                Click(form, "cmdUpdateAttendance", DialogResult.Yes);
+            }
+            Assert.All(Marks(course).Rows.Cast<DataRow>(), r => Assert.Equal("-", r["D16"]));
+        }
+
+        [Fact]
         public void SendSms_EachAbsenteesMessageReachesTheGateway()
         {
             int course = NewClass("AttSms");
