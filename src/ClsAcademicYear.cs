@@ -70,20 +70,6 @@ namespace CMS
                          Cmd.Connection = Conn;
 
 
-                         // Clearing every other default before the write keeps at most one year
-                         // with defaultYear = 1. This runs as a separate statement with no
-                         // transaction, so if the later write fails, no year is left as default.
-                         if (D.DefaultYear == 1)
-                         {
-                             SqlCommand Command = new SqlCommand("update tbl_AcademicYear set defaultYear=0 where id>0", Conn);
-                             // The connection is opened and closed here so it can be opened again
-                             // for the main command below.
-                             Conn.Open();
-                             Command.ExecuteNonQuery();
-                             Conn.Close();
-                         }
-
-
                          // SQL Server parameter names are case-insensitive, so "@Id" matches @ID
                          // in both statements.
                          Cmd.Parameters.Add("@Id", SqlDbType.Int).Value = D.ID;
@@ -97,6 +83,15 @@ namespace CMS
 
                          Conn.Open();
                          Cmd.ExecuteNonQuery();
+
+                         // Clearing every other default after the write keeps at most one year
+                         // with defaultYear = 1; a write that fails leaves the default as it was.
+                         if (D.DefaultYear == 1)
+                         {
+                             SqlCommand Command = new SqlCommand("update tbl_AcademicYear set defaultYear=0 where id<>@Id", Conn);
+                             Command.Parameters.Add("@Id", SqlDbType.Int).Value = D.ID;
+                             Command.ExecuteNonQuery();
+                         }
                      }
                      Conn.Dispose();
                      // Runs only after a successful write; on a SqlException the object keeps its

@@ -111,6 +111,19 @@ namespace CMS.Tests
         }
 
         [Fact]
+        public void AcademicYear_DefaultThatFailsToSave_LeavesTheDefaultYear()
+        {
+            TestDb.Ready();
+            int id = Functions.GetNewIDWithWhere("tbl_AcademicYear", "ID", "");
+            new ClsAcademicYear().Insert(new ClsAcademicYear { ID = id, AcademicYear = "2071-2072", DefaultYear = 1, DateModified = DateTime.Now,
+                TransactionMinDate = DateTime.Today, TransactionMaxDate = DateTime.Today }, "New");
+            using (new MessageBoxes(DialogResult.OK))
+                new ClsAcademicYear().Insert(new ClsAcademicYear { ID = id, AcademicYear = "2072-2073", DefaultYear = 1, DateModified = DateTime.Now,
+                    TransactionMinDate = DateTime.Today, TransactionMaxDate = DateTime.Today }, "New");
+            Assert.Equal(id, TestDb.Scalar("SELECT ID FROM tbl_AcademicYear WHERE defaultYear=1"));
+        }
+
+        [Fact]
         public void Functions_LookUpsFollowTheirWhereClause()
         {
             TestDb.Ready();
