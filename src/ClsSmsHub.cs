@@ -64,13 +64,12 @@ namespace CMS
             }
         }
         /// <summary>
-        /// Posts to a configurable URL with a template ID; unlike SendSms, no field is URL-encoded,
-        /// and the body is ASCII-encoded, so non-ASCII characters in the message become question
-        /// marks.
+        /// Posts to a configurable URL with a template ID; only the message is URL-encoded (as UTF-8),
+        /// the other fields go into the ASCII-encoded body as given.
         /// </summary>
         public void SendSmsTAG(string SMSURL, string SMSUserName, string SMSAuthKey, string SenderID, string mobilenumber, string SmsMessage, string SMSroute, string Templateid, string unicodeValue)
         {
-            string postData = "username=" + SMSUserName + "&apikey=" + SMSAuthKey + "&apirequest=Text&route=" + SMSroute + "&sender=" + SenderID + "&mobile=" + mobilenumber + "&TemplateID=" + Templateid + "&message=" + SmsMessage;
+            string postData = "username=" + SMSUserName + "&apikey=" + SMSAuthKey + "&apirequest=Text&route=" + SMSroute + "&sender=" + SenderID + "&mobile=" + mobilenumber + "&TemplateID=" + Templateid + "&message=" + Uri.EscapeDataString(SmsMessage);
 
             HttpWebRequest wr = (HttpWebRequest)HttpWebRequest.Create(SMSURL);
             wr.Method = "POST";
@@ -80,17 +79,17 @@ namespace CMS
             wr.ContentLength = _post.Length;
             // The request stream is opened and written outside the try block, so a connection
             // failure here throws to the caller instead of showing the message box.
-            Stream newStream = wr.GetRequestStream();
-            newStream.Write(_post, 0, _post.Length);
+            using (Stream newStream = wr.GetRequestStream())
+                newStream.Write(_post, 0, _post.Length);
 
             try
             {
                 // Get the response
-                HttpWebResponse wresp = (HttpWebResponse)wr.GetResponse();
-
-                StreamReader sr = new StreamReader(wresp.GetResponseStream());
-                String result = sr.ReadToEnd();
-                sr.Close();
+                using (HttpWebResponse wresp = (HttpWebResponse)wr.GetResponse())
+                using (StreamReader sr = new StreamReader(wresp.GetResponseStream()))
+                {
+                    String result = sr.ReadToEnd();
+                }
 
             }
 
@@ -228,14 +227,12 @@ namespace CMS
             try
             {
                 
-                // The number and message are concatenated without URL encoding, so spaces or
-                // ampersands in the message change the link.
-                string waCall = Statics.waURL + MNumber + "&type=" + Statics.waType + "&message=" + waMessage + "&instance_id=" + Statics.waInstanceID + "&access_token=" + Statics.waAccessToken;
+                // The message is URL-encoded so that spaces or ampersands in it keep the link whole.
+                string waCall = Statics.waURL + MNumber + "&type=" + Statics.waType + "&message=" + Uri.EscapeDataString(waMessage) + "&instance_id=" + Statics.waInstanceID + "&access_token=" + Statics.waAccessToken;
                 Process WA = Process.Start(waCall);
                 System.Threading.Thread.Sleep(6000);
-                // Process.Start can return null when an already-running handler takes the link;
-                // that NullReferenceException lands in the catch and shows the settings error.
-                WA.Kill();
+                // Process.Start returns null when an already-running handler takes the link.
+                WA?.Kill();
             }
             catch (Exception ex)
             { MessageBox.Show("Error in WhatsApp Settings."); }

@@ -152,22 +152,46 @@ namespace CMS.Tests
             Assert.All(Marks(course).Rows.Cast<DataRow>(), r => Assert.Equal("-", r["D16"]));
         }
 
+        /// <summary>Starts the SMS gateway stand-in on a free port, its outbox in folder, and waits until it listens.</summary>
+        private static Process Gateway(string folder, out int port)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SmsGateway/bin/Release/net10.0/SmsGateway.dll"));
+            Process gateway = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + folder + "\" 100") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.Contains("listening", gateway.StandardOutput.ReadLine());
+            return gateway;
+        }
+
+        [Fact]
+        public void SendSmsTag_KeepsAmpersandPlusAndPercentInTheMessage()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "cms-sms-" + Guid.NewGuid().ToString("N"));
+            Process gateway = Gateway(folder, out int port);
+            try
+            {
+                new ClsSmsHub().SendSmsTAG("http://127.0.0.1:" + port + "/api/sendhttp.php", "user", "key", "CMSATT", "9800000000", "Fees & fine: 50% + 10", "TRANS", "", "");
+                Assert.Equal("Fees & fine: 50% + 10", File.ReadAllLines(Path.Combine(folder, "outbox.txt"))[0].Split('\t')[4]);
+            }
+            finally
+            {
+                gateway.Kill();
+                Directory.Delete(folder, true);
+            }
+        }
+
         [Fact]
         public void SendSms_EachAbsenteesMessageReachesTheGateway()
         {
             int course = NewClass("AttSms");
             AddMonth(course, "A", "P", "A");
             string folder = Path.Combine(Path.GetTempPath(), "cms-sms-" + Guid.NewGuid().ToString("N"));
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/SmsGateway/bin/Release/net10.0/SmsGateway.dll"));
-            Process gateway = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" " + port + " \"" + folder + "\" 100") { UseShellExecute = false, RedirectStandardOutput = true });
+            Process gateway = Gateway(folder, out int port);
             string oldUrl = Statics.SMSURL, oldSender = Statics.SenderID;
             try
             {
-                Assert.Contains("listening", gateway.StandardOutput.ReadLine());
                 Statics.SMSURL = "http://127.0.0.1:" + port + "/api/sendhttp.php";
                 Statics.SenderID = "CMSATT";
                 using (frmAttendanceMaster form = Open(course))
