@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using System.Configuration;
+using System.Globalization;
 
 namespace CMS
 {
@@ -469,7 +470,7 @@ namespace CMS
                                                 ",[OldData],[NewData],[Remarks])VALUES ("
                            + Functions.GetNewIDWithWhere("tbl_TransactionLog", "ID", "").ToString()
                            + ", " + Statics.UserID.ToString()
-                           + ",'" + Statics.GetServerDate.ToString()
+                           + ",'" + Statics.GetServerDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)
                            + "', " + _objSave2.TransactionID.ToString() + ", '-', '-', '-'); ";
                 }
 
@@ -498,7 +499,7 @@ namespace CMS
                              "(" + Statics.Transaction_ID.ToString() + ", "
                              + Convert.ToInt32(gridFeesHead.Rows[J].Cells[0].Value).ToString() + ", "
                              + Convert.ToInt32(gridFeesHead.Rows[J].Cells[1].Value).ToString() + ", "
-                             + Convert.ToDecimal(gridFeesHead.Rows[J].Cells[8].Value).ToString() + ", "
+                             + Convert.ToDecimal(gridFeesHead.Rows[J].Cells[8].Value).ToString(CultureInfo.InvariantCulture) + ", "
                              + Statics.UserID.ToString() + ", CURRENT_TIMESTAMP),";
 
                         }

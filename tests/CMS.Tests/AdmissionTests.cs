@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -99,6 +101,17 @@ namespace CMS.Tests
                 new SqlParameter("@F", firstName)).Rows[0];
         }
 
+        // Admits a student who paid 1000, then sets the flags that open the form on that admission for edit.
+        private static DataRow AdmitForEdit(string firstName)
+        {
+            SetUp();
+            DataRow admission = Admit(firstName, "1000");
+            Statics.Flag_Admission_N_E = Statics.Flag_Student_N_E = Statics.Flag_Transaction_N_E = "Edit";
+            Statics.AdmissionID_Edit = Convert.ToInt32(admission["admissionID"]);
+            Statics.Student_ID_G = Convert.ToInt32(admission["studentid"]);
+            return admission;
+        }
+
         private static DataTable Transactions(object admissionId)
         {
             return TestDb.Table("SELECT * FROM [tbl_TransactionMaster] WHERE [AdmissionID]=@A", new SqlParameter("@A", admissionId));
@@ -187,12 +200,8 @@ namespace CMS.Tests
         [Fact]
         public void EditModeLoadsTheAdmissionAndSavesTheNewAmountPaid()
         {
-            SetUp();
-            DataRow admission = Admit("Bharati", "1000");
+            DataRow admission = AdmitForEdit("Bharati");
             object transactionId = Transactions(admission["admissionID"]).Rows[0]["transactionID"];
-            Statics.Flag_Admission_N_E = Statics.Flag_Student_N_E = Statics.Flag_Transaction_N_E = "Edit";
-            Statics.AdmissionID_Edit = Convert.ToInt32(admission["admissionID"]);
-            Statics.Student_ID_G = Convert.ToInt32(admission["studentid"]);
             using (Frm_Admission form = Open())
             {
                 Assert.Equal("Bharati", Find<TextBox>(form, "txtFirstName").Text);
@@ -209,6 +218,30 @@ namespace CMS.Tests
             Assert.Equal(1, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_Admission] WHERE [studentid]=@S", new SqlParameter("@S", admission["studentid"]))));
             Assert.Equal(2, Convert.ToInt32(TestDb.Scalar("SELECT COUNT(*) FROM [tbl_Admission_Subjects] WHERE [AdmissionID]=@A", new SqlParameter("@A", admission["admissionID"]))));
             Assert.Equal("", Statics.Flag_Admission_N_E);
+        }
+
+        [Fact]
+        public void EditUnderADayFirstCommaDecimalCultureSavesTheHeadsAndLogsToday()
+        {
+            DataRow admission = AdmitForEdit("Deepali");
+            object transactionId = Transactions(admission["admissionID"]).Rows[0]["transactionID"];
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Frm_Admission form = Open())
+                {
+                    Find<TextBox>(form, "txtFeesPaid").Text = "1500,50";
+                    Save(form);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(1500.50m, Details(transactionId));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(TestDb.Scalar("SELECT [DateModified] FROM [tbl_TransactionLog] WHERE [transactionID]=@T",
+                new SqlParameter("@T", transactionId))).Date);
         }
     }
 }
