@@ -477,12 +477,6 @@ namespace CMS
                 Strsql1 = Strsql1 + _objSave2.InsertTransactionMaster(_objSave2, Statics.Flag_Transaction_N_E);
                 if (Statics.Flag_Admission_N_E == "Edit")
                 {
-                    DelteRowsFromTable("tbl_TransactionDetail", Convert.ToInt32(lblTransactionID.Text));
-
-                }
-
-                if (Statics.Flag_Admission_N_E == "Edit")
-                {
                     Strsql1 = Strsql1 + "Delete from tbl_TransactionDetail where TransactionID= " + Convert.ToInt32(lblTransactionID.Text).ToString() + ";";
                 }
 
@@ -515,7 +509,7 @@ namespace CMS
                         using (SqlCommand sqlcomm = new SqlCommand())
                         {
 
-                        sqlcomm.CommandText = Strsql1;
+                        sqlcomm.CommandText = "SET XACT_ABORT ON; BEGIN TRAN; " + Strsql1 + " COMMIT TRAN;"; // all or nothing
                         sqlcomm.CommandType = CommandType.Text;
                         sqlcomm.Connection = sqlconn;
                         sqlconn.Open();
@@ -529,6 +523,7 @@ namespace CMS
                 catch (SqlException exx)
                 {
                     MessageBox.Show(exx.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
 
                 //delete row from Admission_Subject where admissionid=""

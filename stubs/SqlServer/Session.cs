@@ -21,7 +21,7 @@ namespace SqlServerStandIn
 
         public string Db, LoginDb;
         SqliteConnection conn;
-        bool noCount;
+        bool noCount, xactAbort;
         Dictionary<string, Param> pars = new Dictionary<string, Param>();
 
         static string PathOf(string db) => Path.Combine(DataDir, db + ".db");
@@ -89,7 +89,7 @@ namespace SqlServerStandIn
         /// <summary>sp_reset_connection: a pooled connection is handed to a new user.</summary>
         public void Reset()
         {
-            noCount = false;
+            noCount = xactAbort = false;
             lock (Gate) if (Db != LoginDb) Open(Find(LoginDb) ?? "master");
         }
 
@@ -157,7 +157,9 @@ namespace SqlServerStandIn
                         w.Message(true, err.Number, err.Message, err.Number == 102 ? 15 : 16);
                         w.Done(done, TdsWriter.DoneError | TdsWriter.DoneMore, 0, 0);
                         failed = true;
-                        if (err.AbortBatch) break;
+                        // SET XACT_ABORT ON: an error rolls back the open transaction and ends the batch.
+                        if (xactAbort && raw.sqlite3_get_autocommit(conn.Handle) == 0) Exec("ROLLBACK");
+                        if (err.AbortBatch || xactAbort) break;
                     }
                 }
             }
@@ -215,6 +217,7 @@ namespace SqlServerStandIn
             if (k0 == "SET")
             {
                 if (k1 == "NOCOUNT") noCount = k2 == "ON";
+                else if (k1 == "XACT_ABORT") xactAbort = k2 == "ON";
                 else if (t.Count > 1 && t[1].K == TK.Var) throw new SqlError(50000, "SET @variable is not supported by the SQL stand-in.");
                 DoneNoCount(w, done); return;
             }
