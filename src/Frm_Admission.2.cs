@@ -95,6 +95,7 @@ namespace CMS
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                return;
             }
             DGSubject.Refresh();
             this.tbl_SubjectTableAdapter.Fill(this.dS_Subject.tbl_Subject, Convert.ToInt32(cmbCourseName.SelectedValue));
@@ -547,8 +548,8 @@ namespace CMS
                 if (dialogResult == DialogResult.Yes)
                 {
                     Print_Admission_Receipt _obj2 = new Print_Admission_Receipt();
-                    _obj2.ShowDialog();
                     _obj2.WindowState = FormWindowState.Maximized;
+                    _obj2.ShowDialog();
                 }
                 //alertware whatsapp
                 if(Statics.waSendToAll=="True")
