@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using System.Configuration;
+using System.Globalization;
 
 namespace CMS
 {
@@ -94,6 +95,7 @@ namespace CMS
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+                return;
             }
             DGSubject.Refresh();
             this.tbl_SubjectTableAdapter.Fill(this.dS_Subject.tbl_Subject, Convert.ToInt32(cmbCourseName.SelectedValue));
@@ -469,17 +471,11 @@ namespace CMS
                                                 ",[OldData],[NewData],[Remarks])VALUES ("
                            + Functions.GetNewIDWithWhere("tbl_TransactionLog", "ID", "").ToString()
                            + ", " + Statics.UserID.ToString()
-                           + ",'" + Statics.GetServerDate.ToString()
+                           + ",'" + Statics.GetServerDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)
                            + "', " + _objSave2.TransactionID.ToString() + ", '-', '-', '-'); ";
                 }
 
                 Strsql1 = Strsql1 + _objSave2.InsertTransactionMaster(_objSave2, Statics.Flag_Transaction_N_E);
-                if (Statics.Flag_Admission_N_E == "Edit")
-                {
-                    DelteRowsFromTable("tbl_TransactionDetail", Convert.ToInt32(lblTransactionID.Text));
-
-                }
-
                 if (Statics.Flag_Admission_N_E == "Edit")
                 {
                     Strsql1 = Strsql1 + "Delete from tbl_TransactionDetail where TransactionID= " + Convert.ToInt32(lblTransactionID.Text).ToString() + ";";
@@ -498,7 +494,7 @@ namespace CMS
                              "(" + Statics.Transaction_ID.ToString() + ", "
                              + Convert.ToInt32(gridFeesHead.Rows[J].Cells[0].Value).ToString() + ", "
                              + Convert.ToInt32(gridFeesHead.Rows[J].Cells[1].Value).ToString() + ", "
-                             + Convert.ToDecimal(gridFeesHead.Rows[J].Cells[8].Value).ToString() + ", "
+                             + Convert.ToDecimal(gridFeesHead.Rows[J].Cells[8].Value).ToString(CultureInfo.InvariantCulture) + ", "
                              + Statics.UserID.ToString() + ", CURRENT_TIMESTAMP),";
 
                         }
@@ -514,7 +510,7 @@ namespace CMS
                         using (SqlCommand sqlcomm = new SqlCommand())
                         {
 
-                        sqlcomm.CommandText = Strsql1;
+                        sqlcomm.CommandText = "SET XACT_ABORT ON; BEGIN TRAN; " + Strsql1 + " COMMIT TRAN;"; // all or nothing
                         sqlcomm.CommandType = CommandType.Text;
                         sqlcomm.Connection = sqlconn;
                         sqlconn.Open();
@@ -528,6 +524,7 @@ namespace CMS
                 catch (SqlException exx)
                 {
                     MessageBox.Show(exx.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
                 }
 
                 //delete row from Admission_Subject where admissionid=""
@@ -551,8 +548,8 @@ namespace CMS
                 if (dialogResult == DialogResult.Yes)
                 {
                     Print_Admission_Receipt _obj2 = new Print_Admission_Receipt();
-                    _obj2.ShowDialog();
                     _obj2.WindowState = FormWindowState.Maximized;
+                    _obj2.ShowDialog();
                 }
                 //alertware whatsapp
                 if(Statics.waSendToAll=="True")
