@@ -92,7 +92,6 @@ namespace CMS
 
                     SqlCon.Open();
                     SqlCom.ExecuteNonQuery();
-                    SqlCon.Dispose();
 
                     //Reset
 

@@ -85,7 +85,6 @@ namespace CMS
                             SqlCon.Open();
                             SqlCom.ExecuteNonQuery();
                         }
-                        SqlCon.Dispose();
                         ResetFeesHeadType(D);
                     }
 

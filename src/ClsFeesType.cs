@@ -94,7 +94,6 @@ namespace CMS
                         SqlCon.Open();
                         SqlCom.ExecuteNonQuery();
                     }
-                    SqlCon.Dispose();
                     ResetFeesType(D);
                 }
 
