@@ -85,8 +85,7 @@ namespace CMS.FEESHEAD
 
         private ComboBox Choice(string column)
         {
-            KeyValuePair<string, ComboBox> choice = choices.Find(c => c.Key == column);
-            return choice.Value;
+            return choices.Find(c => c.Key == column).Value;
         }
 
         /// <summary>The chosen value for the column, or what a screen without that choice writes.</summary>

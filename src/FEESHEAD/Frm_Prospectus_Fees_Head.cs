@@ -196,7 +196,6 @@ namespace CMS.FEESHEAD
         private void RecreateCreatePROSHead(int courseExamId, int tranTypeId)
         {
             Functions.DeleteRecordsFromTable("tbl_Fees_Head_Master", "FeesHeadMasterID", Convert.ToInt32(lblFeesHeadMasterID.Text));
-            int FeesHeadMasterID = Convert.ToInt32(lblFeesHeadMasterID.Text);
             Statics.Flag_FeesHeadMaster_Single_N_E = "New";
             CreatePROSHead(0, Convert.ToInt32(cmbTranType.SelectedValue), "recreate");
             MessageBox.Show("Head Added Successfully.");
