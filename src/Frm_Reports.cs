@@ -102,11 +102,7 @@ namespace CMS
         }
 
 
-        /// <summary>
-        /// Handles the DAILY CASH COLLECTION ALL button. InitializeComponent wires it to
-        /// cmdDailyCashCollection.Click, so renaming this method means updating that hookup.
-        /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdDailyCashCollection_Click(object sender, EventArgs e)
         {
             Print_Daily_Cash_Report_All f = new Print_Daily_Cash_Report_All();
             // Uses the same MDI container as this menu, so the report opens as a sibling child
@@ -612,7 +608,7 @@ namespace CMS
             this.cmdDailyCashCollection.TabIndex = 0;
             this.cmdDailyCashCollection.Text = "DAILY CASH COLLECTION ALL";
             this.cmdDailyCashCollection.UseVisualStyleBackColor = true;
-            this.cmdDailyCashCollection.Click += new System.EventHandler(this.button1_Click);
+            this.cmdDailyCashCollection.Click += new System.EventHandler(this.cmdDailyCashCollection_Click);
             // 
             // label2
             // 
