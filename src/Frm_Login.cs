@@ -47,9 +47,9 @@ namespace CMS
                     if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
                     {
                         Cursor.Current = Cursors.WaitCursor;
-                        ClsFunctions.CreteDatabaseTables();
+                        ClsFunctions.CreateDatabaseTables();
                         ClsFunctions.AddDefaultData();
-                        ClsFunctions.RemovenNULLFromTables();
+                        ClsFunctions.RemoveNullFromTables();
                         Cursor.Current = Cursors.Default;
                     }
 

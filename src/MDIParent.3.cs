@@ -470,9 +470,9 @@ namespace CMS
             lblUpdating.Height = this.Height;
             MessageBox.Show("Updating services.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Cursor.Current = Cursors.WaitCursor;
-            ClsFunctions.CreteDatabaseTables();
+            ClsFunctions.CreateDatabaseTables();
             ClsFunctions.AddDefaultData();
-            ClsFunctions.RemovenNULLFromTables();
+            ClsFunctions.RemoveNullFromTables();
             Cursor.Current = Cursors.Default;
             MessageBox.Show("Update Done.Restarting Software.", "Finished", MessageBoxButtons.OK, MessageBoxIcon.Information);
             Functions.QuitApplicationYes();

@@ -54,9 +54,9 @@ namespace CMS.Tests
             Assert.Equal(0, TestDb.Scalar("SELECT COUNT(*) FROM tbl_College WHERE Validity IS NOT NULL"));
 
             DataTable settings = TestDb.Table("SELECT * FROM tbl_Setting");
-            ClsFunctions.CreteDatabaseTables();
+            ClsFunctions.CreateDatabaseTables();
             ClsFunctions.AddDefaultData();
-            ClsFunctions.RemovenNULLFromTables();
+            ClsFunctions.RemoveNullFromTables();
             Assert.Equal(settings.Rows.Count, TestDb.Table("SELECT * FROM tbl_Setting").Rows.Count);
             Assert.Equal(1, TestDb.Scalar("SELECT COUNT(*) FROM tbl_Login WHERE userName='admin'"));
         }

@@ -108,7 +108,7 @@ namespace CMS.Tests
         {
             int id = AddUser("start_cred", true, 0);
             TestDb.Execute("INSERT INTO [tbl_Login_Credential] ([User_Id]) VALUES (@id)", new SqlParameter("@id", id));
-            ClsFunctions.RemovenNULLFromTables();
+            ClsFunctions.RemoveNullFromTables();
             TestDb.Execute("UPDATE [tbl_Login_Credential] SET [mnuAccountsMenu]=1 WHERE [User_Id]=@id", new SqlParameter("@id", id));
             using (MDIParent main = new MDIParent())
             {

@@ -23,9 +23,9 @@ namespace CMS.Tests
         {
             if (ready)
                 return;
-            ClsFunctions.CreteDatabaseTables();
+            ClsFunctions.CreateDatabaseTables();
             ClsFunctions.AddDefaultData();
-            ClsFunctions.RemovenNULLFromTables();
+            ClsFunctions.RemoveNullFromTables();
             ready = true;
         }
 

@@ -65,7 +65,7 @@ namespace CMS.DBCreate.Classes
         /// <summary>
         /// Creates or completes every table of the schema.
         /// </summary>
-        public static void CreteDatabaseTables()
+        public static void CreateDatabaseTables()
         {
             Log_Error.CreateTable(ClsStatics.Log_Error);
             tbl_AcademicYear.CreateTable(ClsStatics.tbl_AcademicYear);
@@ -266,7 +266,7 @@ namespace CMS.DBCreate.Classes
         /// every empty permission of tbl_Login_Credential, and the college's module flags, become
         /// 0 (no access).
         /// </summary>
-        public static void RemovenNULLFromTables()
+        public static void RemoveNullFromTables()
         {
             foreach (string column in Columns("tbl_Login_Credential"))
                 Execute("UPDATE [tbl_Login_Credential] SET [" + column + "]=0 WHERE [" + column + "] IS NULL");
