@@ -160,7 +160,7 @@ namespace CMS.DBCreate.Classes
             tbl_Donation.CreateTable(ClsStatics.tbl_Donation);
             tbl_DonationMaster.CreateTable(ClsStatics.tbl_DonationMaster);
             tbl_DonationDetail.CreateTable(ClsStatics.tbl_DonationDetail);
-            tbl_Student_Registration.CreateTable(ClsStatics.tbl_Student_Registrationnt);
+            tbl_Student_Registration.CreateTable(ClsStatics.tbl_Student_Registration);
         }
 
         /// <summary>

@@ -148,11 +148,7 @@ namespace CMS.DBCreate.Classes
         public static string tbl_Donation = "tbl_Donation";
         public static string tbl_DonationMaster = "tbl_DonationMaster";
         public static string tbl_DonationDetail = "tbl_DonationDetail";
-        /// <summary>
-        /// The field name ends in "nt" but the value does not; the created table is
-        /// tbl_Student_Registration, whichever name code uses to reach it.
-        /// </summary>
-        public static string tbl_Student_Registrationnt = "tbl_Student_Registration";
+        public static string tbl_Student_Registration = "tbl_Student_Registration";
 
 
     }
