@@ -39,10 +39,10 @@ namespace CMS.CreateDB
             // GetDataSources returns one row per instance that answers. Its columns include
             // ServerName and InstanceName. Instances that do not answer in time are missing from
             // the list, so the combo still accepts a typed name.
-            System.Data.DataTable t = SqlDataSourceEnumerator.Instance.GetDataSources();
+            System.Data.DataTable servers = SqlDataSourceEnumerator.Instance.GetDataSources();
             // The combo is cleared first, so a refresh replaces the earlier results.
             cmbServerList.Items.Clear();
-            foreach (System.Data.DataRow row in t.Rows)
+            foreach (System.Data.DataRow row in servers.Rows)
             {
                 // A named instance is listed as host\instance, the form the connection string needs.
                 cmbServerList.Items.Add(row["ServerName"] + (row["InstanceName"].ToString() == "" ? "" : "\\" + row["InstanceName"]));
@@ -89,7 +89,7 @@ namespace CMS.CreateDB
 
             // The name is read once so that the value checked above is the one used in the
             // statement.
-            string d = txtDBName.Text;
+            string dbName = txtDBName.Text;
             // The connection targets master because the new database does not exist yet. A login
             // that names a missing database as its initial catalog fails at Open.
             SqlConnection conn = new SqlConnection("Data Source=" + cmbServerList.Text + ";Integrated Security=True;database=master");
@@ -104,7 +104,7 @@ namespace CMS.CreateDB
                 // CREATE DATABASE cannot take the name as a parameter, so the name is written as a
                 // bracket-delimited identifier. Each ] is doubled so it cannot end the identifier
                 // early. Example: A]B becomes [A]]B].
-                SqlCommand cmd = new SqlCommand("CREATE DATABASE [" + d.Replace("]", "]]") + "]", conn);              
+                SqlCommand cmd = new SqlCommand("CREATE DATABASE [" + dbName.Replace("]", "]]") + "]", conn);              
                 // CREATE DATABASE returns no rows, so the affected-row count from ExecuteNonQuery
                 // is ignored.
                 cmd.ExecuteNonQuery();
@@ -137,11 +137,11 @@ namespace CMS.CreateDB
 
             // The same name feeds both the connection's initial catalog and the USE line in the
             // script, so both point at one database.
-            string d = txtDBName.Text;
+            string dbName = txtDBName.Text;
             // Opening with database set to the name fails if that database does not exist yet.
             // That is the case when this button is pressed before CREATE DATABASE has succeeded,
             // and the login error then shows in the output box.
-            SqlConnection conn = new SqlConnection("Data Source=" + cmbServerList.Text + ";Integrated Security=True;database=" + d);
+            SqlConnection conn = new SqlConnection("Data Source=" + cmbServerList.Text + ";Integrated Security=True;database=" + dbName);
             // The whole script is one batch with no explicit transaction. Tables created before a
             // failing statement stay in place.
             try
@@ -149,7 +149,7 @@ namespace CMS.CreateDB
                 // USE sits at the top of the batch with the name escaped in the same way as in
                 // CREATE DATABASE. The CREATE TABLE statements that follow therefore run in the
                 // chosen database.
-                string q = @"USE [" + d.Replace("]", "]]") + @"]
+                string script = @"USE [" + dbName.Replace("]", "]]") + @"]
                             CREATE TABLE [tbl_AcademicYear](
 	                            [id] [int] NOT NULL,
 	                            [AcademicYear] [nvarchar](50) NOT NULL,
@@ -1544,7 +1544,7 @@ namespace CMS.CreateDB
 
                 // The command is created before the connection opens. It only needs an open
                 // connection when ExecuteNonQuery runs.
-                SqlCommand cmd = new SqlCommand(q, conn);
+                SqlCommand cmd = new SqlCommand(script, conn);
                 // Open is inside the try, so a refused login or a database that does not exist yet
                 // is reported in the output box like any other error.
                 conn.Open();
@@ -1581,11 +1581,11 @@ namespace CMS.CreateDB
         {
             // The database name goes into the connection only. It does not appear in the procedure
             // text, so these procedures are created in whichever database the connection opens.
-            string d = txtDBName.Text;
+            string dbName = txtDBName.Text;
             // Same connection form as the tables step. The database must already exist, or Open
             // fails at login.
             SqlConnection conn = new SqlConnection("Data Source=" + cmbServerList.Text +
-                ";Integrated Security=True;database=" + d);
+                ";Integrated Security=True;database=" + dbName);
             // No transaction wraps the command. Procedures created before a server-side error stay
             // in place.
             try
