@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-
-using System.Text;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -20,17 +18,16 @@ namespace CMS
         /// Sends one message via the gateway's form-post endpoint; the gateway's reply text is read
         /// but never returned, so the caller cannot tell success from a gateway-side rejection.
         /// </summary>
-        public void SendSms(string mobilenumber, string sms, string senderID, string authaKey, string unicodeValue)
+        public void SendSms(string mobilenumber, string sms, string senderID, string authKey, string unicodeValue)
         {
-            string authkey = authaKey; string mobilenos = mobilenumber; string senderid = senderID;
             // Only the message is URL-encoded; the other fields go into the body as given, so an
             // ampersand or equals sign in them would split the form fields.
             var encodedMessage = System.Web.HttpUtility.UrlEncode(sms);
             StringBuilder postData = new StringBuilder();
-            postData.AppendFormat("authkey={0}", authkey);
-            postData.AppendFormat("&mobiles={0}", mobilenos);
+            postData.AppendFormat("authkey={0}", authKey);
+            postData.AppendFormat("&mobiles={0}", mobilenumber);
             postData.AppendFormat("&message={0}", encodedMessage);
-            postData.AppendFormat("&sender={0}", senderid);
+            postData.AppendFormat("&sender={0}", senderID);
             // Route is fixed at 4 for every send from this method.
             postData.AppendFormat("&route={0}", "4");
             postData.AppendFormat("&unicode={0}", unicodeValue);
@@ -53,14 +50,14 @@ namespace CMS
                 // Send the request to the server and read the response.
                 System.Net.WebResponse resp = req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());
-                string sendResposeResult = sr.ReadToEnd();
+                sr.ReadToEnd();
                 sr.Close();
 
                 resp.Close();
             }
             catch (SystemException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -88,7 +85,7 @@ namespace CMS
                 using (HttpWebResponse wresp = (HttpWebResponse)wr.GetResponse())
                 using (StreamReader sr = new StreamReader(wresp.GetResponseStream()))
                 {
-                    String result = sr.ReadToEnd();
+                    sr.ReadToEnd();
                 }
 
             }
@@ -138,14 +135,14 @@ namespace CMS
                 // Send the request to the server and read the response.
                 System.Net.WebResponse resp = req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());
-                string sendResposeResult = sr.ReadToEnd();
+                sr.ReadToEnd();
                 sr.Close();
 
                 resp.Close();
             }
             catch (SystemException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -181,13 +178,13 @@ namespace CMS
                 System.Net.WebResponse resp = req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());
                 balance = sr.ReadToEnd();
-                MessageBox.Show(balance.ToString());
+                MessageBox.Show(balance);
                 sr.Close();
                 resp.Close();
             }
             catch (SystemException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             return balance;
         }
@@ -213,7 +210,7 @@ namespace CMS
             }
             catch (SystemException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             return count;
         }
