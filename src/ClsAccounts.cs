@@ -23,15 +23,15 @@ namespace CMS
         /// <summary>
         /// User_ID is not cleared, so the same user carries over to the next entry.
         /// </summary>
-        public void ResetAccount(ClsAccounts obj)
+        public void ResetAccount(ClsAccounts account)
         {
-            obj.ID = 0;
+            account.ID = 0;
             
-            obj.FullName = "";
-            obj.Address = "";
-            obj.ContactNumber = "";
-            obj.EmailID = "";
-            obj.DateModified = DateTime.Now;
+            account.FullName = "";
+            account.Address = "";
+            account.ContactNumber = "";
+            account.EmailID = "";
+            account.DateModified = DateTime.Now;
         }
 
         /// <summary>

@@ -42,15 +42,15 @@ namespace CMS
         /// Only the account, purpose, amount and section are cleared; date, mode, head, voucher
         /// type and status carry over to the next voucher.
         /// </summary>
-        public void ResetAccount(ClsAccountsVoucher obj)
+        public void ResetVoucher(ClsAccountsVoucher voucher)
         {
-            obj.ID = 0;
+            voucher.ID = 0;
             
-            obj.AccountID = 0;
-            obj.PaidFor = "";
-            obj.Amount = 0;
-            obj.DateModified = DateTime.Now;
-            obj.SectionID = 0;
+            voucher.AccountID = 0;
+            voucher.PaidFor = "";
+            voucher.Amount = 0;
+            voucher.DateModified = DateTime.Now;
+            voucher.SectionID = 0;
 
         }
 
@@ -116,7 +116,7 @@ namespace CMS
                         Cmd.ExecuteNonQuery();
                     }
                     Conn.Dispose();
-                    ResetAccount(D);
+                    ResetVoucher(D);
                 }
             }
             catch (SqlException ex)
@@ -152,7 +152,7 @@ namespace CMS
 
                 // All exceptions, not just database ones, are caught here and shown as a plain
                 // message box.
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         }

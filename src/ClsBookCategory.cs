@@ -15,10 +15,10 @@ namespace CMS
         public int ID { get; set; }
         public string BookCategory{ get; set; }
 
-        public void ResetCategory(ClsBookCategory Obj)
+        public void ResetCategory(ClsBookCategory category)
         {
-            Obj.ID = 0;
-            Obj.BookCategory = "";
+            category.ID = 0;
+            category.BookCategory = "";
         }
 
         #region Insert

@@ -19,14 +19,14 @@ namespace CMS
         public System.DateTime DateModified { get; set; }
 
 
-        public void ResetBusOwner(ClsBusOwner Obj)
+        public void ResetBusOwner(ClsBusOwner owner)
         {
-            Obj.OwnerID = 0;
-            Obj.OwnerType = "";
-            Obj.OwnerName = "";
-            Obj.OwnerContact = "";
-            Obj.User_ID = 0;
-            Obj.DateModified = System.DateTime.Now;
+            owner.OwnerID = 0;
+            owner.OwnerType = "";
+            owner.OwnerName = "";
+            owner.OwnerContact = "";
+            owner.User_ID = 0;
+            owner.DateModified = System.DateTime.Now;
         }
         public void Insert(ClsBusOwner D, string N_E)
         {

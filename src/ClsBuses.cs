@@ -27,19 +27,19 @@ namespace CMS
         /// Clears every field, including User_ID, so the caller has to set the user again before
         /// the next save.
         /// </summary>
-        public void ResetBuses(ClsBuses Obj)
+        public void ResetBuses(ClsBuses bus)
         {
-            Obj.BusID = 0;
-            Obj.BusNumber = "";
-            Obj.BusType = "";
-            Obj.Make = "";
-            Obj.Model = "";
-            Obj.EnggNo = "";
-            Obj.FuelType = "";
-            Obj.Remarks = "";
-            Obj.BusCapacity = 0;
-            Obj.User_ID = 0;
-            Obj.DateModified = DateTime.Now;
+            bus.BusID = 0;
+            bus.BusNumber = "";
+            bus.BusType = "";
+            bus.Make = "";
+            bus.Model = "";
+            bus.EnggNo = "";
+            bus.FuelType = "";
+            bus.Remarks = "";
+            bus.BusCapacity = 0;
+            bus.User_ID = 0;
+            bus.DateModified = DateTime.Now;
 
         }
 
