@@ -1,11 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using System.Windows;
 using System.Windows.Forms;
 using System.Configuration;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 namespace CMS
 {
     class ClsBusOwner
@@ -16,7 +13,7 @@ namespace CMS
         public string OwnerName { get; set; } 
         public string OwnerContact { get; set; }
         public int User_ID { get; set; }
-        public System.DateTime DateModified { get; set; }
+        public DateTime DateModified { get; set; }
 
 
         public void ResetBusOwner(ClsBusOwner owner)
@@ -26,7 +23,7 @@ namespace CMS
             owner.OwnerName = "";
             owner.OwnerContact = "";
             owner.User_ID = 0;
-            owner.DateModified = System.DateTime.Now;
+            owner.DateModified = DateTime.Now;
         }
         public void Insert(ClsBusOwner D, string N_E)
         {
