@@ -1,11 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using System.Windows;
 using System.Windows.Forms;
 using System.Configuration;
-using System.Web.UI;
-using System.Web.UI.WebControls;
 namespace CMS
 {
     class ClsBusOwner
@@ -16,17 +13,17 @@ namespace CMS
         public string OwnerName { get; set; } 
         public string OwnerContact { get; set; }
         public int User_ID { get; set; }
-        public System.DateTime DateModified { get; set; }
+        public DateTime DateModified { get; set; }
 
 
-        public void ResetBusOwner(ClsBusOwner Obj)
+        public void ResetBusOwner(ClsBusOwner owner)
         {
-            Obj.OwnerID = 0;
-            Obj.OwnerType = "";
-            Obj.OwnerName = "";
-            Obj.OwnerContact = "";
-            Obj.User_ID = 0;
-            Obj.DateModified = System.DateTime.Now;
+            owner.OwnerID = 0;
+            owner.OwnerType = "";
+            owner.OwnerName = "";
+            owner.OwnerContact = "";
+            owner.User_ID = 0;
+            owner.DateModified = DateTime.Now;
         }
         public void Insert(ClsBusOwner D, string N_E)
         {
