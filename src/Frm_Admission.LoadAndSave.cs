@@ -528,7 +528,7 @@ namespace CMS
                 }
 
                 //delete row from Admission_Subject where admissionid=""
-                DelteRowsFromTableSubject("tbl_Admission_Subjects", "AdmissionID", Convert.ToInt32(lblAdmissionID.Text));
+                DeleteRowsFromTableSubject("tbl_Admission_Subjects", "AdmissionID", Convert.ToInt32(lblAdmissionID.Text));
                 //SAVING SUBJECTS
                 ClsSubjectAdmission _objSubject = new ClsSubjectAdmission();
                 for (int i = 0; i < DGSubject.RowCount; i++)
@@ -611,7 +611,7 @@ namespace CMS
             Statics.Transaction_ID = 0;
             Statics.TcId = 0;
         }
-        private static void DelteRowsFromTableSubject(string tableName, string FieldName, int FieldValue)
+        private static void DeleteRowsFromTableSubject(string tableName, string FieldName, int FieldValue)
         {
             try
             {
@@ -635,7 +635,7 @@ namespace CMS
                 MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
-        private static void DelteRowsFromTable(string tableName, int transactionId)
+        private static void DeleteRowsFromTable(string tableName, int transactionId)
         {
             try
             {
