@@ -89,12 +89,11 @@ namespace CMS
                     txtFeesPaid.Focus();
                     cmd.Dispose();
                     reader2.Dispose();
-                    con.Dispose();
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return;
             }
             DGSubject.Refresh();
@@ -159,15 +158,15 @@ namespace CMS
                 }
                 else
                 {
-                    lblFeesHeadMasterID.Text = "".ToString();
+                    lblFeesHeadMasterID.Text = "";
                 }
             }
-            int x = 0;
+            int total = 0;
             for (int i = 0; i < gridFeesHead.RowCount; i++)
             {
-                x = x + Convert.ToInt32(gridFeesHead.Rows[i].Cells[4].Value);
+                total = total + Convert.ToInt32(gridFeesHead.Rows[i].Cells[4].Value);
             }
-            txtTotalFees.Text = x.ToString();
+            txtTotalFees.Text = total.ToString();
         }
 
         private void cmdSave_Click(object sender, EventArgs e)
@@ -176,7 +175,7 @@ namespace CMS
             string Strsql1 = "";
             if (Convert.ToDecimal(txtTotalFees.Text) > Convert.ToDecimal(lblTotalFees.Text))
             {
-                System.Windows.Forms.MessageBox.Show("Student Admission Fees can not be more than Course Fees.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show("Student Admission Fees can not be more than Course Fees.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 txtTotalFees.Focus();
                 return;
             }
@@ -197,7 +196,7 @@ namespace CMS
             {
                 if(Statics.UserType!="A")
                 {
-                    System.Windows.Forms.MessageBox.Show("Only Admin Can Edit Record.");
+                    MessageBox.Show("Only Admin Can Edit Record.");
                     return;
                 }
                 if (Convert.ToInt32(txtStudentID.Text) < 1) //this will happen when New is selected
@@ -380,12 +379,12 @@ namespace CMS
                         _objSave.Insert(_objSave, Statics.Flag_Student_N_E);
                     }
                 }
-                string x = "";
+                string subjectList = "";
                 for (int i = 0; i < DGSubject.RowCount; i++)
                 {
                     if (Convert.ToBoolean(DGSubject.Rows[i].Cells[1].Value) == true)
                     {
-                        x = x + DGSubject.Rows[i].Cells[3].Value?.ToString() + ":";
+                        subjectList = subjectList + DGSubject.Rows[i].Cells[3].Value?.ToString() + ":";
                     }
                 }
 
@@ -407,7 +406,7 @@ namespace CMS
                 _objSave1.BankDetails = txtBankDetails.Text;
                 _objSave1.GOIStatus = cmbGOIStatus.Text;
                 _objSave1.AdmissionBy = txtAdmissionBy.Text;
-                _objSave1.SubjectList = x;
+                _objSave1.SubjectList = subjectList;
                 _objSave1.SystemName = Statics.SystemName;
                 _objSave1.SystemMacAddress = Statics.SystemMacAddress;
                 _objSave1.CreatedBy = Statics.UserID;
@@ -504,8 +503,7 @@ namespace CMS
                 }
                 try
                 {
-                    string _strconnection = ConfigurationManager.ConnectionStrings["DBX"].ConnectionString;
-                    using (SqlConnection sqlconn = new SqlConnection(_strconnection))
+                    using (SqlConnection sqlconn = new SqlConnection(ConfigurationManager.ConnectionStrings["DBX"].ConnectionString))
                     {
                         using (SqlCommand sqlcomm = new SqlCommand())
                         {
@@ -516,8 +514,6 @@ namespace CMS
                         sqlconn.Open();
                         sqlcomm.ExecuteNonQuery();
                     }
-
-                        sqlconn.Dispose();
                     }
 
                 }
@@ -541,10 +537,10 @@ namespace CMS
                         _objSubject.Insert(_objSubject, "New");
                     }
                 }
-                Functions.UpdateSubject(Convert.ToInt32(lblAdmissionID.Text), x);
+                Functions.UpdateSubject(Convert.ToInt32(lblAdmissionID.Text), subjectList);
                 MessageBox.Show("Data Saved Successfully.", Statics.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Do you want to print admission receipt?", "Print", MessageBoxButtons.YesNo);
+                DialogResult dialogResult = MessageBox.Show("Do you want to print admission receipt?", "Print", MessageBoxButtons.YesNo);
                 if (dialogResult == DialogResult.Yes)
                 {
                     Print_Admission_Receipt _obj2 = new Print_Admission_Receipt();
@@ -559,9 +555,9 @@ namespace CMS
                         ClsSmsHub _objWASAlertWare = new ClsSmsHub();
                         _objWASAlertWare.SendWA("91"+txtMobile.Text, "Dear Student " + txtFirstName.Text + " " + txtLastName.Text + " Thank you for paying Rs."+ txtFeesPaid.Text +" as Admission Fees For class "+ cmbCourseName.Text +" Sample Institute.");
                     }
-                    catch (Exception WAExecption)
+                    catch (Exception waException)
                     {
-                        MessageBox.Show("Error Sending WA: " + WAExecption.Message);
+                        MessageBox.Show("Error Sending WA: " + waException.Message);
                     }
                 }
                 ClearAllFields();
@@ -586,12 +582,11 @@ namespace CMS
                     cmd.Parameters.Add("@admissionID", SqlDbType.Int).Value = admissionId;
                     cmd.Parameters.Add("@admissionType", SqlDbType.NVarChar, 1).Value = admissionType;
                     cmd.ExecuteNonQuery();
-                    con.Dispose();
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -626,7 +621,6 @@ namespace CMS
                     con.Open();
                     cmd.ExecuteNonQuery();
                 }
-                    con.Dispose();
                 }
 
             }
@@ -639,8 +633,7 @@ namespace CMS
         {
             try
             {
-                string _strconnection = ConfigurationManager.ConnectionStrings["DBX"].ConnectionString;
-                using (SqlConnection sqlconn = new SqlConnection(_strconnection))
+                using (SqlConnection sqlconn = new SqlConnection(ConfigurationManager.ConnectionStrings["DBX"].ConnectionString))
                 {
                     using (SqlCommand sqlcomm = new SqlCommand())
                     {
@@ -651,8 +644,6 @@ namespace CMS
                     sqlconn.Open();
                     sqlcomm.ExecuteNonQuery();
                 }
-
-                    sqlconn.Dispose();
                 }
 
             }
@@ -662,14 +653,14 @@ namespace CMS
             }
         }
 
-        private void ClearDataSet(System.Data.DataSet dataSet)
+        private void ClearDataSet(DataSet dataSet)
         {
-            foreach (System.Data.DataTable table in dataSet.Tables)
+            foreach (DataTable table in dataSet.Tables)
             {
                 Console.WriteLine(table.TableName + "Rows.Count = " + table.Rows.Count.ToString());
             }
             dataSet.Clear();
-            foreach (System.Data.DataTable table in dataSet.Tables)
+            foreach (DataTable table in dataSet.Tables)
             {
                 Console.WriteLine(table.TableName + "Rows.Count = " + table.Rows.Count.ToString());
             } 

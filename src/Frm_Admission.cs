@@ -367,15 +367,15 @@ namespace CMS
                 // getAdmissionData.
                 cmbFeesType.SelectedValue = FeesTypeID;
                 cmbFeesType.Focus();
-                // Must run before m and p are read below, because it is what sets cmbCourseName
+                // Must run before courseId and feesTypeId are read, as it is what sets cmbCourseName
                 // and cmbFeesType to the stored admission's values.
                 getAdmissionData();
 
                 // Convert.ToInt32 turns a null SelectedValue into 0, so an admission with no
                 // matching course reloads the grid for course 0 instead of throwing.
-                int m = System.Convert.ToInt32(cmbCourseName.SelectedValue);
-                int p = System.Convert.ToInt32(cmbFeesType.SelectedValue);
-                this.dS_FeesHead_AllTableAdapter.Fill(this.dS_FeesHead_All._DS_FeesHead_All, m, p, cmbAcademicYear.Text, 1);
+                int courseId = Convert.ToInt32(cmbCourseName.SelectedValue);
+                int feesTypeId = Convert.ToInt32(cmbFeesType.SelectedValue);
+                this.dS_FeesHead_AllTableAdapter.Fill(this.dS_FeesHead_All._DS_FeesHead_All, courseId, feesTypeId, cmbAcademicYear.Text, 1);
                 if (gridFeesHead.Rows.Count > 0)
                 {
                     // Cell 0 is read as the fees head master ID. A row with no value yields an
@@ -386,7 +386,7 @@ namespace CMS
                     }
                     else
                     {
-                        lblFeesHeadMasterID.Text = "".ToString();
+                        lblFeesHeadMasterID.Text = "";
                     }
                 }
                 // Sums column 4 across every grid row; Convert.ToInt32 treats null cells as 0 and
@@ -395,7 +395,7 @@ namespace CMS
                 int TFees = 0;
                 for (int i = 0; i < gridFeesHead.RowCount; i++)
                 {
-                    TFees = TFees + System.Convert.ToInt32(gridFeesHead.Rows[i].Cells[4].Value);
+                    TFees = TFees + Convert.ToInt32(gridFeesHead.Rows[i].Cells[4].Value);
                 }
                 // This block sits inside the Edit branch, so it only runs if getAdmissionData or
                 // txtFeesPaid_Leave has changed the flag to "New". Otherwise TFees is computed but
