@@ -12,10 +12,10 @@ namespace CMS
     {
 
         public int CategoryID { get; set; }
-        public string CategoryCodE { get; set; }
-        public string DescriptioN { get; set; }
+        public string CategoryCode { get; set; }
+        public string Description { get; set; }
         private int P_User_ID;
-        private System.DateTime P_DateModified;
+        private DateTime P_DateModified;
 
         public int User_ID
         {
@@ -23,7 +23,7 @@ namespace CMS
             set { P_User_ID = value; }
         }
 
-        public System.DateTime DateModified
+        public DateTime DateModified
         {
             get { return P_DateModified; }
             set { P_DateModified = value; }
@@ -32,10 +32,10 @@ namespace CMS
         public void ResetCategory(ClsCategory Obj)
         {
             Obj.CategoryID = 0;
-            Obj.CategoryCodE = "";
-            Obj.DescriptioN = "";
+            Obj.CategoryCode = "";
+            Obj.Description = "";
             Obj.User_ID = 0;
-            Obj.DateModified = System.DateTime.Now;
+            Obj.DateModified = DateTime.Now;
         }
         public void Insert(ClsCategory D, string N_E)
         {
@@ -65,15 +65,14 @@ namespace CMS
                         SqlCom.CommandType = CommandType.Text;
                         SqlCom.Connection = SqlCon;
                         SqlCom.Parameters.Add("@CategoryID", SqlDbType.Int).Value = D.CategoryID;
-                        SqlCom.Parameters.Add("@CategoryCodE", SqlDbType.VarChar, 10).Value = D.CategoryCodE;
-                        SqlCom.Parameters.Add("@DescriptioN", SqlDbType.VarChar, 50).Value = D.DescriptioN;
+                        SqlCom.Parameters.Add("@CategoryCode", SqlDbType.VarChar, 10).Value = D.CategoryCode;
+                        SqlCom.Parameters.Add("@Description", SqlDbType.VarChar, 50).Value = D.Description;
                         SqlCom.Parameters.Add("@User_ID", SqlDbType.Int).Value = D.User_ID;
                         SqlCom.Parameters.Add("@DateModified", SqlDbType.DateTime).Value = D.DateModified;
 
                         SqlCon.Open();
                         SqlCom.ExecuteNonQuery();
                     }
-                    SqlCon.Dispose();
                     ResetCategory(D);
                 }
 

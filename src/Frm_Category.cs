@@ -17,8 +17,8 @@ namespace CMS
         {
             ClsCategory D = new ClsCategory();
             D.CategoryID = id;
-            D.CategoryCodE = (string)Value("categorycode");
-            D.DescriptioN = (string)Value("description");
+            D.CategoryCode = (string)Value("categorycode");
+            D.Description = (string)Value("description");
             D.User_ID = Statics.UserID;
             D.DateModified = DateTime.Now;
             D.Insert(D, N_E);
