@@ -93,7 +93,6 @@ namespace CMS
                              Command.ExecuteNonQuery();
                          }
                      }
-                     Conn.Dispose();
                      // Runs only after a successful write; on a SqlException the object keeps its
                      // values so the form can retry.
                      ResetAcademicYear(D);
@@ -105,7 +104,7 @@ namespace CMS
 
                  // Besides showing the message, the error is logged under the "Academic Year"
                  // module name.
-                 CommonUtility.InsertErrorLog("Academic Year", ex.Message.ToString(), ex.StackTrace, string.Empty, 0);
+                 CommonUtility.InsertErrorLog("Academic Year", ex.Message, ex.StackTrace, string.Empty, 0);
              }
          }
     }

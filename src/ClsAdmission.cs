@@ -184,7 +184,6 @@ namespace CMS
                         Conn.Open();
                         Cmd.ExecuteNonQuery();
                     }
-                    Conn.Dispose();
                     ResetAdmission(D);
                 }
             }
@@ -241,7 +240,7 @@ namespace CMS
             catch (Exception ex)
             {
                 
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 

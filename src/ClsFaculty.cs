@@ -13,7 +13,7 @@ namespace CMS
         private int P_FacultyId;
         private string P_FacultyName;
         private int P_User_ID;
-        private System.DateTime P_DateModified;
+        private DateTime P_DateModified;
 
         public int FacultyId
         {
@@ -33,7 +33,7 @@ namespace CMS
             set { P_User_ID = value; }
         }
 
-        public System.DateTime DateModified
+        public DateTime DateModified
         {
             get { return P_DateModified; }
             set { P_DateModified = value; }
@@ -44,7 +44,7 @@ namespace CMS
             Faculty.FacultyId = 0;
             Faculty.FacultyName = "";
             Faculty.User_ID = 0;
-            Faculty.DateModified = System.DateTime.Now;
+            Faculty.DateModified = DateTime.Now;
         }
 
         public void Insert(ClsFaculty D, string N_E)
@@ -82,7 +82,6 @@ namespace CMS
                         SqlCon.Open();
                         SqlCom.ExecuteNonQuery();
                     }
-                    SqlCon.Dispose();
                     ResetFaculty(D);
                 }
 
