@@ -56,7 +56,7 @@ namespace CMS.Attendance
                 cmd.Parameters.Add("@CH", SqlDbType.Int).Value = D.CH;
                 cmd.Parameters.Add("@CN", SqlDbType.Int).Value = D.CN;
                 for (int day = 1; day <= 31; day++)
-                    cmd.Parameters.Add("@D" + day, SqlDbType.NVarChar, 2).Value = (object)typeof(ClsAttendanceMaster).GetProperty("D" + day).GetValue(D) ?? DBNull.Value;
+                    cmd.Parameters.Add("@D" + day, SqlDbType.NVarChar, 2).Value = typeof(ClsAttendanceMaster).GetProperty("D" + day).GetValue(D) ?? DBNull.Value;
             });
         }
 

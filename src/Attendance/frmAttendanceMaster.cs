@@ -101,7 +101,7 @@ namespace CMS.Attendance
         /// Used by the temp-report helpers. The other queries read the same "DBX" entry themselves.
         /// </summary>
         private string conStr = System.Configuration.ConfigurationManager.ConnectionStrings["DBX"].ConnectionString;
-        private System.ComponentModel.IContainer components = null;
+        private IContainer components = null;
         public frmAttendanceMaster()
         {
             InitializeComponent();
@@ -154,7 +154,7 @@ namespace CMS.Attendance
                 // The student list for the year and course is loaded into dataGridView3. Each of
                 // its rows becomes one month row for that student.
                 tbl_StudentListTableAdapter.Fill(dS_Attendance.tbl_StudentList, cmbAcademicYear.Text, Convert.ToInt32(cmbCourseName.SelectedValue));
-                if (MessageBox.Show("Do you want to Add Attendance ?", "Attendance ? ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (MessageBox.Show("Do you want to Add Attendance ?", "Attendance ? ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     ClsAttendanceMaster mas = new ClsAttendanceMaster();
                     // The same object is reused for every student, so a fresh ID is fetched before
@@ -170,7 +170,7 @@ namespace CMS.Attendance
                         mas.admissionID = Convert.ToInt32(dataGridView3.Rows[i].Cells[0].Value);
                         mas.courseid = Convert.ToInt32(cmbCourseName.SelectedValue);
                         mas.studentID = Convert.ToInt32(dataGridView3.Rows[i].Cells[1].Value);
-                        mas.RollNumber = Convert.ToInt32(1);
+                        mas.RollNumber = 1;
                         mas.D1 = "-";
                         mas.D2 = "-";
                         mas.D3 = "-";
@@ -223,7 +223,7 @@ namespace CMS.Attendance
                     string strcomm = "";
 
 
-                    System.Data.DataSet ds = new System.Data.DataSet();
+                    DataSet ds = new DataSet();
 
                     // The SELECT column order is relied on by index elsewhere: 0 ID, 1 to 5
                     // hidden, 7 to 9 last, first and middle name, and 10 the single day column.
@@ -268,7 +268,7 @@ namespace CMS.Attendance
                     string strcomm = "";
 
 
-                    System.Data.DataSet ds = new System.Data.DataSet();
+                    DataSet ds = new DataSet();
                     
                     strcomm = " SELECT        tbl_AttendanceMaster.ID, tbl_Student.mobile as [Mobile],tbl_Student.firstname + ' ' +tbl_Student.lastname as [Student Name], '-' as SMS " +
                       " FROM            tbl_AttendanceMaster INNER JOIN "
@@ -323,21 +323,20 @@ namespace CMS.Attendance
                     command.Parameters.AddWithValue("@AcademicYear", AcademicYear ?? "");
                     command.Parameters.AddWithValue("@courseid", courseid);
                     functionReturnValue = (int)command.ExecuteScalar();
-                    con.Dispose();
                 }
 
                 return functionReturnValue;
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return 0;
             }
         }
 
         private void cmdUpdateAttendance_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Do you want to Save Attendance ?", "Attendance ? ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("Do you want to Save Attendance ?", "Attendance ? ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 ClsAttendanceMaster mst = new ClsAttendanceMaster();
                 for (int i = 0; i < dataGridView2.RowCount; i++)
@@ -469,22 +468,20 @@ namespace CMS.Attendance
                                         + "                                        VALUES(@F1,@F2,@F3,@F4,@F8,@F9,@F10)";
                     // Each value is sent as NVarChar of size 50, so longer text is cut to 50
                     // characters.
-                    cmd.Parameters.Add("@F1", System.Data.SqlDbType.NVarChar, 50).Value = F1;
-                    cmd.Parameters.Add("@F2", System.Data.SqlDbType.NVarChar, 50).Value = F2;
-                    cmd.Parameters.Add("@F3", System.Data.SqlDbType.NVarChar, 50).Value = F3;
-                    cmd.Parameters.Add("@F4", System.Data.SqlDbType.NVarChar, 50).Value = F4;
-                    cmd.Parameters.Add("@F8", System.Data.SqlDbType.NVarChar, 50).Value = F8;
-                    cmd.Parameters.Add("@F9", System.Data.SqlDbType.NVarChar, 50).Value = F9;
-                    cmd.Parameters.Add("@F10", System.Data.SqlDbType.NVarChar, 50).Value = F10;
+                    cmd.Parameters.Add("@F1", SqlDbType.NVarChar, 50).Value = F1;
+                    cmd.Parameters.Add("@F2", SqlDbType.NVarChar, 50).Value = F2;
+                    cmd.Parameters.Add("@F3", SqlDbType.NVarChar, 50).Value = F3;
+                    cmd.Parameters.Add("@F4", SqlDbType.NVarChar, 50).Value = F4;
+                    cmd.Parameters.Add("@F8", SqlDbType.NVarChar, 50).Value = F8;
+                    cmd.Parameters.Add("@F9", SqlDbType.NVarChar, 50).Value = F9;
+                    cmd.Parameters.Add("@F10", SqlDbType.NVarChar, 50).Value = F10;
 
                     cmd.ExecuteNonQuery();
-                    con.Dispose();
-                    
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -505,13 +502,12 @@ namespace CMS.Attendance
                         conn.Open();
                         cmd.ExecuteNonQuery();
                     }
-                    conn.Dispose();
                 }
 
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
