@@ -217,8 +217,7 @@ namespace CMS.Attendance
             try
             
             {
-                String connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DBX"].ConnectionString;
-                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(connectionString))
+                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["DBX"].ConnectionString))
                 {
                     string strcomm = "";
 
@@ -262,8 +261,7 @@ namespace CMS.Attendance
             try
 
             {
-                String connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DBX"].ConnectionString;
-                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(connectionString))
+                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["DBX"].ConnectionString))
                 {
                     string strcomm = "";
 
