@@ -67,7 +67,7 @@ namespace CMS
             this.mnuAccountCreation = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuVoucherEntry = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
-            this.mnuDaatewiseReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDatewiseReport = new System.Windows.Forms.ToolStripMenuItem();
             this.inDateRangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showAllVouchersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuVoucherReprint = new System.Windows.Forms.ToolStripMenuItem();
@@ -88,7 +88,7 @@ namespace CMS
             this.mnuAddDivision = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAssignDivision = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSubCaste = new System.Windows.Forms.ToolStripMenuItem();
-            this.toltipLanguage = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tooltipLanguage = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripValidUpto = new System.Windows.Forms.ToolStripStatusLabel();
             this.mnuBookCategory = new System.Windows.Forms.ToolStripMenuItem();
@@ -153,7 +153,7 @@ namespace CMS
             this.cmdMasterUtility = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAdminReport = new System.Windows.Forms.MenuStrip();
             this.rEPORTSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuSectioWiseAdmFeesBal = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSectionWiseAdmFeesBal = new System.Windows.Forms.ToolStripMenuItem();
             this.timervalidityBlink = new System.Windows.Forms.Timer(this.components);
             this.miniToolStrip = new System.Windows.Forms.MenuStrip();
             this.mnuSchoolBusModule = new System.Windows.Forms.ToolStripMenuItem();
@@ -178,13 +178,13 @@ namespace CMS
             this.mnuSalaryStatement = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuManualTC = new System.Windows.Forms.MenuStrip();
             this.mANUALTCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuMnaual_TCGenerate = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_TCGenerate = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripSeparator();
-            this.mnuMnaual_TCType = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuMnaual_Subjects = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuMnaual_Sections = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuMnaual_Course = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuMnaual_Caste = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_TCType = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_Subjects = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_Sections = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_Course = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_Caste = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuManualReligion = new System.Windows.Forms.ToolStripMenuItem();
             this.tRANSACTIONSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCreateDuplicateTC = new System.Windows.Forms.ToolStripMenuItem();
@@ -208,7 +208,7 @@ namespace CMS
             this.mnuBillEntry = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStudentAttendance = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem20 = new System.Windows.Forms.ToolStripSeparator();
-            this.mnuMnaual_SubCaste = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuManual_SubCaste = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReligion = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuClosing = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuUpdateCMS = new System.Windows.Forms.ToolStripMenuItem();
@@ -370,7 +370,7 @@ namespace CMS
             SetMenuItem(this.mnuReports, "mnuReports", "Reports", this.mnuReports_Click);
             SetMenuItem(this.mnuAccountsMenu, "mnuAccountsMenu", "Accounts", null, this.mnuAccountHead, this.mnuAccountCreation, this.mnuBillMaster,
                 this.toolStripMenuItem1, this.mnuVoucherEntry, this.mnuVoucherApproval, this.mnuBillEntry, this.toolStripMenuItem8,
-                this.mnuDaatewiseReport, this.inDateRangeToolStripMenuItem, this.showAllVouchersToolStripMenuItem, this.mnuVoucherReprint,
+                this.mnuDatewiseReport, this.inDateRangeToolStripMenuItem, this.showAllVouchersToolStripMenuItem, this.mnuVoucherReprint,
                 this.toolStripMenuItem10, this.mnuAccountHeadWiseReport);
             SetMenuItem(this.mnuAccountHead, "mnuAccountHead", "Account Head", this.mnuAccountHead_Click);
             SetMenuItem(this.mnuAccountCreation, "mnuAccountCreation", "Account Creation", this.mnuAccountCreation_Click);
@@ -378,7 +378,7 @@ namespace CMS
             SetMenuItem(this.mnuVoucherEntry, "mnuVoucherEntry", "Voucher Entry", this.mnu_Voucher_Entry_Click);
             SetMenuItem(this.mnuVoucherApproval, "mnuVoucherApproval", "Voucher Approval", null);
             SetMenuItem(this.mnuBillEntry, "mnuBillEntry", "Bill Entry", this.mnuBillEntry_Click);
-            SetMenuItem(this.mnuDaatewiseReport, "mnuDaatewiseReport", "Datewise Report", this.mnuDaatewiseReport_Click);
+            SetMenuItem(this.mnuDatewiseReport, "mnuDatewiseReport", "Datewise Report", this.mnuDatewiseReport_Click);
             SetMenuItem(this.inDateRangeToolStripMenuItem, "inDateRangeToolStripMenuItem", "In Date Range", this.inDateRangeToolStripMenuItem_Click);
             SetMenuItem(this.showAllVouchersToolStripMenuItem, "showAllVouchersToolStripMenuItem", "Show All Vouchers",
                 this.showAllVouchersToolStripMenuItem_Click);
@@ -443,8 +443,8 @@ namespace CMS
             SetMenuItem(this.exitToolStripMenuItem, "exitToolStripMenuItem", "Exit", this.exitToolStripMenuItem_Click);
             SetMenuItem(this.qUITToolStripMenuItem, "qUITToolStripMenuItem", "Quit", this.qUITToolStripMenuItem_Click);
             SetMenuItem(this.tooltipAcademicYear, "tooltipAcademicYear", "Academic Year", this.tooltipAcademicYear_Click);
-            SetMenuItem(this.rEPORTSToolStripMenuItem, "rEPORTSToolStripMenuItem", "REPORTS", null, this.mnuSectioWiseAdmFeesBal);
-            SetMenuItem(this.mnuSectioWiseAdmFeesBal, "mnuSectioWiseAdmFeesBal", "Section Wise Admission Fees Balance", null);
+            SetMenuItem(this.rEPORTSToolStripMenuItem, "rEPORTSToolStripMenuItem", "REPORTS", null, this.mnuSectionWiseAdmFeesBal);
+            SetMenuItem(this.mnuSectionWiseAdmFeesBal, "mnuSectionWiseAdmFeesBal", "Section Wise Admission Fees Balance", null);
             SetMenuItem(this.mnuSchoolBusModule, "mnuSchoolBusModule", "SCHOOL BUS", null, this.masterToolStripMenuItem, this.toolStripSeparator7,
                 this.mnuStudentEnrollment, this.mnuSchoolBusFeesHead, this.mnuSchoolBusFeesInstallment);
             SetMenuItem(this.masterToolStripMenuItem, "masterToolStripMenuItem", "Masters", null, this.mnuBuses, this.busOwnerToolStripMenuItem);
@@ -468,18 +468,18 @@ namespace CMS
                 this.toolStripSeparator17, this.mnuStaffLedger);
             SetMenuItem(this.mnuSalaryStatement, "mnuSalaryStatement", "Salary Statement", this.mnuSalaryStatement_Click);
             SetMenuItem(this.mnuStaffLedger, "mnuStaffLedger", "Staff Ledger", this.mnuStaffLedger_Click);
-            SetMenuItem(this.mANUALTCToolStripMenuItem, "mANUALTCToolStripMenuItem", "MANUAL TC", null, this.mnuMnaual_TCGenerate,
+            SetMenuItem(this.mANUALTCToolStripMenuItem, "mANUALTCToolStripMenuItem", "MANUAL TC", null, this.mnuManual_TCGenerate,
                 this.toolStripMenuItem13, this.toolStripMenuItem15);
-            SetMenuItem(this.mnuMnaual_TCGenerate, "mnuMnaual_TCGenerate", "TC Generate", this.mnuMnaual_TCGenerate_Click);
-            SetMenuItem(this.toolStripMenuItem15, "toolStripMenuItem15", "Masters", this.toolStripMenuItem15_Click, this.mnuMnaual_TCType,
-                this.mnuMnaual_Subjects, this.mnuMnaual_Sections, this.mnuMnaual_Course, this.mnuMnaual_Caste, this.mnuMnaual_SubCaste,
+            SetMenuItem(this.mnuManual_TCGenerate, "mnuManual_TCGenerate", "TC Generate", this.mnuManual_TCGenerate_Click);
+            SetMenuItem(this.toolStripMenuItem15, "toolStripMenuItem15", "Masters", this.toolStripMenuItem15_Click, this.mnuManual_TCType,
+                this.mnuManual_Subjects, this.mnuManual_Sections, this.mnuManual_Course, this.mnuManual_Caste, this.mnuManual_SubCaste,
                 this.mnuManualReligion);
-            SetMenuItem(this.mnuMnaual_TCType, "mnuMnaual_TCType", "TC Type", this.mnuMnaual_TCType_Click);
-            SetMenuItem(this.mnuMnaual_Subjects, "mnuMnaual_Subjects", "Subjects", this.mnuMnaual_Subjects_Click);
-            SetMenuItem(this.mnuMnaual_Sections, "mnuMnaual_Sections", "Sections", this.mnuMnaual_Sections_Click);
-            SetMenuItem(this.mnuMnaual_Course, "mnuMnaual_Course", "Course", this.mnuMnaual_Course_Click);
-            SetMenuItem(this.mnuMnaual_Caste, "mnuMnaual_Caste", "Caste", this.mnuMnaual_Caste_Click);
-            SetMenuItem(this.mnuMnaual_SubCaste, "mnuMnaual_SubCaste", "Sub Caste", this.mnuMnaual_SubCaste_Click);
+            SetMenuItem(this.mnuManual_TCType, "mnuManual_TCType", "TC Type", this.mnuManual_TCType_Click);
+            SetMenuItem(this.mnuManual_Subjects, "mnuManual_Subjects", "Subjects", this.mnuManual_Subjects_Click);
+            SetMenuItem(this.mnuManual_Sections, "mnuManual_Sections", "Sections", this.mnuManual_Sections_Click);
+            SetMenuItem(this.mnuManual_Course, "mnuManual_Course", "Course", this.mnuManual_Course_Click);
+            SetMenuItem(this.mnuManual_Caste, "mnuManual_Caste", "Caste", this.mnuManual_Caste_Click);
+            SetMenuItem(this.mnuManual_SubCaste, "mnuManual_SubCaste", "Sub Caste", this.mnuManual_SubCaste_Click);
             SetMenuItem(this.mnuManualReligion, "mnuManualReligion", "Religion", this.mnuManualReligion_Click);
             SetMenuItem(this.tRANSACTIONSToolStripMenuItem, "tRANSACTIONSToolStripMenuItem", "TRANSACTIONS", null, this.mnuCreateDuplicateTC,
                 this.toolStripMenuItem14, this.mnuEditTCDetails);
@@ -528,13 +528,13 @@ namespace CMS
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripStatusLabel2, this.tooltipCounterName, this.toolTipCounterID,
-                this.toltipLanguage, this.lblClientID, this.toolStripStatusLabel1, this.lblDate, this.toolStripValidUpto, this.lblSyncServerOn, this.cmdSyncServer, this.ttQuickBackup });
+                this.tooltipLanguage, this.lblClientID, this.toolStripStatusLabel1, this.lblDate, this.toolStripValidUpto, this.lblSyncServerOn, this.cmdSyncServer, this.ttQuickBackup });
             this.statusStrip1.Name = "statusStrip1";
             this.statusStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.statusStrip1_ItemClicked);
             this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
             this.tooltipCounterName.Name = "tooltipCounterName";
             this.toolTipCounterID.Name = "toolTipCounterID";
-            this.toltipLanguage.Name = "toltipLanguage";
+            this.tooltipLanguage.Name = "tooltipLanguage";
             this.lblClientID.Name = "lblClientID";
             this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
             this.toolStripStatusLabel1.Spring = true;

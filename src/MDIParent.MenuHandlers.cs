@@ -434,7 +434,7 @@ namespace CMS
         /// Voucher reports open as separate top-level windows with Show, outside the MDI area and
         /// without blocking it.
         /// </summary>
-        private void mnuDaatewiseReport_Click(object sender, EventArgs e)
+        private void mnuDatewiseReport_Click(object sender, EventArgs e)
         {
             Frm_Voucher_DateWise f = new Frm_Voucher_DateWise();
             f.Show();

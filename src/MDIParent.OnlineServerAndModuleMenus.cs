@@ -87,31 +87,31 @@ namespace CMS
 
         #endregion
 
-        private void mnuMnaual_Caste_Click(object sender, EventArgs e)
+        private void mnuManual_Caste_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Caste frm = new CMS.Z_MANUALTC.frm_ManualTC_Caste();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_Course_Click(object sender, EventArgs e)
+        private void mnuManual_Course_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Course frm = new CMS.Z_MANUALTC.frm_ManualTC_Course();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_Sections_Click(object sender, EventArgs e)
+        private void mnuManual_Sections_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Sections frm = new CMS.Z_MANUALTC.frm_ManualTC_Sections();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_Subjects_Click(object sender, EventArgs e)
+        private void mnuManual_Subjects_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Subject frm = new CMS.Z_MANUALTC.frm_ManualTC_Subject();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_TCGenerate_Click(object sender, EventArgs e)
+        private void mnuManual_TCGenerate_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_StudentData frm = new CMS.Z_MANUALTC.frm_ManualTC_StudentData();
             frm.ShowDialog();
@@ -274,7 +274,7 @@ namespace CMS
 
         }
 
-        private void mnuMnaual_TCType_Click(object sender, EventArgs e)
+        private void mnuManual_TCType_Click(object sender, EventArgs e)
         {
 
         }
@@ -397,7 +397,7 @@ namespace CMS
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_SubCaste_Click(object sender, EventArgs e)
+        private void mnuManual_SubCaste_Click(object sender, EventArgs e)
         {
             Z_MANUALTC.frm_ManualTC_SubCaste frm = new Z_MANUALTC.frm_ManualTC_SubCaste();
             frm.ShowDialog();

@@ -75,7 +75,7 @@ namespace CMS
         private ToolStripMenuItem mnuAccountCreation;
         private ToolStripMenuItem mnuVoucherEntry;
         private ToolStripSeparator toolStripMenuItem1;
-        private ToolStripMenuItem mnuDaatewiseReport;
+        private ToolStripMenuItem mnuDatewiseReport;
         private ToolStripMenuItem inDateRangeToolStripMenuItem;
         private ToolStripMenuItem showAllVouchersToolStripMenuItem;
         private ToolStripMenuItem mnuVoucherReprint;
@@ -96,7 +96,7 @@ namespace CMS
         private ToolStripMenuItem mnuAddDivision;
         private ToolStripMenuItem mnuAssignDivision;
         private ToolStripMenuItem mnuSubCaste;
-        private ToolStripStatusLabel toltipLanguage;
+        private ToolStripStatusLabel tooltipLanguage;
         private ToolStripStatusLabel toolStripStatusLabel1;
         private ToolStripStatusLabel toolStripValidUpto;
         private ToolStripMenuItem mnuBookCategory;
@@ -161,7 +161,7 @@ namespace CMS
         private ToolStripMenuItem cmdMasterUtility;
         private MenuStrip mnuAdminReport;
         private ToolStripMenuItem rEPORTSToolStripMenuItem;
-        private ToolStripMenuItem mnuSectioWiseAdmFeesBal;
+        private ToolStripMenuItem mnuSectionWiseAdmFeesBal;
         private System.Windows.Forms.Timer timervalidityBlink;
         private MenuStrip miniToolStrip;
         private ToolStripMenuItem mnuSchoolBusModule;
@@ -186,13 +186,13 @@ namespace CMS
         private ToolStripMenuItem mnuSalaryStatement;
         private MenuStrip mnuManualTC;
         private ToolStripMenuItem mANUALTCToolStripMenuItem;
-        private ToolStripMenuItem mnuMnaual_TCGenerate;
+        private ToolStripMenuItem mnuManual_TCGenerate;
         private ToolStripSeparator toolStripMenuItem13;
-        private ToolStripMenuItem mnuMnaual_TCType;
-        private ToolStripMenuItem mnuMnaual_Subjects;
-        private ToolStripMenuItem mnuMnaual_Sections;
-        private ToolStripMenuItem mnuMnaual_Course;
-        private ToolStripMenuItem mnuMnaual_Caste;
+        private ToolStripMenuItem mnuManual_TCType;
+        private ToolStripMenuItem mnuManual_Subjects;
+        private ToolStripMenuItem mnuManual_Sections;
+        private ToolStripMenuItem mnuManual_Course;
+        private ToolStripMenuItem mnuManual_Caste;
         private ToolStripMenuItem mnuManualReligion;
         private ToolStripMenuItem tRANSACTIONSToolStripMenuItem;
         private ToolStripMenuItem mnuCreateDuplicateTC;
@@ -216,7 +216,7 @@ namespace CMS
         private ToolStripMenuItem mnuBillEntry;
         private ToolStripMenuItem mnuStudentAttendance;
         private ToolStripSeparator toolStripMenuItem20;
-        private ToolStripMenuItem mnuMnaual_SubCaste;
+        private ToolStripMenuItem mnuManual_SubCaste;
         private ToolStripMenuItem mnuReligion;
         private ToolStripMenuItem mnuClosing;
         private ToolStripMenuItem mnuUpdateCMS;
@@ -291,11 +291,11 @@ namespace CMS
             // text unchanged.
             if (Statics.Lang_G == 1)
             {
-                toltipLanguage.Text = "English";
+                tooltipLanguage.Text = "English";
             }
             else if (Statics.Lang_G == 2)
             {
-                toltipLanguage.Text = "Marathi";
+                tooltipLanguage.Text = "Marathi";
             }
 
             this.Text = "[Academics] College Management System [" + Statics.College_Name_G + "] [Academic Year - " + Statics.AcademicYear + "] Client Code - " + Statics.CLIENTID;
