@@ -348,13 +348,12 @@ namespace CMS
                         mnuDonationReport.Checked = Convert.ToBoolean(dr["mnuDonationReport"]);
                         
                     }
-                    MyConnection.Dispose();
                 }
 
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -209,7 +209,7 @@ namespace CMS
             }
             catch (SqlException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             Application.Exit();
         }

@@ -176,14 +176,13 @@ namespace CMS
                             cmd.Parameters.AddWithValue("@username", Statics.UserName ?? "");
                             cmd.ExecuteNonQuery();
                         }
-                        conn.Dispose();
                     }
                 }
                 catch (Exception ex)
                 {
                     // A database failure is only shown to the user. It does not stop the exit,
                     // because Application.Exit runs after the catch either way.
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                 }
                 // Closes every open form, including MDI children and any modeless windows opened
                 // from the menus.
@@ -579,7 +578,7 @@ namespace CMS
 
         private void mnuBookCategory_Click(object sender, EventArgs e)
         {
-            CMS.Library.BookCategory.Frm_Book_Category fbc = new Frm_Book_Category();
+            Frm_Book_Category fbc = new Frm_Book_Category();
             fbc.ShowDialog();
         }
 
@@ -652,10 +651,7 @@ namespace CMS
         private void mnuQuickBackup_Click(object sender, EventArgs e)
         {
             string BACKUPSTRING = "DB_CMS01";
-            SqlConnection cn = new SqlConnection();           
             SqlCommand cmd = new SqlCommand();            
-            SqlDataAdapter da = new SqlDataAdapter(); 
-            DataTable dt = new DataTable();
             string F_path = "D:\\backupdb"; 
             try
             {
@@ -667,7 +663,7 @@ namespace CMS
                     // the server machine's D: drive.
                     if (!Directory.Exists(F_path))
                     {
-                        Directory.CreateDirectory(@"D:\backupdb");
+                        Directory.CreateDirectory(F_path);
                     }
                     conn.Open();
                     // The time stamp down to the second keeps each backup in its own file instead
@@ -691,10 +687,7 @@ namespace CMS
         private void ttQuickBackup_Click(object sender, EventArgs e)
         {
             string BACKUPSTRING = "DB_CMS_" + Statics.CLIENTID;
-            SqlConnection cn = new SqlConnection();            
             SqlCommand cmd = new SqlCommand();            
-            SqlDataAdapter da = new SqlDataAdapter();            
-            DataTable dt = new DataTable();
             string F_path = "D:\\backupdb";  
             try
             {
@@ -703,7 +696,7 @@ namespace CMS
                 {
                     if (!Directory.Exists(F_path))
                     {
-                        Directory.CreateDirectory(@"D:\backupdb");                        
+                        Directory.CreateDirectory(F_path);                        
                     }
                     conn.Open();
                     // BACKUP DATABASE accepts variables for both the database name and the target
@@ -748,20 +741,20 @@ namespace CMS
 
         private void mnuAccountHead_Click(object sender, EventArgs e)
         {
-            CMS.Accounts.Frm_Acc_Account_Head f= new CMS.Accounts.Frm_Acc_Account_Head();
+            Frm_Acc_Account_Head f= new Frm_Acc_Account_Head();
             f.ShowDialog();
         }
 
         private void mnuFeesPaidReportYearWise_Click(object sender, EventArgs e)
         {
-            CMS.University.Frm_University_Exam_Fees_Paid_Report f = new CMS.University.Frm_University_Exam_Fees_Paid_Report();
+            Frm_University_Exam_Fees_Paid_Report f = new Frm_University_Exam_Fees_Paid_Report();
             f.ShowDialog();
             
         }
 
         private void mnuBookRegister_Click(object sender, EventArgs e)
         {
-            CMS.Library.Frm_Book_Register fbi = new CMS.Library.Frm_Book_Register();
+            Frm_Book_Register fbi = new Frm_Book_Register();
             fbi.MdiParent = this;
             fbi.Show();
             fbi.WindowState = FormWindowState.Maximized;
@@ -777,7 +770,7 @@ namespace CMS
 
         private void mnuScholarshipEntries_Click(object sender, EventArgs e)
         {
-            CMS.ScholarshipEntries.Frm_Scholarship_Entries f = new CMS.ScholarshipEntries.Frm_Scholarship_Entries();
+            Frm_Scholarship_Entries f = new Frm_Scholarship_Entries();
             f.MdiParent = this;
             f.Show();
             f.WindowState = FormWindowState.Maximized;
@@ -787,7 +780,7 @@ namespace CMS
         /// </summary>
         private void mnuSchoolBusVehicleReceipt_Click(object sender, EventArgs e)
         {
-            CMS.ScholarshipEntries.Frm_Scholarship_Entries f = new CMS.ScholarshipEntries.Frm_Scholarship_Entries();
+            Frm_Scholarship_Entries f = new Frm_Scholarship_Entries();
             f.MdiParent = this;
             f.Show();
             f.WindowState = FormWindowState.Maximized;

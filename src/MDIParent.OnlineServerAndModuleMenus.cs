@@ -432,7 +432,7 @@ namespace CMS
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
             // Creating an FTP Request 
@@ -446,7 +446,7 @@ namespace CMS
             using (System.IO.Stream reader = requestFTP.GetResponse().GetResponseStream())
             {
                 // Stream for writing the file locally. 
-                using (System.IO.Stream WriteStream = System.IO.File.Create(Environment.CurrentDirectory + "\\CMS_Updater.exe"))
+                using (System.IO.Stream WriteStream = System.IO.File.Create(ExeFileName))
                 {
                     reader.CopyTo(WriteStream);
                 }
@@ -456,9 +456,9 @@ namespace CMS
 
 
             //Call Updater.
-            DialogResult ret = MessageBox.Show("Need To Update Software to latest Version.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show("Need To Update Software to latest Version.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Question);
             Functions.QuitApplicationYes();
-            System.Diagnostics.Process.Start(Environment.CurrentDirectory + "\\CMS_Updater.exe");
+            System.Diagnostics.Process.Start(ExeFileName);
         }
 
         private void mnuUpdateBackend_Click(object sender, EventArgs e)

@@ -309,7 +309,7 @@ namespace CMS
             frmbg.WindowState = FormWindowState.Maximized;
 
             toolTipCounterID.Text = Statics.CounterID.ToString();
-            tooltipCounterName.Text = "Counter Name - " + Statics.CounterName.ToString();
+            tooltipCounterName.Text = "Counter Name - " + Statics.CounterName;
             toolStripStatusLabel2.Text = "User Name - " + Statics.FullName;
             lblClientID.Text = "Client Code : " + Statics.Local_CLIENTID;
             Statics.ProjectName = "Academics";
@@ -489,12 +489,10 @@ namespace CMS
         {
             timer2.Enabled = true;
             tablecredential.Visible = true;
-            // This reads the same "DBX" connection string as ConStr.
-            string con2 = ConfigurationManager.ConnectionStrings["DBX"].ConnectionString;
 
             try
             {
-                using (SqlConnection con = new SqlConnection(con2))
+                using (SqlConnection con = new SqlConnection(ConStr))
                 {
                     SqlCommand cmd = new SqlCommand();
                     cmd.Connection = con;
@@ -582,12 +580,11 @@ namespace CMS
                             mnuDonationReports.Visible = false;
                         }
                     }
-                    con.Dispose();
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
