@@ -325,9 +325,9 @@ namespace CMS
 
         private void mnuPrintBonafiedCertificate_Click(object sender, EventArgs e)
         {
-            Frm_Reprint_Certificate_List grnlist = new Frm_Reprint_Certificate_List();
-            grnlist.WindowState = FormWindowState.Maximized;
-            grnlist.ShowDialog();
+            Frm_Reprint_Certificate_List f = new Frm_Reprint_Certificate_List();
+            f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void mnuAdmissionCancel_Click(object sender, EventArgs e)
@@ -463,9 +463,9 @@ namespace CMS
 
         private void mnuReprintBonafiedAttendance_Click(object sender, EventArgs e)
         {
-            Frm_BonafiedPresentyReprint grnlist = new Frm_BonafiedPresentyReprint();
-            grnlist.WindowState = FormWindowState.Maximized;
-            grnlist.ShowDialog();
+            Frm_BonafiedPresentyReprint f = new Frm_BonafiedPresentyReprint();
+            f.WindowState = FormWindowState.Maximized;
+            f.ShowDialog();
         }
 
         private void mnuBookMaster_Click(object sender, EventArgs e)
@@ -806,8 +806,8 @@ namespace CMS
 
         private void mnuProspectusandRegistration_Click(object sender, EventArgs e)
         {
-            Frm_ProsRegs grnlist = new Frm_ProsRegs();
-            grnlist.ShowDialog();
+            Frm_ProsRegs f = new Frm_ProsRegs();
+            f.ShowDialog();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
