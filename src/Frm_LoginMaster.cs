@@ -348,13 +348,12 @@ namespace CMS
                         mnuDonationReport.Checked = Convert.ToBoolean(dr["mnuDonationReport"]);
                         
                     }
-                    MyConnection.Dispose();
                 }
 
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -377,89 +376,89 @@ namespace CMS
             {
 
 
-                ClsLogin aa = new ClsLogin();
-                aa.ID = Convert.ToInt16(lblID.Text);
-                aa.Fullname = txtUserFullName.Text;
-                aa.userName = this.txtUserName.Text;
-                aa.password = this.txtPassword.Text == "" ? "" : ClsLogin.HashPassword(this.txtPassword.Text);
-                aa.emailID = this.txtEmailID.Text;
-                aa.mobileno = this.txtMobile.Text;
-                aa.status = 0;
-                aa.userType = cmbUserType.Text;
-                aa.User_ID = Statics.UserID;
-                aa.DateModified = DateTime.Now.Date;
-                aa.Active=cmbActiveInactive.SelectedIndex;
+                ClsLogin login = new ClsLogin();
+                login.ID = Convert.ToInt16(lblID.Text);
+                login.Fullname = txtUserFullName.Text;
+                login.userName = this.txtUserName.Text;
+                login.password = this.txtPassword.Text == "" ? "" : ClsLogin.HashPassword(this.txtPassword.Text);
+                login.emailID = this.txtEmailID.Text;
+                login.mobileno = this.txtMobile.Text;
+                login.status = 0;
+                login.userType = cmbUserType.Text;
+                login.User_ID = Statics.UserID;
+                login.DateModified = DateTime.Now.Date;
+                login.Active=cmbActiveInactive.SelectedIndex;
 
-                aa.Insert(aa, Statics.Flag_Login_N_E);
+                login.Insert(login, Statics.Flag_Login_N_E);
 
                 //User Credentials
 
-                ClsUserCredentials mm = new ClsUserCredentials();
-                mm.User_Id = Convert.ToInt32(lblID.Text);
-                mm.mnuMasterEntries = Convert.ToBoolean(this.mnuMasterEntries.CheckState);
-                mm.mnuStudentRegistration = Convert.ToBoolean(this.mnuStudentRegistration.CheckState);
-                mm.mnuFeesType = Convert.ToBoolean(this.mnuFeesType.CheckState);
-                mm.mnuFeesTypeHead = Convert.ToBoolean(this.mnuFeesTypeHead.CheckState);
-                mm.mnuFeesHeadMaster = Convert.ToBoolean(this.mnuFeesHeadMaster.CheckState);
-                mm.mnuCategory = Convert.ToBoolean(this.mnuCategory.CheckState);
-                mm.mnuCaste = Convert.ToBoolean(this.mnuCaste.CheckState);
-                mm.mnuCourseMaster = Convert.ToBoolean(this.mnuCourseMaster.CheckState);
-                mm.mnuCourseExamDefinition = Convert.ToBoolean(this.mnuCourseExamDefinition.CheckState);
-                mm.mnuExamFeesDefinition = Convert.ToBoolean(this.mnuExamFeesDefinition.CheckState);
-                mm.mnuMiscellaneousFees = Convert.ToBoolean(this.mnuMiscellaneousFees.CheckState);
-                mm.mnuAdmissionFeesDefinition = Convert.ToBoolean(this.mnuAdmissionFeesDefinition.CheckState);
-                mm.mnuFacultyDefinition = Convert.ToBoolean(this.mnuFacultyDefinition.CheckState);
-                mm.mnuSubject = Convert.ToBoolean(this.mnuSubject.CheckState);
-                mm.mnuAdmissionRegisterTopMenu = Convert.ToBoolean(this.mnuAdmissionRegisterTopMenu.CheckState);
-                mm.mnuNewAdmission = Convert.ToBoolean(this.mnuNewAdmission.CheckState);
-                mm.mnuAdmissionRegister = Convert.ToBoolean(this.mnuAdmissionRegister.CheckState);
-                mm.mnuTransactions = Convert.ToBoolean(this.mnuTransactions.CheckState);
-                mm.mnuFeesMaster = Convert.ToBoolean(this.mnuFeesMaster.CheckState);
-                mm.mnuAdmissionFeesInstallment = Convert.ToBoolean(this.mnuAdmissionFeesInstallment.CheckState);
-                mm.mnuReprintReceipt = Convert.ToBoolean(this.mnuReprintReceipt.CheckState);
-                mm.mnuOtherFees = Convert.ToBoolean(this.mnuOtherFees.CheckState);
-                mm.mnuStudentReport = Convert.ToBoolean(this.mnuStudentReport.CheckState);
-                mm.mnuCertificates = Convert.ToBoolean(this.mnuCertificates.CheckState);
-                mm.mnuTCCertificate = Convert.ToBoolean(this.mnuTCManagement.CheckState);
-                mm.mnuStudentLedger = Convert.ToBoolean(this.mnuStudentLedger.CheckState);
-                mm.mnuUtility = Convert.ToBoolean(this.mnuUtility.CheckState);
-                mm.mnuUserLoginMaster = Convert.ToBoolean(this.mnuUserLoginMaster.CheckState);
-                mm.mnuCollegeInformation = Convert.ToBoolean(this.mnuCollegeInformation.CheckState);
-                mm.mnuAcademicYear = Convert.ToBoolean(this.mnuAcademicYear.CheckState);
-                mm.mnuMinimizeAll = true;
-                mm.mnuMaximizeAll = true;
-                mm.mnuReports = Convert.ToBoolean(this.mnuReports.CheckState);
-                mm.mnuDailyCashReportAll = Convert.ToBoolean(this.mnuDailyCashReportAll.CheckState);
-                mm.mnuBusFacility = Convert.ToBoolean(this.mnuBusFacility.CheckState);
-                mm.mnuStudentBusRegistration = Convert.ToBoolean(this.mnuStudentBusRegistration.CheckState);
-                mm.mnuBusDriverConsductorReg = Convert.ToBoolean(this.mnuBusDriverConsductorReg.CheckState);
-                mm.mnuBusEntry = Convert.ToBoolean(this.mnuBusEntry.CheckState);
-                mm.mnuAdmissionEdit = Convert.ToBoolean(this.mnuAdmissionEdit.CheckState);
-                mm.mnuAssignRollNumber = Convert.ToBoolean(this.mnuAssignRollNumber.CheckState);
-                mm.mnuAssignGRN = Convert.ToBoolean(this.mnuAssignGRN.CheckState);
-                mm.mnuEntryCancellation = Convert.ToBoolean(this.mnuEntryCancellation.CheckState);
-                mm.mnuTCManagement = Convert.ToBoolean(this.mnuTCManagement.CheckState);
-                mm.mnuLibrary = Convert.ToBoolean(this.mnuLibrary.CheckState);
-                mm.mnuAccountsMenu = Convert.ToBoolean(this.mnuAccountsMenu.CheckState);
-                mm.mnuUniversityExam = Convert.ToBoolean(this.mnuUniversityExam.CheckState);
-                mm.mnuSetting = Convert.ToBoolean(this.mnuSetting.CheckState);
-                mm.mnuManualTC = Convert.ToBoolean(this.mnuManualTC.CheckState);
-                mm.mnuSchoolBusModule = Convert.ToBoolean(this.mnuSchoolBusModule.CheckState);
-                mm.mnuTC = Convert.ToBoolean(this.mnuTC.CheckState);
-                mm.mnuSalaryModule = Convert.ToBoolean(this.mnuSalaryModule.CheckState);
-                mm.mnuBillMaster = Convert.ToBoolean(this.mnuSalaryModule.CheckState);
-                mm.mnuSMS = Convert.ToBoolean(this.mnuSMS.CheckState);
-                mm.mnuReligion = Convert.ToBoolean(this.mnuReligion.CheckState);
-                mm.mnuVoucherApproval = Convert.ToBoolean(this.mnuVoucherApproval.CheckState);
-                mm.mnuDonation = Convert.ToBoolean(this.mnuDonation.CheckState);
-                mm.mnuDonationReport = Convert.ToBoolean(this.mnuDonationReport.CheckState);
-                mm.DashBoardStudentSearch = true;
-                mm.mnuBillMaster = false;
-                mm.mnuBill = false;
-                mm.mnuPayment = false; 
+                ClsUserCredentials credentials = new ClsUserCredentials();
+                credentials.User_Id = Convert.ToInt32(lblID.Text);
+                credentials.mnuMasterEntries = Convert.ToBoolean(this.mnuMasterEntries.CheckState);
+                credentials.mnuStudentRegistration = Convert.ToBoolean(this.mnuStudentRegistration.CheckState);
+                credentials.mnuFeesType = Convert.ToBoolean(this.mnuFeesType.CheckState);
+                credentials.mnuFeesTypeHead = Convert.ToBoolean(this.mnuFeesTypeHead.CheckState);
+                credentials.mnuFeesHeadMaster = Convert.ToBoolean(this.mnuFeesHeadMaster.CheckState);
+                credentials.mnuCategory = Convert.ToBoolean(this.mnuCategory.CheckState);
+                credentials.mnuCaste = Convert.ToBoolean(this.mnuCaste.CheckState);
+                credentials.mnuCourseMaster = Convert.ToBoolean(this.mnuCourseMaster.CheckState);
+                credentials.mnuCourseExamDefinition = Convert.ToBoolean(this.mnuCourseExamDefinition.CheckState);
+                credentials.mnuExamFeesDefinition = Convert.ToBoolean(this.mnuExamFeesDefinition.CheckState);
+                credentials.mnuMiscellaneousFees = Convert.ToBoolean(this.mnuMiscellaneousFees.CheckState);
+                credentials.mnuAdmissionFeesDefinition = Convert.ToBoolean(this.mnuAdmissionFeesDefinition.CheckState);
+                credentials.mnuFacultyDefinition = Convert.ToBoolean(this.mnuFacultyDefinition.CheckState);
+                credentials.mnuSubject = Convert.ToBoolean(this.mnuSubject.CheckState);
+                credentials.mnuAdmissionRegisterTopMenu = Convert.ToBoolean(this.mnuAdmissionRegisterTopMenu.CheckState);
+                credentials.mnuNewAdmission = Convert.ToBoolean(this.mnuNewAdmission.CheckState);
+                credentials.mnuAdmissionRegister = Convert.ToBoolean(this.mnuAdmissionRegister.CheckState);
+                credentials.mnuTransactions = Convert.ToBoolean(this.mnuTransactions.CheckState);
+                credentials.mnuFeesMaster = Convert.ToBoolean(this.mnuFeesMaster.CheckState);
+                credentials.mnuAdmissionFeesInstallment = Convert.ToBoolean(this.mnuAdmissionFeesInstallment.CheckState);
+                credentials.mnuReprintReceipt = Convert.ToBoolean(this.mnuReprintReceipt.CheckState);
+                credentials.mnuOtherFees = Convert.ToBoolean(this.mnuOtherFees.CheckState);
+                credentials.mnuStudentReport = Convert.ToBoolean(this.mnuStudentReport.CheckState);
+                credentials.mnuCertificates = Convert.ToBoolean(this.mnuCertificates.CheckState);
+                credentials.mnuTCCertificate = Convert.ToBoolean(this.mnuTCManagement.CheckState);
+                credentials.mnuStudentLedger = Convert.ToBoolean(this.mnuStudentLedger.CheckState);
+                credentials.mnuUtility = Convert.ToBoolean(this.mnuUtility.CheckState);
+                credentials.mnuUserLoginMaster = Convert.ToBoolean(this.mnuUserLoginMaster.CheckState);
+                credentials.mnuCollegeInformation = Convert.ToBoolean(this.mnuCollegeInformation.CheckState);
+                credentials.mnuAcademicYear = Convert.ToBoolean(this.mnuAcademicYear.CheckState);
+                credentials.mnuMinimizeAll = true;
+                credentials.mnuMaximizeAll = true;
+                credentials.mnuReports = Convert.ToBoolean(this.mnuReports.CheckState);
+                credentials.mnuDailyCashReportAll = Convert.ToBoolean(this.mnuDailyCashReportAll.CheckState);
+                credentials.mnuBusFacility = Convert.ToBoolean(this.mnuBusFacility.CheckState);
+                credentials.mnuStudentBusRegistration = Convert.ToBoolean(this.mnuStudentBusRegistration.CheckState);
+                credentials.mnuBusDriverConsductorReg = Convert.ToBoolean(this.mnuBusDriverConsductorReg.CheckState);
+                credentials.mnuBusEntry = Convert.ToBoolean(this.mnuBusEntry.CheckState);
+                credentials.mnuAdmissionEdit = Convert.ToBoolean(this.mnuAdmissionEdit.CheckState);
+                credentials.mnuAssignRollNumber = Convert.ToBoolean(this.mnuAssignRollNumber.CheckState);
+                credentials.mnuAssignGRN = Convert.ToBoolean(this.mnuAssignGRN.CheckState);
+                credentials.mnuEntryCancellation = Convert.ToBoolean(this.mnuEntryCancellation.CheckState);
+                credentials.mnuTCManagement = Convert.ToBoolean(this.mnuTCManagement.CheckState);
+                credentials.mnuLibrary = Convert.ToBoolean(this.mnuLibrary.CheckState);
+                credentials.mnuAccountsMenu = Convert.ToBoolean(this.mnuAccountsMenu.CheckState);
+                credentials.mnuUniversityExam = Convert.ToBoolean(this.mnuUniversityExam.CheckState);
+                credentials.mnuSetting = Convert.ToBoolean(this.mnuSetting.CheckState);
+                credentials.mnuManualTC = Convert.ToBoolean(this.mnuManualTC.CheckState);
+                credentials.mnuSchoolBusModule = Convert.ToBoolean(this.mnuSchoolBusModule.CheckState);
+                credentials.mnuTC = Convert.ToBoolean(this.mnuTC.CheckState);
+                credentials.mnuSalaryModule = Convert.ToBoolean(this.mnuSalaryModule.CheckState);
+                credentials.mnuBillMaster = Convert.ToBoolean(this.mnuSalaryModule.CheckState);
+                credentials.mnuSMS = Convert.ToBoolean(this.mnuSMS.CheckState);
+                credentials.mnuReligion = Convert.ToBoolean(this.mnuReligion.CheckState);
+                credentials.mnuVoucherApproval = Convert.ToBoolean(this.mnuVoucherApproval.CheckState);
+                credentials.mnuDonation = Convert.ToBoolean(this.mnuDonation.CheckState);
+                credentials.mnuDonationReport = Convert.ToBoolean(this.mnuDonationReport.CheckState);
+                credentials.DashBoardStudentSearch = true;
+                credentials.mnuBillMaster = false;
+                credentials.mnuBill = false;
+                credentials.mnuPayment = false; 
                 
                 
-                mm.Insert(mm, Statics.Flag_UserCredential_N_E);
+                credentials.Insert(credentials, Statics.Flag_UserCredential_N_E);
 
                 MessageBox.Show("Data Saved.");
                 ControlEnds(true);

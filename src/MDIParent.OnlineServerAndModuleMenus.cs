@@ -87,31 +87,31 @@ namespace CMS
 
         #endregion
 
-        private void mnuMnaual_Caste_Click(object sender, EventArgs e)
+        private void mnuManual_Caste_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Caste frm = new CMS.Z_MANUALTC.frm_ManualTC_Caste();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_Course_Click(object sender, EventArgs e)
+        private void mnuManual_Course_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Course frm = new CMS.Z_MANUALTC.frm_ManualTC_Course();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_Sections_Click(object sender, EventArgs e)
+        private void mnuManual_Sections_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Sections frm = new CMS.Z_MANUALTC.frm_ManualTC_Sections();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_Subjects_Click(object sender, EventArgs e)
+        private void mnuManual_Subjects_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_Subject frm = new CMS.Z_MANUALTC.frm_ManualTC_Subject();
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_TCGenerate_Click(object sender, EventArgs e)
+        private void mnuManual_TCGenerate_Click(object sender, EventArgs e)
         {
             CMS.Z_MANUALTC.frm_ManualTC_StudentData frm = new CMS.Z_MANUALTC.frm_ManualTC_StudentData();
             frm.ShowDialog();
@@ -274,7 +274,7 @@ namespace CMS
 
         }
 
-        private void mnuMnaual_TCType_Click(object sender, EventArgs e)
+        private void mnuManual_TCType_Click(object sender, EventArgs e)
         {
 
         }
@@ -397,7 +397,7 @@ namespace CMS
             frm.ShowDialog();
         }
 
-        private void mnuMnaual_SubCaste_Click(object sender, EventArgs e)
+        private void mnuManual_SubCaste_Click(object sender, EventArgs e)
         {
             Z_MANUALTC.frm_ManualTC_SubCaste frm = new Z_MANUALTC.frm_ManualTC_SubCaste();
             frm.ShowDialog();
@@ -432,7 +432,7 @@ namespace CMS
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
             // Creating an FTP Request 
@@ -446,7 +446,7 @@ namespace CMS
             using (System.IO.Stream reader = requestFTP.GetResponse().GetResponseStream())
             {
                 // Stream for writing the file locally. 
-                using (System.IO.Stream WriteStream = System.IO.File.Create(Environment.CurrentDirectory + "\\CMS_Updater.exe"))
+                using (System.IO.Stream WriteStream = System.IO.File.Create(ExeFileName))
                 {
                     reader.CopyTo(WriteStream);
                 }
@@ -456,9 +456,9 @@ namespace CMS
 
 
             //Call Updater.
-            DialogResult ret = MessageBox.Show("Need To Update Software to latest Version.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show("Need To Update Software to latest Version.", "CMS", MessageBoxButtons.OK, MessageBoxIcon.Question);
             Functions.QuitApplicationYes();
-            System.Diagnostics.Process.Start(Environment.CurrentDirectory + "\\CMS_Updater.exe");
+            System.Diagnostics.Process.Start(ExeFileName);
         }
 
         private void mnuUpdateBackend_Click(object sender, EventArgs e)
